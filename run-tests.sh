@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Builds every project and runs every test under Mono.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Enterprise.sln -nologo -v q
+mono tests/bin/xunit.console.exe tests/bin/Tests.dll
