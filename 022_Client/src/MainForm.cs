@@ -1,0 +1,63 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using ClientSys;
+using ClientUtility;
+using PortMonitor;
+
+namespace Client
+{
+    /// <summary>
+    /// Main window (MDI parent): one menu a module with the sheets of the registry; it closes the
+    /// program when the presence listener is told that this client is kicked out.
+    /// </summary>
+    public class MainForm : Form
+    {
+        private readonly CServer server;
+        private readonly Timer timer = new Timer { Interval = 1000 };
+
+        public MainForm(CServer server)
+        {
+            this.server = server;
+            IsMdiContainer = true;
+            ClientSize = new System.Drawing.Size(1000, 700);
+            WindowState = FormWindowState.Maximized;
+            Text = "ERP - " + User.LocationName + " - " + User.UserName + " - " + User.Date;
+
+            MenuStrip menu = new MenuStrip();
+            ToolStripMenuItem system = new ToolStripMenuItem("系统");
+            system.DropDownItems.Add("退出", null, (s, e) => Close());
+            menu.Items.Add(system);
+            foreach (DataRow sheet in User.SheetDataSet.Tables["Sheet"].Rows)
+            {
+                string module = sheet["Module"].ToString();
+                ToolStripMenuItem group = null;
+                foreach (ToolStripMenuItem item in menu.Items)
+                {
+                    if (item.Text == module) group = item;
+                }
+                if (group == null)
+                {
+                    group = new ToolStripMenuItem(module);
+                    menu.Items.Add(group);
+                }
+                string sheetNo = sheet["SheetNo"].ToString();
+                group.DropDownItems.Add(sheetNo + " " + sheet["SheetName"], null, (s, e) => SheetManage.Open(sheetNo, null, this));
+            }
+            menu.MdiWindowListItem = system;
+            MainMenuStrip = menu;
+            Controls.Add(menu);
+
+            timer.Tick += timer_Tick;
+            timer.Start();
+        }
+
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            if (server.ShowMsg == "") return;
+            timer.Stop();
+            MessageBox.Show(server.ShowMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            Close();
+        }
+    }
+}

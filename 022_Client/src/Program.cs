@@ -1,0 +1,64 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using ClientSys;
+using PortMonitor;
+using RemotingUtility;
+
+namespace Client
+{
+    /// <summary>
+    /// The program's start: file check, data access, login, then the main window.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static void Main()
+        {
+            // The code writes dates and numbers in the culture it was made for.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("zh-CN");
+            Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture;
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            new Utility.Config().TransferFileMainExistClient();
+            User.RemotingFactory = new RemotingFactory();
+            User.HostName = Dns.GetHostName();
+            User.IPAddress = ConfigurationManager.AppSettings["IPAddress"];
+
+            if (new LoginForm().ShowDialog() != DialogResult.OK) return;
+
+            User.SheetDataSet = LoadSheets();
+            Driver.Init();
+            CServer server = new CServer();
+            server.StartThread();
+            try
+            {
+                MainForm main = new MainForm(server);
+                User.ParentForm = main;
+                Application.Run(main);
+            }
+            finally
+            {
+                server.CloseServer();
+                Driver.Exit();
+            }
+        }
+
+        /// <summary>
+        /// The sheet registry SheetsDef.xml beside the program.
+        /// </summary>
+        public static DataSet LoadSheets()
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXmlSchema(Path.Combine(Application.StartupPath, "SheetsDef.xsd"));
+            ds.ReadXml(Path.Combine(Application.StartupPath, "SheetsDef.xml"));
+            return ds;
+        }
+    }
+}

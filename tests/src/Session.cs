@@ -1,0 +1,31 @@
+using System.Globalization;
+using System.Net;
+using System.Threading;
+using Client;
+using ClientSys;
+using RemotingUtility;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Logs in as the seeded admin the way the program's start does, once per test run.
+    /// </summary>
+    public static class Session
+    {
+        private static bool started;
+
+        public static IRDataAccess Start()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            if (!started)
+            {
+                User.RemotingFactory = new RemotingFactory();
+                User.HostName = Dns.GetHostName();
+                Assert.Null(LoginForm.CheckLogin("admin", "admin"));
+                started = true;
+            }
+            return User.RemotingFactory.CreatePDataAccess();
+        }
+    }
+}
