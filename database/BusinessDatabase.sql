@@ -225,6 +225,388 @@ create table BRT_PromotionGifts (
 );
 
 -- ---------------------------------------------------------------------------------------------
+-- Goods groups and their pictures (ImageUtil): up to five picture names and hashes a group; empty
+-- slots hold the text 'null'.
+-- ---------------------------------------------------------------------------------------------
+create table FGT_GoodsGroup (
+  GoodsGroupID int not null primary key,
+  GoodsGroupCode varchar(50) not null,
+  GoodsGroupName varchar(100) not null,
+  HelpCode varchar(50) null,
+  Unit varchar(10) null,
+  GSizeGID int null,
+  ColorGroupID int null,
+  RelID int null,
+  GoodsStatusID int null,
+  Price decimal(18,4) null,
+  IsUse tinyint(1) not null default 0
+);
+
+create table GoodsMsgDetail (
+  GoodsGroupID varchar(50) not null primary key,
+  MsgName1 varchar(100) null,
+  Msg1MD5 varchar(32) null,
+  MsgName2 varchar(100) null,
+  Msg2MD5 varchar(32) null,
+  MsgName3 varchar(100) null,
+  Msg3MD5 varchar(32) null,
+  MsgName4 varchar(100) null,
+  Msg4MD5 varchar(32) null,
+  MsgName5 varchar(100) null,
+  Msg5MD5 varchar(32) null
+);
+
+create table UpDownMsgLog (
+  GoodsGroupID varchar(50) not null,
+  MsgName varchar(100) not null,
+  MsgSize int not null,
+  VisitCount int not null default 0,
+  UpTime datetime not null
+);
+
+-- ---------------------------------------------------------------------------------------------
+-- P016: inter-branch current accounts
+-- Sheets 16010 opening balances, 16020 adjustments, 16030 receipts, 16032 payments (each a sheet
+-- and its lines) and 16040 write-offs (receipts/payments matched against open items). A sheet is
+-- posted at StatusID 1 or 3. The 16041 picker also reads sales sheets (35120).
+-- ---------------------------------------------------------------------------------------------
+create table FOT_RelatedUnit (
+  RelID int not null primary key,
+  RelCode varchar(20) not null,
+  RelName varchar(100) not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table FAT_BankAccount (
+  BankAccID int not null primary key,
+  BankAccCode varchar(20) not null,
+  BankAccName varchar(100) not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table BLT_PayBeginSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  DebitAmount decimal(18,4) null default 0,
+  CreditAmount decimal(18,4) null default 0,
+  Remark varchar(200) null,
+  PrintCount int null default 0
+);
+
+create table BLT_PayBeginDetail (
+  SheetID int not null,
+  DetailID int not null,
+  LocID int not null,
+  DebitAmount decimal(18,4) null default 0,
+  CreditAmount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  BeginDate datetime null,
+  Remark varchar(200) null,
+  ShowOrder int null,
+  primary key (SheetID, DetailID)
+);
+
+create table BLT_PayAdjustSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  DebitAmount decimal(18,4) null default 0,
+  CreditAmount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Remark varchar(200) null,
+  PrintCount int null default 0
+);
+
+create table BLT_PayAdjustDetail (
+  SheetID int not null,
+  DetailID int not null,
+  LocID int not null,
+  DebitAmount decimal(18,4) null default 0,
+  CreditAmount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Remark varchar(200) null,
+  ShowOrder int null,
+  primary key (SheetID, DetailID)
+);
+
+-- Receipts (money the location SheetLocID receives from the location LocID) and payments (money
+-- it pays to LocID); CancelAmount is the part already written off by 16040.
+create table BLT_ReceiveSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  PeriodDate datetime null,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  InvoiceNo varchar(50) null,
+  InvoiceName varchar(50) null,
+  LocID int not null,
+  Amount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Description varchar(200) null,
+  Remark varchar(200) null,
+  PrintCount int null default 0
+);
+
+create table BLT_ReceiveDetail (
+  SheetID int not null,
+  DetailID int not null,
+  BankAccID int not null,
+  Amount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  BankName varchar(100) null,
+  BankNo varchar(50) null,
+  Remark varchar(200) null,
+  ShowOrder int null,
+  primary key (SheetID, DetailID)
+);
+
+create table BLT_PaySheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  PeriodDate datetime null,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  InvoiceNo varchar(50) null,
+  InvoiceName varchar(50) null,
+  LocID int not null,
+  Amount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Description varchar(200) null,
+  Remark varchar(200) null,
+  PrintCount int null default 0
+);
+
+create table BLT_PayDetail (
+  SheetID int not null,
+  DetailID int not null,
+  BankAccID int not null,
+  Amount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  BankName varchar(100) null,
+  BankNo varchar(50) null,
+  Remark varchar(200) null,
+  ShowOrder int null,
+  primary key (SheetID, DetailID)
+);
+
+-- Write-off: source lines are the receipt/payment sheets used (DetailID -1 of the picker: the
+-- whole sheet), target lines the items they settle; Amount is the amount settled, Amount1 the
+-- open balance at the time.
+create table BLT_RecPayCancelSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  LocID int not null,
+  Remark varchar(200) null,
+  PrintCount int null default 0
+);
+
+create table BLT_RecPayCancelSourceDetail (
+  SheetID int not null,
+  DetailID int not null,
+  SourceSheetTypeID int null,
+  SourceSheetTypeName varchar(50) null,
+  SourceSheetID int null,
+  SourceSheetCode varchar(50) null,
+  SourceDetailID int null,
+  TargetSheetTypeID int null,
+  TargetSheetTypeName varchar(50) null,
+  AccDate datetime null,
+  LocID int null,
+  SheetAmount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Amount decimal(18,4) null default 0,
+  Amount1 decimal(18,4) null default 0,
+  ShowOrder int null,
+  primary key (SheetID, DetailID)
+);
+
+create table BLT_RecPayCancelTargetDetail (
+  SheetID int not null,
+  DetailID int not null,
+  TargetSheetTypeID int null,
+  TargetSheetTypeName varchar(50) null,
+  TargetSheetID int null,
+  TargetSheetCode varchar(50) null,
+  TargetDetailID int null,
+  SourceSheetTypeID int null,
+  SourceSheetTypeName varchar(50) null,
+  AccDate datetime null,
+  LocID int null,
+  SheetAmount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Amount decimal(18,4) null default 0,
+  Amount1 decimal(18,4) null default 0,
+  ShowOrder int null,
+  primary key (SheetID, DetailID)
+);
+
+-- Sales sheets, only the columns the 16041 picker reads (the sales part owns this table).
+create table BDT_SaleSendSizeSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  AccDate datetime null,
+  SheetLocID int not null,
+  RelID int null,
+  StatusID int not null default 0,
+  Amount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0
+);
+
+-- Every posted P016 entry, in the books of the location that made the sheet (LocID = SheetLocID)
+-- against another location (RelaLocID). A debit raises what RelaLocID owes LocID (receivable), a
+-- credit lowers it (payable when negative): opening and adjustment lines count as entered, a
+-- receipt (16030) is a credit of its amount, a payment (16032) a debit. Receipts and payments are
+-- one entry a sheet (DetailID 0). Write-offs (16040) only match entries and move no balance.
+create view View_LocationRelatDetail as
+select s.SheetLocID as LocID, d.LocID as RelaLocID, 16010 as SheetTypeID, '机构往来期初' as SheetTypeName,
+       '期初' as RelatType, s.SheetID, d.DetailID, s.SheetCode, coalesce(s.AccDate, s.SheetDate) as AccDate,
+       coalesce(d.DebitAmount, 0) as DebitAmount, coalesce(d.CreditAmount, 0) as CreditAmount, d.Remark
+  from BLT_PayBeginSheet s join BLT_PayBeginDetail d on d.SheetID = s.SheetID
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, d.LocID, 16020, '机构往来调整', '调整', s.SheetID, d.DetailID, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), coalesce(d.DebitAmount, 0), coalesce(d.CreditAmount, 0), d.Remark
+  from BLT_PayAdjustSheet s join BLT_PayAdjustDetail d on d.SheetID = s.SheetID
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, s.LocID, 16030, '机构往来收款单', '收款', s.SheetID, 0, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), 0, coalesce(s.Amount, 0), s.Remark
+  from BLT_ReceiveSheet s
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, s.LocID, 16032, '机构往来付款单', '付款', s.SheetID, 0, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), coalesce(s.Amount, 0), 0, s.Remark
+  from BLT_PaySheet s
+ where s.StatusID in (1, 3);
+
+-- Balance of LocID with RelaLocID (16030/16032 show it): positive, RelaLocID owes LocID.
+create view View_LocationPayRecAcc as
+select e.LocID, e.RelaLocID, cast(sum(e.DebitAmount - e.CreditAmount) as decimal(18,4)) as Amount
+  from View_LocationRelatDetail e
+ group by e.LocID, e.RelaLocID;
+
+-- The 16060 ledger: one row a posted entry of View_LocationRelatDetail, kept so that the
+-- reconcile mark StatusID (0/1, int as the form writes "0"/"1") that 16060 saves back by ID
+-- stays with its entry. Search_16060 adds new entries, refreshes changed ones and drops entries
+-- no longer posted; IDs rise in the order entries first come in.
+create table BP_LocationRelat (
+  ID int not null auto_increment primary key,
+  LocID int not null,
+  RelaLocID int not null,
+  SheetTypeID int not null,
+  SheetTypeName varchar(50) null,
+  SheetID int not null,
+  DetailID int not null,
+  SheetCode varchar(50) null,
+  AccDate datetime null,
+  RelatType varchar(20) null,
+  DebitAmount decimal(18,4) not null default 0,
+  CreditAmount decimal(18,4) not null default 0,
+  Remark varchar(200) null,
+  StatusID int not null default 0,
+  unique key (SheetTypeID, SheetID, DetailID),
+  key (LocID, RelaLocID)
+);
+
+delimiter //
+-- 16060: the ledger of the login location LocID with the location coded RelaLocCode ('' for
+-- all), entries dated from StartDate to before EndDate (either '' for open), ordered by ID.
+-- AmountSum is the running balance with each location (positive, it owes LocID), starting from
+-- the balance before StartDate. The dates come as text: yyyy-MM-dd, yyyy/MM/dd or MM/dd/yyyy.
+create procedure Search_16060(in RelaLocCode varchar(50), in StartDate varchar(30), in EndDate varchar(30), in LocID int)
+begin
+  declare vLocID int;
+  declare vCode varchar(50);
+  declare vRelaLocID int;
+  declare vStart datetime;
+  declare vEnd datetime;
+  set vLocID = LocID;
+  set vCode = trim(coalesce(RelaLocCode, ''));
+  set vRelaLocID = (select min(l.LocID) from FOT_Location l where l.LocCode = vCode);
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  drop temporary table if exists tmp_Search_16060;
+  create temporary table tmp_Search_16060 (primary key (SheetTypeID, SheetID, DetailID))
+    select e.* from View_LocationRelatDetail e where e.LocID = vLocID;
+
+  delete from BP_LocationRelat
+   where BP_LocationRelat.LocID = vLocID
+     and not exists (select 1 from tmp_Search_16060 e
+                      where e.SheetTypeID = BP_LocationRelat.SheetTypeID and e.SheetID = BP_LocationRelat.SheetID
+                        and e.DetailID = BP_LocationRelat.DetailID);
+
+  update BP_LocationRelat r
+    join tmp_Search_16060 e on e.SheetTypeID = r.SheetTypeID and e.SheetID = r.SheetID and e.DetailID = r.DetailID
+     set r.LocID = e.LocID, r.RelaLocID = e.RelaLocID, r.SheetTypeName = e.SheetTypeName, r.SheetCode = e.SheetCode,
+         r.AccDate = e.AccDate, r.RelatType = e.RelatType, r.DebitAmount = e.DebitAmount,
+         r.CreditAmount = e.CreditAmount, r.Remark = e.Remark;
+
+  insert ignore into BP_LocationRelat (LocID, RelaLocID, SheetTypeID, SheetTypeName, SheetID, DetailID, SheetCode,
+                                       AccDate, RelatType, DebitAmount, CreditAmount, Remark, StatusID)
+  select e.LocID, e.RelaLocID, e.SheetTypeID, e.SheetTypeName, e.SheetID, e.DetailID, e.SheetCode,
+         e.AccDate, e.RelatType, e.DebitAmount, e.CreditAmount, e.Remark, 0
+    from tmp_Search_16060 e
+   where not exists (select 1 from BP_LocationRelat r
+                      where r.SheetTypeID = e.SheetTypeID and r.SheetID = e.SheetID and r.DetailID = e.DetailID)
+   order by e.AccDate, e.SheetTypeID, e.SheetID, e.DetailID;
+
+  drop temporary table if exists tmp_Search_16060;
+
+  select 'BP_LocationRelat' as TableNames;
+  select r.ID, r.SheetTypeID, r.SheetTypeName, r.SheetID, r.SheetCode, r.AccDate, r.RelatType,
+         case when r.DebitAmount >= r.CreditAmount then lo.LocName else ro.LocName end as SendLocName,
+         ro.LocName as RelaLocName,
+         case when r.DebitAmount >= r.CreditAmount then ro.LocName else lo.LocName end as ReceiveLocName,
+         r.DebitAmount, r.CreditAmount,
+         cast(coalesce(b.Amount, 0) + sum(r.DebitAmount - r.CreditAmount) over (partition by r.RelaLocID order by r.ID)
+              as decimal(18,4)) as AmountSum,
+         r.Remark, r.StatusID
+    from BP_LocationRelat r
+    left join FOT_Location lo on lo.LocID = r.LocID
+    left join FOT_Location ro on ro.LocID = r.RelaLocID
+    left join (select p.RelaLocID, sum(p.DebitAmount - p.CreditAmount) as Amount
+                 from BP_LocationRelat p
+                where p.LocID = vLocID and p.AccDate < vStart
+                group by p.RelaLocID) b on b.RelaLocID = r.RelaLocID
+   where r.LocID = vLocID
+     and (vCode = '' or r.RelaLocID = vRelaLocID)
+     and (vStart is null or r.AccDate >= vStart)
+     and (vEnd is null or r.AccDate < vEnd)
+   order by r.ID;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------
 insert into FOT_Organization (OrgID, OrgCode, OrgName, OrgType) values (1, '01', N'总部', 1);

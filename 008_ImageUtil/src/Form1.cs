@@ -548,6 +548,17 @@ imgnames[4], md5s[4]);
             }
         }
         /// <summary>
+        /// Deletes the named pictures (joined by [&amp;&amp;]) on the image server.
+        /// </summary>
+        private void DeleteImgs(string imgnames)
+        {
+            if (string.IsNullOrWhiteSpace(imgnames)) return;
+            using (var client = new System.Net.WebClient())
+            {
+                client.UploadValues(deleteImg, new System.Collections.Specialized.NameValueCollection { { "names", imgnames } });
+            }
+        }
+        /// <summary>
         /// Hashes Length bytes from the current position, so callers must rewind first. The result
         /// is 32 lowercase hex characters.
         /// </summary>

@@ -15,6 +15,8 @@ namespace Client
     {
         private readonly CServer server;
         private readonly Timer timer = new Timer { Interval = 1000 };
+        private ImageUtil.Form1 imageEditor;
+        private ImageUtil.Form2 imageViewer;
 
         public MainForm(CServer server)
         {
@@ -44,12 +46,35 @@ namespace Client
                 string sheetNo = sheet["SheetNo"].ToString();
                 group.DropDownItems.Add(sheetNo + " " + sheet["SheetName"], null, (s, e) => SheetManage.Open(sheetNo, null, this));
             }
+            ToolStripMenuItem pictures = new ToolStripMenuItem("商品图片");
+            pictures.DropDownItems.Add("商品图片维护", null, (s, e) => OpenImageEditor());
+            pictures.DropDownItems.Add("商品图片查看", null, (s, e) => OpenImageViewer());
+            menu.Items.Add(pictures);
             menu.MdiWindowListItem = system;
             MainMenuStrip = menu;
             Controls.Add(menu);
 
             timer.Tick += timer_Tick;
             timer.Start();
+        }
+
+        private void OpenImageEditor()
+        {
+            string goodsGroupID = GoodsGroupPicker.Pick(this);
+            if (goodsGroupID == null) return;
+            if (imageEditor == null) imageEditor = new ImageUtil.Form1 { act = () => { } };
+            imageEditor.Clear();
+            imageEditor.LoadImg(goodsGroupID);
+            imageEditor.Show();
+        }
+
+        private void OpenImageViewer()
+        {
+            string goodsGroupID = GoodsGroupPicker.Pick(this);
+            if (goodsGroupID == null) return;
+            if (imageViewer == null) imageViewer = new ImageUtil.Form2();
+            imageViewer.LoadImg(goodsGroupID);
+            imageViewer.Show();
         }
 
         private void timer_Tick(object sender, EventArgs e)
