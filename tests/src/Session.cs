@@ -6,6 +6,9 @@ using ClientSys;
 using RemotingUtility;
 using Xunit;
 
+// The program keeps one session in static state (ClientSys.User), so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>
