@@ -553,10 +553,15 @@ imgnames[4], md5s[4]);
         private void DeleteImgs(string imgnames)
         {
             if (string.IsNullOrWhiteSpace(imgnames)) return;
-            using (var client = new System.Net.WebClient())
+            var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(deleteImg);
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            var body = Encoding.UTF8.GetBytes("names=" + Uri.EscapeDataString(imgnames));
+            using (var req = request.GetRequestStream())
             {
-                client.UploadValues(deleteImg, new System.Collections.Specialized.NameValueCollection { { "names", imgnames } });
+                req.Write(body, 0, body.Length);
             }
+            request.GetResponse().Close();
         }
         /// <summary>
         /// Hashes Length bytes from the current position, so callers must rewind first. The result
