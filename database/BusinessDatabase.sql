@@ -274,6 +274,8 @@ create table FOT_RelatedUnit (
   RelID int not null primary key,
   RelCode varchar(20) not null,
   RelName varchar(100) not null,
+  HelpCode varchar(20) null,
+  CSTypeID int not null default 1,
   IsDeleted tinyint(1) not null default 0
 );
 
@@ -607,6 +609,178 @@ end //
 delimiter ;
 
 -- ---------------------------------------------------------------------------------------------
+-- Framework (ClientUtility, PublicModule): permissions, options, import templates
+-- ---------------------------------------------------------------------------------------------
+-- The permissions of a user other than the administrator (User.IsSys holds every one). A code
+-- is the sheet number and a three-digit operation, e.g. 16010999.
+create table FOT_UserPermission (
+  UserID int not null,
+  PermissionCode varchar(20) not null,
+  primary key (UserID, PermissionCode)
+);
+
+-- The import templates (User.DSReportTemplate.Tables[1]): for a sheet type (ID, its number),
+-- the fields an imported file may have (ENName) and their captions in the file (CHName).
+create table BD_ImportTemplate (
+  ID varchar(20) not null,
+  ENName varchar(50) not null,
+  CHName varchar(50) not null,
+  ShowOrder int not null default 0,
+  primary key (ID, ENName)
+);
+
+delimiter //
+-- One row when user UserID holds permission PermissionCode, none otherwise.
+create procedure GetUserPermission(in UserID int, in PermissionCode varchar(20))
+begin
+  select p.PermissionCode from FOT_UserPermission p
+   where p.UserID = UserID and p.PermissionCode = PermissionCode;
+end //
+-- The options of location LocID (SysOptionManage.LoadSysOption).
+create procedure GetSysOption(in LocID int)
+begin
+  select p.ParaCode, p.ParaDescribe, p.IsUse, p.DefaultValue from FOD_Parameter p
+   where p.LocID = LocID
+   order by p.ParaCode;
+end //
+-- All import templates, in order (read at login).
+create procedure GetImportTemplate()
+begin
+  select t.ID, t.ENName, t.CHName, t.ShowOrder from BD_ImportTemplate t order by t.ID, t.ShowOrder;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
+-- P001: lookups of the popup edits, goods of the goods search and size view, the event viewer,
+-- the import staging tables and sheet tracking
+-- ---------------------------------------------------------------------------------------------
+create table FOT_Depart (
+  DepartID int not null primary key,
+  DepartCode varchar(20) not null,
+  DepartName varchar(50) not null,
+  LocID int not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table FGD_Brand (
+  ID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table BD_SaleType (
+  ID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table BCT_ContractMonth (
+  MonthID int not null primary key,
+  MonthCode varchar(20) not null,
+  MonthName varchar(50) not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+-- Types of related units; CSTypeID 1 customer, 2 supplier, 3 both.
+create table FOD_UnitType (
+  ID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  CSTypeID int not null default 1,
+  UnitTypeID int not null default 0,
+  IsDeleted tinyint(1) not null default 0
+);
+
+-- Goods (styles), their goods codes (one a size) and the sizes of the size groups.
+create table FGT_Goods (
+  GoodsID int not null primary key,
+  GoodsCode varchar(30) not null,
+  GoodsName varchar(100) not null,
+  Unit varchar(10) null,
+  Color varchar(30) null,
+  BrandID int null,
+  BBTypeID int null,
+  BMTypeID int null,
+  BSTypeID int null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table FGT_GoodsCode (
+  GCodeID int not null primary key,
+  GCodeCode varchar(40) not null,
+  GoodsID int not null,
+  GSizeID int null,
+  BarCode varchar(40) null,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100
+);
+
+create table FGR_GoodsGroupSize (
+  GroupID int not null,
+  SizeID int not null primary key,
+  SizeCode varchar(20) not null,
+  SizeName varchar(20) null,
+  ShowOrder int not null default 0
+);
+
+-- Lines and sheets staged by the line and batch imports (P001.M070, M130) of the sales sheets,
+-- per sheet type, location and user.
+create table ImportMainTable (
+  SheetID int not null,
+  SheetCode varchar(50) null,
+  SheetTypeID int not null,
+  RelCode varchar(20) null,
+  Remark varchar(200) null,
+  MonthCode varchar(20) null,
+  SAPCode varchar(50) null,
+  SaleType varchar(50) null,
+  LocID int not null,
+  UserID int not null
+);
+
+create table ImportTable (
+  SheetTypeID int not null,
+  SheetID int not null,
+  DetailID int not null,
+  GCodeCode varchar(40) null,
+  Discount decimal(18,4) null,
+  Quantity decimal(18,4) null,
+  DiscPrice decimal(18,4) null,
+  StoID int null,
+  StoName varchar(50) null,
+  StoCode varchar(20) null,
+  RelCode varchar(20) null,
+  LocID int not null,
+  UserID int not null,
+  ShowOrder int null
+);
+
+delimiter //
+-- The events of a sheet (P001.M050 event viewer), oldest first.
+create procedure GetSheetEvent(in SheetTypeID varchar(20), in SheetID int)
+begin
+  select e.ID, e.SheetTypeID, e.SheetTypeName, e.SheetID, e.SheetCode, e.EventType, e.EventTime,
+         e.UserID, e.UserName, e.HostName, e.Remark
+    from BP_SheetEvent e
+   where e.SheetTypeID = SheetTypeID and e.SheetID = SheetID
+   order by e.EventTime, e.ID;
+end //
+-- Tracking of a sales order (P001.M150): the sales sheets whose lines come from it.
+create procedure Track_SaleOrder(in SheetID int)
+begin
+  select N'销售单' as TableNames;
+  select s.SheetID, s.SheetCode, s.SheetDate, s.StatusID, sum(d.Quantity) as Quantity, sum(d.Amount) as Amount
+    from BDT_SaleSendDetail d
+    join BDT_SaleSendSheet s on s.SheetID = d.SheetID
+   where d.RefSheetID = SheetID
+   group by s.SheetID, s.SheetCode, s.SheetDate, s.StatusID
+   order by s.SheetDate, s.SheetID;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------
 insert into FOT_Organization (OrgID, OrgCode, OrgName, OrgType) values (1, '01', N'总部', 1);
@@ -614,3 +788,27 @@ insert into FOT_Location (LocID, LocCode, LocName, LocShortName, OrgID) values (
 insert into FOT_Storage (StoID, StoCode, StoName, LocID) values (1, '001', N'总仓', 1);
 insert into FOT_User (UserID, UserCode, UserName, Password, LocID, IsSys, IsManager) values (1, 'admin', N'系统管理员', 'admin', 1, 1, 1);
 insert into BP_TableID (TableName, MaxID) values ('FOT_User', 1), ('FOT_Location', 1), ('FOT_Storage', 1);
+insert into FOD_Parameter (LocID, ParaCode, ParaDescribe, DefaultValue) values
+  (1, '1001', N'数量小数位数', '0'), (1, '1002', N'单价小数位数', '2'),
+  (1, '1003', N'金额小数位数', '2'), (1, '1004', N'折扣小数位数', '2');
+insert into BD_ImportTemplate (ID, ENName, CHName, ShowOrder) values
+  ('16010', 'LocCode', N'机构编号', 1), ('16010', 'BeginDate', N'期初日期', 2), ('16010', 'DebitAmount', N'借方金额', 3),
+  ('16010', 'CreditAmount', N'贷方金额', 4), ('16010', 'Remark', N'备注', 5),
+  ('16020', 'LocCode', N'机构编号', 1), ('16020', 'DebitAmount', N'借方金额', 2), ('16020', 'CreditAmount', N'贷方金额', 3),
+  ('16020', 'Remark', N'备注', 4),
+  ('16030', 'BankAccCode', N'账户编号', 1), ('16030', 'Amount', N'金额', 2), ('16030', 'BankName', N'开户银行', 3),
+  ('16030', 'BankNo', N'银行账号', 4), ('16030', 'Remark', N'备注', 5),
+  ('16032', 'BankAccCode', N'账户编号', 1), ('16032', 'Amount', N'金额', 2), ('16032', 'BankName', N'开户银行', 3),
+  ('16032', 'BankNo', N'银行账号', 4), ('16032', 'Remark', N'备注', 5),
+  ('35010', 'GoodsCode', N'款号', 1), ('35010', 'SizeName', N'尺码', 2), ('35010', 'Quantity', N'数量', 3),
+  ('35010', 'Discount', N'折扣', 4), ('35010', 'DiscPrice', N'折后价', 5), ('35010', 'StoName', N'仓库', 6),
+  ('35015', 'GoodsCode', N'款号', 1), ('35015', 'SizeName', N'尺码', 2), ('35015', 'Quantity', N'数量', 3),
+  ('35015', 'Discount', N'折扣', 4), ('35015', 'DiscPrice', N'折后价', 5), ('35015', 'StoName', N'仓库', 6),
+  ('35020', 'GoodsCode', N'款号', 1), ('35020', 'SizeName', N'尺码', 2), ('35020', 'Quantity', N'数量', 3),
+  ('35020', 'Discount', N'折扣', 4), ('35020', 'StoName', N'仓库', 5),
+  ('35030', 'GoodsCode', N'款号', 1), ('35030', 'SizeName', N'尺码', 2), ('35030', 'Quantity', N'数量', 3),
+  ('35030', 'Discount', N'折扣', 4), ('35030', 'DiscPrice', N'折后价', 5), ('35030', 'StoName', N'仓库', 6),
+  ('35120', 'GCodeCode', N'条码', 1), ('35120', 'Quantity', N'数量', 2), ('35120', 'Price', N'单价', 3),
+  ('35120', 'Discount', N'折扣', 4), ('35120', 'Remark', N'备注', 5),
+  ('35130', 'GCodeCode', N'条码', 1), ('35130', 'Quantity', N'数量', 2), ('35130', 'Price', N'单价', 3),
+  ('35130', 'Discount', N'折扣', 4), ('35130', 'Remark', N'备注', 5);

@@ -14,13 +14,37 @@ namespace ClientUtility
     public static class SheetManage
     {
         /// <summary>
-        /// Creates typeName from the assembly file dll with the constructor that fits args.
+        /// Creates typeName from the assembly file dll with the constructor that fits args. When
+        /// there is no such file (the forms name the framework's "HX.PublicModule.dll", built as
+        /// PublicModule.dll), the type is taken from the assemblies already loaded.
         /// </summary>
-        public static Form CreateInstance(string dll, string typeName, object[] args)
+        public static Form CreateInstance(string dll, string typeName, params object[] args)
         {
-            Assembly assembly = Assembly.LoadFrom(Path.Combine(Application.StartupPath, dll));
+            string file = AssemblyFile(dll);
+            if (!File.Exists(file))
+            {
+                foreach (Assembly loaded in AppDomain.CurrentDomain.GetAssemblies())
+                {
+                    Type found = loaded.GetType(typeName, false, true);
+                    if (found != null) return (Form)Activator.CreateInstance(found, args);
+                }
+            }
+            Assembly assembly = Assembly.LoadFrom(file);
             Type type = assembly.GetType(typeName, true, true);
             return (Form)Activator.CreateInstance(type, args);
+        }
+
+        /// <summary>
+        /// The assembly file dll beside the program; the callers write names such as "P001.DLL",
+        /// so on a file system that tells case apart the file is found ignoring case.
+        /// </summary>
+        private static string AssemblyFile(string dll)
+        {
+            string file = Path.Combine(Application.StartupPath, dll);
+            if (File.Exists(file) || !Directory.Exists(Application.StartupPath)) return file;
+            foreach (string f in Directory.GetFiles(Application.StartupPath))
+                if (string.Equals(Path.GetFileName(f), dll, StringComparison.OrdinalIgnoreCase)) return f;
+            return file;
         }
 
         /// <summary>
@@ -34,7 +58,7 @@ namespace ClientUtility
             Form form = null;
             if (sheet != null)
             {
-                string file = Path.Combine(Application.StartupPath, sheet["Assembly"].ToString());
+                string file = AssemblyFile(sheet["Assembly"].ToString());
                 Type type = File.Exists(file) ? Assembly.LoadFrom(file).GetType(sheet["Class"].ToString(), false, true) : null;
                 if (type != null) form = (Form)Activator.CreateInstance(type, args);
             }

@@ -32,6 +32,8 @@ namespace Client
             User.IPAddress = ConfigurationManager.AppSettings["IPAddress"];
 
             if (new LoginForm().ShowDialog() != DialogResult.OK) return;
+            ClientUtility.SysOptionManage.LoadSysOption();
+            User.DSReportTemplate = LoadReportTemplate();
 
             User.SheetDataSet = LoadSheets();
             Driver.Init();
@@ -48,6 +50,21 @@ namespace Client
                 server.CloseServer();
                 Driver.Exit();
             }
+        }
+
+        /// <summary>
+        /// The templates of the session: Tables[0] the report templates (none are kept in the
+        /// database), Tables[1] the import templates of BD_ImportTemplate (ID = sheet type,
+        /// ENName = field, CHName = its caption in an imported file).
+        /// </summary>
+        public static DataSet LoadReportTemplate()
+        {
+            DataSet ds = new DataSet("ReportTemplate");
+            ds.Tables.Add("ReportTemplate");
+            DataTable import = User.RemotingFactory.CreatePDataAccess().LoadSP(User.HostName, "ImportTemplate", "GetImportTemplate", null, null);
+            import.TableName = "ImportTemplate";
+            ds.Tables.Add(import.Copy());
+            return ds;
         }
 
         /// <summary>

@@ -737,7 +737,7 @@ namespace P016.M020
 
         private void PrintEvent()
         {
-            if (msgForm._DialogResult != MyDialogResult.取消)
+            if (msgForm._DialogResult != MyDialogResult.Cancel)
             {
                 // The dialog result's hash code is its enum value. 0 is the one case that
                 // increases PrintCount and saves before printing.

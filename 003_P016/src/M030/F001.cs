@@ -9,7 +9,7 @@ namespace P016.M030
 	/// <summary>
 	/// 16030,机构往来收款单
     /// </summary>
-    public partial class F001 : MIVETRO.PublicModule.FormBase
+    public partial class F001 : HX.PublicModule.FormBase
     {
         /// <summary>
         /// Header binding source over the main table; bsDetail is chained to it so the grid shows

@@ -21,7 +21,7 @@ namespace P016.M030
 	/// <summary>
 	/// F002 的摘要说明。
 	/// </summary>
-	public class F002 : MIVETRO.PublicModule.FormBase
+	public class F002 : HX.PublicModule.FormBase
 	{
 		#region 设计器变量
 		private DevExpress.XtraEditors.PanelControl pc_Main;
@@ -704,7 +704,7 @@ namespace P016.M030
 
 		private void PrintEvent()
 		{
-			if(msgForm._DialogResult != DevReport.MyDialogResult.MDR_None)
+			if(msgForm._DialogResult != DevReport.MyDialogResult.Cancel)
 			{
 				PrintAndSetting((int)msgForm._DialogResult);
 				msgForm.Close();

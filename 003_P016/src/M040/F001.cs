@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace P016.M040
 {
-    public class F001 : MIVETRO.PublicModule.FormBase
+    public class F001 : HX.PublicModule.FormBase
     {
         #region 声明本单据相关元素
         int defaultstoid = -1;
@@ -1100,11 +1100,11 @@ namespace P016.M040
                         object[] ObjParam = new object[] { CurRow["LocID"].ToString(), CurRow["LocName"].ToString() };
                         // The import form is created by name from P016.DLL. A null result means it
                         // could not be created, and nothing further happens.
-                        MIVETRO.PublicModule.FormCopy F = (MIVETRO.PublicModule.FormCopy)ClientUtility.SheetManage.CreateInstance("P016.DLL", "P016.M040.F003", ObjParam);
+                        HX.PublicModule.FormCopy F = (HX.PublicModule.FormCopy)ClientUtility.SheetManage.CreateInstance("P016.DLL", "P016.M040.F003", ObjParam);
 
                         if (F != null)
                         {
-                            F.SheetCopyEvent += new MIVETRO.PublicModule.FormCopy.SheetCopy(CopySheet);
+                            F.SheetCopyEvent += new HX.PublicModule.FormCopy.SheetCopy(CopySheet);
                             F.MdiParent = ClientSys.User.ParentForm;
                             F.Show();
                         }

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace P016.M060
 {
-    public partial class F001 : MIVETRO.PublicModule.FormBase
+    public partial class F001 : HX.PublicModule.FormBase
     {
         BindingSource bs = new BindingSource();
 

@@ -738,7 +738,7 @@ where FOT_User.LocID='{0}' and FOT_User.IsDeleted=0",
 
         private void PrintEvent()    //点确定按钮事件
         {
-            if (msgForm._DialogResult == MyDialogResult.msgCancel)
+            if (msgForm._DialogResult == MyDialogResult.Cancel)
             {
                 return;
             }

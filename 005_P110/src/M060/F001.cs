@@ -11,7 +11,7 @@ namespace P110.M060
     /// <summary>
     /// 往来转账单
     /// </summary>
-    public class F001 : MIVETRO.PublicModule.FormBillSheetEdit
+    public class F001 : HX.PublicModule.FormBillSheetEdit
     {
         #region   InitializeComponent
         private DevExpress.XtraEditors.PanelControl pc_Main;
@@ -30,13 +30,13 @@ namespace P110.M060
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.ButtonEdit txt_SheetCode;
         private DevExpress.XtraEditors.LabelControl lbl_InSubAccount;
-        private MIVETRO.PublicModule.TextEditEx txt_OutSubAccountName;
-        private MIVETRO.PublicModule.TextEditEx txt_InSubAccountName;
+        private HX.PublicModule.TextEditEx txt_OutSubAccountName;
+        private HX.PublicModule.TextEditEx txt_InSubAccountName;
         private DevExpress.XtraEditors.LabelControl lbl_RelName;
         private DevExpress.XtraEditors.LabelControl lbl_RelTypeName;
         private DevExpress.XtraEditors.LabelControl lbl_OutSubAccount;
-        private MIVETRO.PublicModule.TextEditEx txt_RelName;
-        private MIVETRO.PublicModule.TextEditEx txt_RelTypeName;
+        private HX.PublicModule.TextEditEx txt_RelName;
+        private HX.PublicModule.TextEditEx txt_RelTypeName;
         #endregion
 
         /// <summary>
@@ -132,16 +132,16 @@ namespace P110.M060
             this.txt_Remark.DataBindings.Add(new Binding("Text", this.bsMain, "Remark", true));
             this.txt_SheetCode.DataBindings.Add(new Binding("Text", this.bsMain, "SheetCode", true));
             this.txt_Amount.DataBindings.Add(new Binding("Text", this.bsMain, "Amount", true));
-            this.txt_RelTypeName.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.Single, this.bsMain, "");
-            this.txt_RelName.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.SingleDynamic, this.bsMain, "");
+            this.txt_RelTypeName.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.Single, this.bsMain, "");
+            this.txt_RelName.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.SingleDynamic, this.bsMain, "");
             // Picking a row writes ID, Name and HelpCode into InSubAccountID, InSubAccountName and
             // HelpCode. Both pickers also write RelTypeID, so the later pick overwrites the shared
             // RelTypeID field.
-            this.txt_InSubAccountName.SDI = new MIVETRO.PublicModule.SelectDataInfo(new MIVETRO.PublicModule.SelectModulesInfo("选择子账类型", "FAT_RelAccountType",
+            this.txt_InSubAccountName.SDI = new HX.PublicModule.SelectDataInfo(new HX.PublicModule.SelectModulesInfo("选择子账类型", "FAT_RelAccountType",
                 "Select ID,Name,HelpCode,RelTypeID,IsPayment from FAT_RelAccountType ", "where 1=1", "",
                 new string[] { "HelpCode:助记码", "Name:类型名称" },
                 new string[] { "ID:InSubAccountID", "Name:InSubAccountName", "HelpCode:HelpCode", "RelTypeID:RelTypeID" }), this.bsMain);
-            this.txt_OutSubAccountName.SDI = new MIVETRO.PublicModule.SelectDataInfo(new MIVETRO.PublicModule.SelectModulesInfo("选择子账类型", "FAT_RelAccountType",
+            this.txt_OutSubAccountName.SDI = new HX.PublicModule.SelectDataInfo(new HX.PublicModule.SelectModulesInfo("选择子账类型", "FAT_RelAccountType",
                 "Select ID,Name,HelpCode,RelTypeID,IsPayment from FAT_RelAccountType ", "where 1=1", "",
                 new string[] { "HelpCode:助记码", "Name:类型名称" },
                 new string[] { "ID:OutSubAccountID", "Name:OutSubAccountName", "HelpCode:HelpCode", "RelTypeID:RelTypeID" }), this.bsMain);
@@ -270,12 +270,12 @@ namespace P110.M060
             this.pc_Main = new DevExpress.XtraEditors.PanelControl();
             this.txt_Amount = new DevExpress.XtraEditors.TextEdit();
             this.lbl_Amount = new DevExpress.XtraEditors.LabelControl();
-            this.txt_OutSubAccountName = new MIVETRO.PublicModule.TextEditEx();
-            this.txt_InSubAccountName = new MIVETRO.PublicModule.TextEditEx();
+            this.txt_OutSubAccountName = new HX.PublicModule.TextEditEx();
+            this.txt_InSubAccountName = new HX.PublicModule.TextEditEx();
             this.lbl_RelName = new DevExpress.XtraEditors.LabelControl();
             this.lbl_RelTypeName = new DevExpress.XtraEditors.LabelControl();
-            this.txt_RelName = new MIVETRO.PublicModule.TextEditEx();
-            this.txt_RelTypeName = new MIVETRO.PublicModule.TextEditEx();
+            this.txt_RelName = new HX.PublicModule.TextEditEx();
+            this.txt_RelTypeName = new HX.PublicModule.TextEditEx();
             this.txt_Remark = new DevExpress.XtraEditors.TextEdit();
             this.txt_AuditorName = new DevExpress.XtraEditors.TextEdit();
             this.txt_MakerName = new DevExpress.XtraEditors.TextEdit();

@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace P010.M020
 {
-    public partial class F002 : MIVETRO.PublicModule.FormBase
+    public partial class F002 : HX.PublicModule.FormBase
     {
         BindingSource bsMain = new BindingSource();
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using ClientSys;
 using ClientUtility;
 using System.Data;
@@ -15,10 +15,10 @@ namespace P010.M030
 	public class F101 : FormBillEdit
 	{
 		private DevExpress.XtraEditors.LabelControl labelControl8;
-		private MIVETRO.PublicModule.TextEditEx txt_RelID;
-		private MIVETRO.PublicModule.TextEditEx txt_RelAccTypeID;
+		private HX.PublicModule.TextEditEx txt_RelID;
+		private HX.PublicModule.TextEditEx txt_RelAccTypeID;
 		private P001.M080.TextEditDecimal txt_BeforRecAmount;
-		private MIVETRO.PublicModule.TextEditEx txt_RelTypeID;
+		private HX.PublicModule.TextEditEx txt_RelTypeID;
 		private DevExpress.XtraEditors.LabelControl labelControl10;
 		private DevExpress.XtraEditors.LabelControl labelControl17;
 		private DevExpress.XtraEditors.TextEdit txt_InvoiceNo;
@@ -307,11 +307,11 @@ namespace P010.M030
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F101));
             this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
-            this.txt_RelID = new MIVETRO.PublicModule.TextEditEx();
+            this.txt_RelID = new HX.PublicModule.TextEditEx();
             this.txt_InvoiceNo = new DevExpress.XtraEditors.TextEdit();
-            this.txt_RelAccTypeID = new MIVETRO.PublicModule.TextEditEx();
+            this.txt_RelAccTypeID = new HX.PublicModule.TextEditEx();
             this.txt_BeforRecAmount = new P001.M080.TextEditDecimal();
-            this.txt_RelTypeID = new MIVETRO.PublicModule.TextEditEx();
+            this.txt_RelTypeID = new HX.PublicModule.TextEditEx();
             this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl17 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();

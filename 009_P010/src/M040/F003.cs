@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using DevReport;
 using P001;
 using ClientUtility;

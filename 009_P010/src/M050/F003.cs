@@ -8,7 +8,7 @@ namespace P010.M050
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using MIVETRO.PublicModule;
+    using HX.PublicModule;
     using System;
     using System.ComponentModel;
     using System.Data;

@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using P001.M010;
 using P001.M080;
 using RemotingUtility;

@@ -7,12 +7,12 @@ using DevReport;
 using Reg = System.Text.RegularExpressions;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using ClientUtility;
 
 namespace P015.M050
 {
-    public class F003 : MIVETRO.PublicModule.FormCopy
+    public class F003 : HX.PublicModule.FormCopy
     {
         private DevExpress.XtraEditors.PanelControl panelControl2;
         private DevExpress.XtraEditors.SimpleButton btn_Cancel;

@@ -32,7 +32,7 @@ namespace P015.M060
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(F001));
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
-            this.selAccType = new MIVETRO.PublicModule.SelectEdit();
+            this.selAccType = new HX.PublicModule.SelectEdit();
             this.de_StartDate = new DevExpress.XtraEditors.DateEdit();
             this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
             this.pceb_RelType = new P001.M010.PopupContainerEditSearchBase();

@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using ClientSys;
 using DevReport;
 using ClientUtility;
@@ -58,7 +58,7 @@ namespace P015.M060
         GridColumn colRelCode;
         GridColumn colRelAccTypeName;
         GridColumn colRelAccAmount;
-        MIVETRO.PublicModule.SelectEdit selAccType;
+        HX.PublicModule.SelectEdit selAccType;
         LabelControl labelControl8;
         GridColumn gridColumn3;
         GridColumn gridColumn2;

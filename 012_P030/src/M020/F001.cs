@@ -8,7 +8,7 @@ using DevExpress.XtraEditors.Repository;
 using P001.M010;
 using P001.M030;
 using P001.M080;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using P001;
 namespace P030.M020
 {

@@ -2,7 +2,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using System;
 using System.Data;
 using System.Drawing;

@@ -17,7 +17,7 @@ namespace P030.M040 {
     /// <summary>
     /// 进销存-门市管理-门市调拨-调拨出仓
     /// </summary>
-    public class F001C001 : MIVETRO.PublicModule.ModuleControl {
+    public class F001C001 : HX.PublicModule.ModuleControl {
         /// <summary>
         /// 数据访问接口
         /// </summary>

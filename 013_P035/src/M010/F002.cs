@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using ClientSys;
 
 using RemotingUtility;

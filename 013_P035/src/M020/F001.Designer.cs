@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace P035.M020
 {
-	public partial class F001: MIVETRO.PublicModule.FormBase
+	public partial class F001: HX.PublicModule.FormBase
     {
         private void InitializeComponent()
         {

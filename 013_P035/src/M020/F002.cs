@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Data.Mask;
 using DevExpress.XtraGrid.Views.Grid;
 using ClientSys;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using P001.M010;
 using P001.M080;
 using ClientUtility;

@@ -4,8 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using MIVETRO.PublicModule;
-using MIVETRO.PublicModule.IBLL;
+using HX.PublicModule;
 using ClientSys;
 using ClientUtility;
 using DevExpress.XtraGrid.Columns;
@@ -16,7 +15,7 @@ namespace P035.M020
     /// <summary>
     /// 销售单
     /// </summary>
-    public partial class F101 : MIVETRO.PublicModule.FormBillEdit
+    public partial class F101 : HX.PublicModule.FormBillEdit
     {
         #region 自动生成代码
 
@@ -131,14 +130,14 @@ namespace P035.M020
             this.lab_ExpressBankName.DataBindings.Add(new Binding("Text", this.bsMain, "ExpressBankAccName", true));
             this.txt_TransSheet.DataBindings.Add(new Binding("Text", this.bsMain, "TransSheetCode", true));
             #region 设置基本档案参照
-            this.dictSMI["HelpCode"] = new MIVETRO.PublicModule.SelectDataInfo(new MIVETRO.PublicModule.SelectModulesInfo("选择商品", @"FGT_GoodsGroup",
+            this.dictSMI["HelpCode"] = new HX.PublicModule.SelectDataInfo(new HX.PublicModule.SelectModulesInfo("选择商品", @"FGT_GoodsGroup",
                @"Select FGT_GoodsGroup.*, GoodsGroupID,GoodsGroupCode,GoodsGroupName,ColorGroupID,GSizeGID,Unit,FGT_GoodsGroup.HelpCode, FGT_GoodsGroup.RelID, FOT_RelatedUnit.RelName from FGT_GoodsGroup left join FOT_RelatedUnit on FGT_GoodsGroup.RelID=FOT_RelatedUnit.RelID",
                 @" where FGT_GoodsGroup.GoodsStatusID=0 and FGT_GoodsGroup.HelpCode like '%##%'", @" order by OnLineDate desc", new string[]{
                 "GoodsGroupCode:款号","GoodsGroupName:描述","HelpCode:助记码","Unit:单位"},
                new string[] { "HelpCode:HelpCode", "GoodsGroupID:GoodsGroupID", "GoodsGroupCode:GoodsGroupCode", "GoodsGroupName:GoodsGroupName", "ColorGroupID:ColorGroupID", "GSizeGID:SizeGroupID", "Unit:Unit", "Discount:Discount" }, "select * from View_GoodsColorInfo ",
                " where StoID=#StoID and GoodsGroupID=#GoodsGroupID and ColorID=#ColorID ", new string[] { "BalPrice:BalPrice", "BalQuantity:BalQuantity", "BuyPrice:BuyPrice", "BuyDiscount:BuyDiscount", "Price:Price" }), bsDetail, bsMain);
 
-            dictSMI["ColorHelpCode"] = new MIVETRO.PublicModule.SelectDataInfo(new MIVETRO.PublicModule.SelectModulesInfo("选择商品颜色", @"FGT_GoodsGroup",
+            dictSMI["ColorHelpCode"] = new HX.PublicModule.SelectDataInfo(new HX.PublicModule.SelectModulesInfo("选择商品颜色", @"FGT_GoodsGroup",
                 "select FGD_GoodsColor.* from FGD_GoodsColor left join FGD_GoodsColorGroupMap on FGD_GoodsColorGroupMap.ColorID = FGD_GoodsColor.ID ",
                 @" where ColorGroupID=#ColorGroupID and HelpCode like '%##%' and IsDeleted = 0 ", @"", new string[]{
                 "Code:颜色代码","Name:颜色名称","HelpCode:助记码"},
@@ -166,14 +165,14 @@ namespace P035.M020
             bool isHavePemission = ClientUtility.PermissionManage.Permission(this.SheetCode + "021", false);
             if (!isHavePemission)
             {
-                this.dictSMI["Price"] = new MIVETRO.PublicModule.SelectDataInfo(SelectPopupType.PriceCompetence, bsDetail, bsMain);
+                this.dictSMI["Price"] = new HX.PublicModule.SelectDataInfo(SelectPopupType.PriceCompetence, bsDetail, bsMain);
             }
             gv_Detail.Columns["BuyPrice"].OwnerBand.Visible = false;
             gv_Detail.Columns["BalPrice"].OwnerBand.Visible = false;
             #endregion
             #region 设置控件基本档案参照
-            txt_RelTypeID.SDI = new MIVETRO.PublicModule.SelectDataInfo(SelectPopupType.UnitType, this.bsMain, "");
-            this.txt_RelID.SDI = new MIVETRO.PublicModule.SelectDataInfo(new MIVETRO.PublicModule.SelectModulesInfo("选择往来单位", @"FOT_RelatedUnit",
+            txt_RelTypeID.SDI = new HX.PublicModule.SelectDataInfo(SelectPopupType.UnitType, this.bsMain, "");
+            this.txt_RelID.SDI = new HX.PublicModule.SelectDataInfo(new HX.PublicModule.SelectModulesInfo("选择往来单位", @"FOT_RelatedUnit",
               @"Select * from ( Select Rel.RelID,Rel.RelCode,Rel.HelpCode,Rel.RelName,View_RecAcc.Amount RecAmount, 
                     case when Rel.Credit_Limit=0 then 0 when View_RecAcc.Amount > Rel.Credit_Limit then 1 else 0 end Credit_Limit,
                     (select top 1 ContactName from FOT_RelatedUnitContact where IsDefault=1 and RelID=Rel.RelID) ContactName,
@@ -185,13 +184,13 @@ namespace P035.M020
                 "RelCode:代码","RelName:名称"},
                new string[] { "RelID:RelID", "RelCode:RelCode", "RelName:RelName", "ContactName:ContactName", "AddressName:AddressName","Credit_Limit:Credit_Limit","RecAmount:BeforRecAmount" }),
                 this.bsMain);
-            this.txt_AddressName.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.UnitIsDefaultAddress, this.bsMain, "");
-            this.txt_ContactName.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.UnitIsDefaultContact, this.bsMain, "");
-            this.txt_RelAccTypeID.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.RelAccountType, this.bsMain, "");
-            this.txt_PriceType.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.DictPrice, this.bsMain, "");
-            this.txt_SaleTypeName.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.SaleTypeInfo, this.bsMain, "");
-            this.txt_MonthName.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.ContractMonth, this.bsMain, "");
-            this.txt_StoName.SDI = new MIVETRO.PublicModule.SelectDataInfo(MIVETRO.PublicModule.SelectPopupType.Storage, this.bsMain, "");
+            this.txt_AddressName.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.UnitIsDefaultAddress, this.bsMain, "");
+            this.txt_ContactName.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.UnitIsDefaultContact, this.bsMain, "");
+            this.txt_RelAccTypeID.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.RelAccountType, this.bsMain, "");
+            this.txt_PriceType.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.DictPrice, this.bsMain, "");
+            this.txt_SaleTypeName.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.SaleTypeInfo, this.bsMain, "");
+            this.txt_MonthName.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.ContractMonth, this.bsMain, "");
+            this.txt_StoName.SDI = new HX.PublicModule.SelectDataInfo(HX.PublicModule.SelectPopupType.Storage, this.bsMain, "");
             this.txt_Guide.SDI = new SelectDataInfo(SelectPopupType.PosGuide, bsMain, true);
             txt_Guide.SDI.SMI.WhereSql = "where PosID = 0 and IsDeleted = 0 and Code like '%##%'";
             this.txt_TransSheet.SDI = new SelectDataInfo(SelectPopupType.SheetCode, bsMain, "");

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -15,7 +15,7 @@ using DBUtil;
 
 namespace P035.M020
 {
-    public partial class F101 : MIVETRO.PublicModule.FormBillEdit
+    public partial class F101 : HX.PublicModule.FormBillEdit
     {
         private void SheetTable_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Data;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using DevExpress.XtraEditors.ViewInfo;
 using ClientSys;
 

@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace P035.M030
 {
-    public partial class F001 : MIVETRO.PublicModule.FormBase
+    public partial class F001 : HX.PublicModule.FormBase
 	{
 		#region 物流操作
 		// 点击“3PL确认”后，物流状态改为已发生差异

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using RemotingUtility;
 using ClientUtility;
 using P001.M010;

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using RemotingUtility;
 using ERPInterface;
 using ERPInterface.Model;

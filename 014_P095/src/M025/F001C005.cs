@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace P095.M025
 {
-    public partial class F001C005 : MIVETRO.PublicModule.ModuleControl
+    public partial class F001C005 : HX.PublicModule.ModuleControl
     {
         #region 变量定义
         private IRDataAccess da = null;

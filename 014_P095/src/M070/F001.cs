@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using P001.M080;
 using RemotingUtility;
 using System.Text;

@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using P001.M080;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 #endregion
 
 namespace P095.M080

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using MIVETRO.PublicModule;
+using HX.PublicModule;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraLayout.Helpers;
@@ -26,7 +26,7 @@ namespace P095.M100
     /// Read-only refund list for the current location. Search rebuilds the query from the filter
     /// bar and reloads the single ITF_OnlineOrderSheet table that the grid is bound to.
     /// </summary>
-    public class F001:MIVETRO.PublicModule.FormBase
+    public class F001:HX.PublicModule.FormBase
     {
 
         private DevExpress.XtraEditors.PanelControl pc_Main;

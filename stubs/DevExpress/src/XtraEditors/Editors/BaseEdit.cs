@@ -130,6 +130,7 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
+            if (!e.Handled) properties.RaiseKeyDown(this, e);
             if (!e.Handled && e.KeyCode == Keys.Enter && e.Modifiers == Keys.None && EnterMoveNextControl && MoveToNextControl()) e.Handled = true;
         }
         /// <summary>Selects the next tab stop after this editor (outside its own inner controls).</summary>

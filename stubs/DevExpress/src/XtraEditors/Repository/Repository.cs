@@ -40,6 +40,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
+        /// <summary>Raised when a key is pressed in an editor that uses these settings.</summary>
+        public event KeyEventHandler KeyDown;
         /// <summary>Raised when a setting that changes what the editor shows is set.</summary>
         internal event EventHandler PropertiesChanged;
 
@@ -69,6 +71,7 @@ namespace DevExpress.XtraEditors.Repository
 
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) { EditValueChanging?.Invoke(sender, e); }
+        internal void RaiseKeyDown(object sender, KeyEventArgs e) { KeyDown?.Invoke(sender, e); }
     }
 
     /// <summary>Repository items kept by a control (the grid's RepositoryItems).</summary>
