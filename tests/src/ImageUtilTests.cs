@@ -61,28 +61,13 @@ namespace Tests
         }
 
         /// <summary>
-        /// Presses "确定更新" and answers the message it shows; returns that message's caption
-        /// ("系统提示" on success, "提示" on an error).
+        /// Presses "确定更新"; returns the caption of the message it shows ("系统提示" on success,
+        /// "提示" on an error).
         /// </summary>
         private static string Save(Form1 editor)
         {
-            string said = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is Form1 || open.Modal == false) continue;
-                    said = open.Text;
-                    open.Close();
-                    timer.Stop();
-                    return;
-                }
-            };
-            timer.Start();
-            typeof(Form1).GetMethod("SimpleButton1_Click", Private).Invoke(editor, new object[] { null, EventArgs.Empty });
-            timer.Dispose();
-            return said;
+            return Session.Answering(DialogResult.OK, () =>
+                typeof(Form1).GetMethod("SimpleButton1_Click", Private).Invoke(editor, new object[] { null, EventArgs.Empty }))[0];
         }
 
         private DataRow Row()

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Windows.Forms;
 using System.Net;
 using System.Threading;
 using Client;
@@ -29,6 +32,31 @@ namespace Tests
                 started = true;
             }
             return User.RemotingFactory.CreatePDataAccess();
+        }
+
+        /// <summary>
+        /// Runs action, answering every message box it shows with answer; returns the boxes'
+        /// captions in order.
+        /// </summary>
+        public static List<string> Answering(DialogResult answer, Action action)
+        {
+            List<string> captions = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (!open.Modal) continue;
+                        captions.Add(open.Text);
+                        open.DialogResult = answer;
+                        return;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return captions;
         }
     }
 }
