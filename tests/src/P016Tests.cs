@@ -49,5 +49,54 @@ namespace Tests
                 "select count(*) from BP_SheetEvent where SheetTypeID='16010' and EventType=2 and SheetID=" + sheet["SheetID"])));
             form.Dispose();
         }
+    
+        [Fact]
+        public void WriteOffPickerHandsOnOnlyEqualTotals()
+        {
+            HX.PublicModule.FormCopy picker = (HX.PublicModule.FormCopy)SheetManage.CreateInstance("P016.DLL", "P016.M040.F003", "12", "东店");
+            DataSet handed = null;
+            picker.SheetCopyEvent = chosen => handed = chosen;
+            DataTable dtIn = picker.ds.Tables["DTIN"], dtOut = picker.ds.Tables["DTOUT"];
+            DataRow receipt = dtIn.NewRow();
+            receipt["SheetTypeID"] = 16030; receipt["SheetID"] = 1; receipt["DetailID"] = -1;
+            receipt["SheetAmount"] = 100m; receipt["CancelAmount"] = 0m; receipt["Amount"] = 100m; receipt["IsSelected"] = true;
+            dtIn.Rows.Add(receipt);
+            DataRow opening = dtOut.NewRow();
+            opening["SheetTypeID"] = 16010; opening["SheetID"] = 1; opening["DetailID"] = 1;
+            opening["SheetAmount"] = 100m; opening["CancelAmount"] = 0m; opening["Amount"] = 80m; opening["IsSelected"] = true;
+            dtOut.Rows.Add(opening);
+
+            Assert.Single(Session.Answering(DialogResult.OK, () => Click(picker, "btn_OK_Click")));
+            Assert.Null(handed);
+
+            opening["Amount"] = 100m;
+            Session.Answering(DialogResult.OK, () => Click(picker, "btn_OK_Click"));
+            Assert.Equal(100m, handed.Tables["DTOUT"].Rows[0]["Amount"]);
+            Assert.Single(handed.Tables["DTIN"].Rows);
+        }
+    
+        [Fact]
+        public void SaveReportsAFailureAndEditingFollowsStatusAndPermission()
+        {
+            HX.PublicModule.FormBase form = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P016.dll", "P016.M020.F001");
+            DataRow sheet = form.ds.Tables["BLT_PayAdjustSheet"].Rows[0];
+            sheet["SheetLocID"] = DBNull.Value;
+            int result = 0;
+            Assert.Single(Session.Answering(DialogResult.OK, () => result = form.Save(false)));
+            Assert.Equal(2, result);
+
+            Assert.True(form.GetEdit(0, "16020999"));
+            Assert.False(form.GetEdit(4, "16020999"));
+            User.IsSys = false;
+            try
+            {
+                Assert.False(form.GetEdit(0, "16020999"));
+            }
+            finally
+            {
+                User.IsSys = true;
+            }
+            form.Dispose();
+        }
     }
 }
