@@ -12,6 +12,12 @@ namespace Tests
     {
         private readonly IRDataAccess da = Session.Start();
 
+        public DriverTests()
+        {
+            // CallAllinpay logs through Log.WriteLog (WriteLog=Y here), whose folder must exist.
+            Directory.CreateDirectory(Path.Combine(System.Windows.Forms.Application.StartupPath, "log"));
+        }
+
         private static string Recorded()
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceDriver.log");
