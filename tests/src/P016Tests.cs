@@ -98,5 +98,28 @@ namespace Tests
             }
             form.Dispose();
         }
+    
+        [Fact]
+        public void LedgerListsPostedEntriesAndKeepsReconcileMarks()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(22,'022',N'南店',1) " +
+                "insert into BLT_PayBeginSheet(SheetID,SheetCode,SheetDate,AccDate,MakerID,SheetLocID,StatusID,DebitAmount,CreditAmount) values(901,'001900001',now(),now(),1,1,1,70,0) " +
+                "insert into BLT_PayBeginDetail(SheetID,DetailID,LocID,DebitAmount,CreditAmount,ShowOrder) values(901,1,22,70,0,1)");
+            HX.PublicModule.FormBase ledger = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P016.dll", "P016.M060.F001");
+            ledger.Show();
+            DataTable rows = ledger.ds.Tables["BP_LocationRelat"];
+            ledger.Search();
+            DataRow entry = rows.Select("SheetID=901")[0];
+            Assert.Equal(70m, Convert.ToDecimal(entry["DebitAmount"]));
+            Assert.Equal(70m, Convert.ToDecimal(entry["AmountSum"]));
+
+            ((BindingSource)ledger.GetType().GetField("bs", Private).GetValue(ledger)).Position = rows.Rows.IndexOf(entry);
+            Click(ledger, "gv_DoubleClick");
+            Assert.True(ledger.Save());
+            ledger.Search();
+            Assert.Equal("1", rows.Select("SheetID=901")[0]["StatusID"].ToString());
+            ledger.Dispose();
+        }
     }
 }
