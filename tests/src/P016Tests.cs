@@ -121,5 +121,27 @@ namespace Tests
             Assert.Equal("1", rows.Select("SheetID=901")[0]["StatusID"].ToString());
             ledger.Dispose();
         }
+    
+        [Fact]
+        public void AdjustmentSavesItsLinesAndPostingSendsIt()
+        {
+            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(42,'042',N'中店',1)");
+            Form form = SheetManage.CreateInstance("P016.dll", "P016.M020.F001");
+            form.Show();
+            DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
+            DataTable lines = ds.Tables["BLT_PayAdjustDetail"];
+            lines.Rows.Clear();
+            form.GetType().GetMethod("Add").Invoke(form, null);
+            lines.Rows[0]["LocID"] = 42;
+            lines.Rows[0]["CreditAmount"] = 25m;
+
+            Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
+
+            DataRow saved = da.DataSetLoad(User.HostName, "T", "select * from BLT_PayAdjustSheet").Tables["T"].Rows[0];
+            Assert.Equal(4, saved["StatusID"]);
+            Assert.Equal(25m, saved["CreditAmount"]);
+            Assert.Equal(42, da.GetFieldValue(User.HostName, "select LocID from BLT_PayAdjustDetail where SheetID=" + saved["SheetID"]));
+            form.Dispose();
+        }
     }
 }
