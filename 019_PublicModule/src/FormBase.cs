@@ -753,8 +753,37 @@ namespace HX.PublicModule
             if (DesignMode) return;
             FollowChainedSources();
             LoadForm();
+            HoldUnsetPositionChanges();
             SetBarTool();
             RestoreLayouts();
+        }
+
+        /// <summary>
+        /// On a reset of its list (a data set cleared and merged again) Mono raises a
+        /// BindingSource's PositionChanged while the position is still -1 though rows are there;
+        /// the forms' handlers read Current then, which throws and leaves the position at -1. Such
+        /// a notice is held back from the handlers the form has added; the one raised when the
+        /// position is set follows.
+        /// </summary>
+        private void HoldUnsetPositionChanges()
+        {
+            FieldInfo key = typeof(BindingSource).GetField("PositionChangedEvent", BindingFlags.NonPublic | BindingFlags.Static);
+            PropertyInfo eventsProperty = typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (key == null || eventsProperty == null) return;
+            foreach (FieldInfo field in GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+            {
+                BindingSource bs = field.GetValue(this) as BindingSource;
+                if (bs == null) continue;
+                EventHandlerList events = (EventHandlerList)eventsProperty.GetValue(bs, null);
+                EventHandler handlers = events[key.GetValue(null)] as EventHandler;
+                if (handlers == null) continue;
+                events.RemoveHandler(key.GetValue(null), handlers);
+                bs.PositionChanged += (sender, e) =>
+                {
+                    if (bs.Position < 0 && bs.Count > 0) return;
+                    handlers(sender, e);
+                };
+            }
         }
 
         /// <summary>

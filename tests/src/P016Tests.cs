@@ -143,5 +143,54 @@ namespace Tests
             Assert.Equal(42, da.GetFieldValue(User.HostName, "select LocID from BLT_PayAdjustDetail where SheetID=" + saved["SheetID"]));
             form.Dispose();
         }
+    
+        [Fact]
+        public void ReceiptTotalsItsLinesAndPostingSendsIt()
+        {
+            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(32,'032',N'北店',1) " +
+                "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(31,'B31',N'工行')");
+            Form form = SheetManage.CreateInstance("P016.dll", "P016.M030.F001");
+            form.Show();
+            DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
+            ds.Tables["BLT_ReceiveSheet"].Rows[0]["LocID"] = 32;
+            DataTable lines = ds.Tables["BLT_ReceiveDetail"];
+            lines.Rows.Clear();
+            form.GetType().GetMethod("Add").Invoke(form, null);
+            lines.Rows[0]["BankAccID"] = 31;
+            lines.Rows[0]["Amount"] = 300m;
+
+            Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
+
+            DataRow saved = da.DataSetLoad(User.HostName, "T", "select * from BLT_ReceiveSheet where LocID=32").Tables["T"].Rows[0];
+            Assert.Equal(4, saved["StatusID"]);
+            Assert.Equal(300m, saved["Amount"]);
+            Assert.Equal(31, da.GetFieldValue(User.HostName, "select BankAccID from BLT_ReceiveDetail where SheetID=" + saved["SheetID"]));
+            Assert.Equal(saved["SheetID"], ds.Tables["BLT_ReceiveSheet"].Rows[0]["SheetID"]);
+            form.Dispose();
+        }
+        [Fact]
+        public void PaymentTotalsItsLinesAndPostingSendsIt()
+        {
+            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(52,'052',N'新店',1) " +
+                "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(51,'B51',N'农行')");
+            Form form = SheetManage.CreateInstance("P016.dll", "P016.M030.F002");
+            form.Show();
+            DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
+            ds.Tables["BLT_PaySheet"].Rows[0]["LocID"] = 52;
+            DataTable lines = ds.Tables["BLT_PayDetail"];
+            lines.Rows.Clear();
+            form.GetType().GetMethod("Add").Invoke(form, null);
+            lines.Rows[0]["BankAccID"] = 51;
+            lines.Rows[0]["Amount"] = 120m;
+
+            Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
+
+            DataRow saved = da.DataSetLoad(User.HostName, "T", "select * from BLT_PaySheet where LocID=52").Tables["T"].Rows[0];
+            Assert.Equal(4, saved["StatusID"]);
+            Assert.Equal(120m, saved["Amount"]);
+            Assert.Equal(51, da.GetFieldValue(User.HostName, "select BankAccID from BLT_PayDetail where SheetID=" + saved["SheetID"]));
+            Assert.Equal(saved["SheetID"], ds.Tables["BLT_PaySheet"].Rows[0]["SheetID"]);
+            form.Dispose();
+        }
     }
 }
