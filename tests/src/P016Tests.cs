@@ -40,7 +40,8 @@ namespace Tests
 
             Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
 
-            DataRow sheet = da.DataSetLoad(User.HostName, "T", "select * from BLT_PayBeginSheet").Tables["T"].Rows[0];
+            DataRow sheet = da.DataSetLoad(User.HostName, "T",
+                "select * from BLT_PayBeginSheet where SheetID in (select SheetID from BLT_PayBeginDetail where LocID=12)").Tables["T"].Rows[0];
             Assert.Equal(4, sheet["StatusID"]);
             Assert.Equal(100m, sheet["DebitAmount"]);
             Assert.Equal(40m, sheet["CreditAmount"]);
@@ -137,7 +138,8 @@ namespace Tests
 
             Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
 
-            DataRow saved = da.DataSetLoad(User.HostName, "T", "select * from BLT_PayAdjustSheet").Tables["T"].Rows[0];
+            DataRow saved = da.DataSetLoad(User.HostName, "T",
+                "select * from BLT_PayAdjustSheet where SheetID in (select SheetID from BLT_PayAdjustDetail where LocID=42)").Tables["T"].Rows[0];
             Assert.Equal(4, saved["StatusID"]);
             Assert.Equal(25m, saved["CreditAmount"]);
             Assert.Equal(42, da.GetFieldValue(User.HostName, "select LocID from BLT_PayAdjustDetail where SheetID=" + saved["SheetID"]));
@@ -190,6 +192,27 @@ namespace Tests
             Assert.Equal(120m, saved["Amount"]);
             Assert.Equal(51, da.GetFieldValue(User.HostName, "select BankAccID from BLT_PayDetail where SheetID=" + saved["SheetID"]));
             Assert.Equal(saved["SheetID"], ds.Tables["BLT_PaySheet"].Rows[0]["SheetID"]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void PrintingCountsThePrintAndRendersTheSheet()
+        {
+            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(62,'062',N'印店',1)");
+            string prints = System.IO.Path.Combine(Application.StartupPath, "Prints");
+            if (System.IO.Directory.Exists(prints)) System.IO.Directory.Delete(prints, true);
+            Form form = SheetManage.CreateInstance("P016.dll", "P016.M010.F001");
+            form.Show();
+            DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
+            DataTable detail = ds.Tables["BLT_PayBeginDetail"];
+            detail.Rows[0]["LocID"] = 62;
+            detail.Rows[0]["DebitAmount"] = 10m;
+
+            Session.Answering(DialogResult.OK, () => form.GetType().GetMethod("PrintAndSetting", Private).Invoke(form, new object[] { 0 }));
+
+            object sheetID = ds.Tables["BLT_PayBeginSheet"].Rows[0]["SheetID"];
+            Assert.Equal(1, da.GetFieldValue(User.HostName, "select PrintCount from BLT_PayBeginSheet where SheetID=" + sheetID));
+            Assert.NotEmpty(System.IO.Directory.GetFiles(prints, "R16010*"));
             form.Dispose();
         }
     }
