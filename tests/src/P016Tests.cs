@@ -215,5 +215,34 @@ namespace Tests
             Assert.NotEmpty(System.IO.Directory.GetFiles(prints, "R16010*"));
             form.Dispose();
         }
+
+        [Fact]
+        public void WriteOffTakesWhatThePickerMatches()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(72,'072',N'核店',1) " +
+                "insert into BLT_ReceiveSheet(SheetID,SheetCode,SheetDate,AccDate,MakerID,SheetLocID,StatusID,LocID,Amount,CancelAmount) values(701,'R701',now(),now(),1,1,1,72,50,0) " +
+                "insert into BLT_ReceiveDetail(SheetID,DetailID,BankAccID,Amount,ShowOrder) values(701,1,1,50,1) " +
+                "insert into BLT_PayBeginSheet(SheetID,SheetCode,SheetDate,AccDate,MakerID,SheetLocID,StatusID,DebitAmount,CreditAmount) values(702,'B702',now(),now(),1,1,1,50,0) " +
+                "insert into BLT_PayBeginDetail(SheetID,DetailID,LocID,DebitAmount,CreditAmount,CancelAmount,ShowOrder) values(702,1,72,50,0,0,1)");
+            HX.PublicModule.FormBase sheet = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P016.dll", "P016.M040.F001");
+            sheet.Show();
+            DataRow header = sheet.ds.Tables["BLT_RecPayCancelSheet"].Rows[0];
+            header["LocID"] = 72;
+            header["LocName"] = "核店";
+            Click(sheet, "btn_WriteOff_Click");
+            Form picker = null;
+            foreach (Form open in Application.OpenForms) if (open.GetType().FullName == "P016.M040.F003") picker = open;
+
+            Click(picker, "btn_Search1_Click");
+            Click(picker, "btn_Search2_Click");
+            Click(picker, "btn_Auto_Click");
+            Session.Answering(DialogResult.OK, () => Click(picker, "btn_OK_Click"));
+
+            object sheetID = header["SheetID"];
+            Assert.Equal(701, da.GetFieldValue(User.HostName, "select SourceSheetID from BLT_RecPayCancelSourceDetail where SheetID=" + sheetID));
+            Assert.Equal(50m, da.GetFieldValue(User.HostName, "select Amount from BLT_RecPayCancelTargetDetail where SheetID=" + sheetID));
+            sheet.Dispose();
+        }
     }
 }

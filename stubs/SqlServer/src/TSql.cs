@@ -1,6 +1,6 @@
 // Stand-in for SQL Server: rewrites a T-SQL batch into statements MariaDB (sql_mode=MSSQL) runs. Only the
 // forms MariaDB lacks are touched: TOP n, ISNULL(a,b), GETDATE(), LEN, NEWID(), DATEDIFF, DATEADD, CONVERT
-// and CAST types, string `+`, EXEC, statements run together without `;`, `12and`, table hints, `dbo.`,
+// and CAST types, string `+`, EXEC, statements run together without `;`, `12and`, `> =`, table hints, `dbo.`,
 // and backslashes in string literals (plain characters in T-SQL, escapes in MariaDB).
 using System;
 using System.Collections.Generic;
@@ -62,6 +62,8 @@ namespace SqlServer
 
         static bool IsWordChar(char c) => char.IsLetterOrDigit(c) || c == '_' || c == '@' || c == '#' || c == '$';
 
+        static readonly string[] TwoCharOps = { "<=", ">=", "<>", "!=", "!<", "!>", "||" };
+
         static List<Node> Parse(string s)
         {
             var root = new List<Node>();
@@ -99,10 +101,16 @@ namespace SqlServer
                 else if (c == ';') { i++; kind = K.Semi; }
                 else
                 {
-                    i += d != '\0' && "<= >= <> != !< !> ||".Contains(new string(new[] { c, d })) ? 2 : 1;
+                    i += Array.IndexOf(TwoCharOps, new string(new[] { c, d })) >= 0 ? 2 : 1;
                     kind = K.Op;
                 }
-                cur.Add(new Node { Kind = kind, Text = s.Substring(start, i - start), Pre = pre.ToString() });
+                string token = s.Substring(start, i - start);
+                Node last = cur.Count > 0 ? cur[cur.Count - 1] : null;
+                // `> =`, `< =`, `! =`: T-SQL takes white space inside these operators
+                if (kind == K.Op && token == "=" && last != null && last.Kind == K.Op && last.Text.Length == 1 && "<>!".Contains(last.Text))
+                    last.Text += "=";
+                else
+                    cur.Add(new Node { Kind = kind, Text = token, Pre = pre.ToString() });
                 pre.Clear();
             }
             return root;
