@@ -244,5 +244,24 @@ namespace Tests
             Assert.Equal(50m, da.GetFieldValue(User.HostName, "select Amount from BLT_RecPayCancelTargetDetail where SheetID=" + sheetID));
             sheet.Dispose();
         }
+
+        [Fact]
+        public void ImportedLinesJoinTheSheet()
+        {
+            da.ExecuteSQL(User.HostName, "insert into FOT_RelatedUnit(RelID,RelCode,RelName) values(82,'R82',N'导入店')");
+            string file = System.IO.Path.Combine(Application.StartupPath, "import16010.csv");
+            System.IO.File.WriteAllText(file, "机构编号,期初日期,借方金额,贷方金额,备注\r\nR82,2026-12-01,88,0,导入\r\n", new System.Text.UTF8Encoding(true));
+            Form form = SheetManage.CreateInstance("P016.dll", "P016.M010.F001");
+            form.Show();
+            Click(form, "btn_SendFromCase_Click");
+            Form import = (Form)form.GetType().GetField("frm", Private).GetValue(form);
+            import.GetType().GetMethod("LoadFile", Private).Invoke(import, new object[] { file });
+
+            Session.Answering(DialogResult.OK, () => import.GetType().GetMethod("DoImport", Private).Invoke(import, null));
+
+            object sheetID = ((DataSet)form.GetType().GetField("ds").GetValue(form)).Tables["BLT_PayBeginSheet"].Rows[0]["SheetID"];
+            Assert.Equal(88m, da.GetFieldValue(User.HostName, "select DebitAmount from BLT_PayBeginDetail where LocID=82 and SheetID=" + sheetID));
+            form.Dispose();
+        }
     }
 }

@@ -29,6 +29,8 @@ namespace Tests
                 User.RemotingFactory = new RemotingFactory();
                 User.HostName = Dns.GetHostName();
                 Assert.Null(LoginForm.CheckLogin("admin", "admin"));
+                ClientUtility.SysOptionManage.LoadSysOption();
+                User.DSReportTemplate = Program.LoadReportTemplate();
                 started = true;
             }
             return User.RemotingFactory.CreatePDataAccess();

@@ -1076,7 +1076,7 @@ namespace P016.M010
         }
 
         /// <summary>
-        /// Import replaces this sheet's rows that have RelID -1 with one row per imported line.
+        /// Import replaces this sheet's rows that have LocID -1 with one row per imported line.
         /// Missing amounts become 0. LocCode is looked up through GetRel, and an unknown code
         /// leaves LocID -1.
         /// </summary>
@@ -1088,7 +1088,7 @@ namespace P016.M010
             {
                 if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
                 {
-                    DataRow[] drs = ds.Tables[this.DetailTableName].Select("RelID=-1 and SheetID=" + drv["SheetID"]);
+                    DataRow[] drs = ds.Tables[this.DetailTableName].Select("LocID=-1 and SheetID=" + drv["SheetID"]);
                     foreach (DataRow dr1 in drs) dr1.Delete();
 
                     foreach (DataRow dr in dt.Rows)
