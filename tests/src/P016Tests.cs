@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ClientSys;
@@ -48,6 +49,14 @@ namespace Tests
             Assert.Equal(2L, Convert.ToInt64(da.GetFieldValue(User.HostName, "select count(*) from BLT_PayBeginDetail where SheetID=" + sheet["SheetID"])));
             Assert.Equal(1L, Convert.ToInt64(da.GetFieldValue(User.HostName,
                 "select count(*) from BP_SheetEvent where SheetTypeID='16010' and EventType=2 and SheetID=" + sheet["SheetID"])));
+
+            // the event viewer lists the sheet's events
+            Click(form, "btn_ViewEvent_Click");
+            Form viewer = null;
+            foreach (Form open in Application.OpenForms) if (open.GetType().FullName == "P001.M050.F001") viewer = open;
+            DataTable events = (DataTable)viewer.GetType().GetProperty("Events", Private | BindingFlags.DeclaredOnly).GetValue(viewer, null);
+            Assert.Contains(events.Rows.Cast<DataRow>(), e => e["EventName"].ToString() == "确认过帐");
+            viewer.Dispose();
             form.Dispose();
         }
     
