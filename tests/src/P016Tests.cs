@@ -272,5 +272,27 @@ namespace Tests
             Assert.Equal(88m, da.GetFieldValue(User.HostName, "select DebitAmount from BLT_PayBeginDetail where LocID=82 and SheetID=" + sheetID));
             form.Dispose();
         }
+
+        [Fact]
+        public void CancelAndUndoCancelMoveTheStatusWithEvents()
+        {
+            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(92,'092',N'撤店',1)");
+            Form form = SheetManage.CreateInstance("P016.dll", "P016.M010.F001");
+            form.Show();
+            DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
+            ds.Tables["BLT_PayBeginDetail"].Rows[0]["LocID"] = 92;
+            ds.Tables["BLT_PayBeginDetail"].Rows[0]["DebitAmount"] = 5m;
+            Session.Answering(DialogResult.OK, () => ((HX.PublicModule.FormBase)form).Save());
+
+            Session.Answering(DialogResult.OK, () => Click(form, "btn_Cancel_Click"));
+            object sheetID = ds.Tables["BLT_PayBeginSheet"].Rows[0]["SheetID"];
+            Assert.Equal(2, da.GetFieldValue(User.HostName, "select StatusID from BLT_PayBeginSheet where SheetID=" + sheetID));
+
+            Session.Answering(DialogResult.OK, () => Click(form, "btn_UndoCancel_Click"));
+            Assert.Equal(0, da.GetFieldValue(User.HostName, "select StatusID from BLT_PayBeginSheet where SheetID=" + sheetID));
+            Assert.Equal(2L, Convert.ToInt64(da.GetFieldValue(User.HostName,
+                "select count(*) from BP_SheetEvent where SheetTypeID='16010' and EventType in (4,5) and SheetID=" + sheetID)));
+            form.Dispose();
+        }
     }
 }
