@@ -129,6 +129,13 @@ namespace Tests
             Assert.True(ledger.Save());
             ledger.Search();
             Assert.Equal("1", rows.Select("SheetID=901")[0]["StatusID"].ToString());
+
+            // 详细浏览 opens the entry's source sheet
+            ((BindingSource)ledger.GetType().GetField("bs", Private).GetValue(ledger)).Position = rows.Rows.IndexOf(rows.Select("SheetID=901")[0]);
+            Click(ledger, "详细浏览ToolStripMenuItem_Click");
+            Form source = Application.OpenForms.Cast<Form>().Last(f => f.GetType().FullName == "P016.M010.F001");
+            Assert.Equal("001900001", ((DataSet)source.GetType().GetField("ds").GetValue(source)).Tables["BLT_PayBeginSheet"].Rows[0]["SheetCode"]);
+            source.Dispose();
             ledger.Dispose();
         }
     

@@ -31,6 +31,7 @@ namespace Tests
                 Assert.Null(LoginForm.CheckLogin("admin", "admin"));
                 ClientUtility.SysOptionManage.LoadSysOption();
                 User.DSReportTemplate = Program.LoadReportTemplate();
+                User.SheetDataSet = Program.LoadSheets();
                 started = true;
             }
             return User.RemotingFactory.CreatePDataAccess();
