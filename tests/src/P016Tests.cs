@@ -162,52 +162,30 @@ namespace Tests
             form.Dispose();
         }
     
-        [Fact]
-        public void ReceiptTotalsItsLinesAndPostingSendsIt()
+        [Theory]
+        [InlineData("P016.M030.F001", "BLT_ReceiveSheet", "BLT_ReceiveDetail", 32, 31)]
+        [InlineData("P016.M030.F002", "BLT_PaySheet", "BLT_PayDetail", 52, 51)]
+        public void ReceiptOrPaymentTotalsItsLinesAndPostingSendsIt(string sheetClass, string sheetTable, string lineTable, int locID, int bankAccID)
         {
-            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(32,'032',N'北店',1) " +
-                "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(31,'B31',N'工行')");
-            Form form = SheetManage.CreateInstance("P016.dll", "P016.M030.F001");
+            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(" + locID + ",'0" + locID + "',N'收付店',1) " +
+                "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(" + bankAccID + ",'B" + bankAccID + "',N'银行')");
+            Form form = SheetManage.CreateInstance("P016.dll", sheetClass);
             form.Show();
             DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
-            ds.Tables["BLT_ReceiveSheet"].Rows[0]["LocID"] = 32;
-            DataTable lines = ds.Tables["BLT_ReceiveDetail"];
+            ds.Tables[sheetTable].Rows[0]["LocID"] = locID;
+            DataTable lines = ds.Tables[lineTable];
             lines.Rows.Clear();
             form.GetType().GetMethod("Add").Invoke(form, null);
-            lines.Rows[0]["BankAccID"] = 31;
+            lines.Rows[0]["BankAccID"] = bankAccID;
             lines.Rows[0]["Amount"] = 300m;
 
             Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
 
-            DataRow saved = da.DataSetLoad(User.HostName, "T", "select * from BLT_ReceiveSheet where LocID=32").Tables["T"].Rows[0];
+            DataRow saved = da.DataSetLoad(User.HostName, "T", "select * from " + sheetTable + " where LocID=" + locID).Tables["T"].Rows[0];
             Assert.Equal(4, saved["StatusID"]);
             Assert.Equal(300m, saved["Amount"]);
-            Assert.Equal(31, da.GetFieldValue(User.HostName, "select BankAccID from BLT_ReceiveDetail where SheetID=" + saved["SheetID"]));
-            Assert.Equal(saved["SheetID"], ds.Tables["BLT_ReceiveSheet"].Rows[0]["SheetID"]);
-            form.Dispose();
-        }
-        [Fact]
-        public void PaymentTotalsItsLinesAndPostingSendsIt()
-        {
-            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(52,'052',N'新店',1) " +
-                "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(51,'B51',N'农行')");
-            Form form = SheetManage.CreateInstance("P016.dll", "P016.M030.F002");
-            form.Show();
-            DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
-            ds.Tables["BLT_PaySheet"].Rows[0]["LocID"] = 52;
-            DataTable lines = ds.Tables["BLT_PayDetail"];
-            lines.Rows.Clear();
-            form.GetType().GetMethod("Add").Invoke(form, null);
-            lines.Rows[0]["BankAccID"] = 51;
-            lines.Rows[0]["Amount"] = 120m;
-
-            Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
-
-            DataRow saved = da.DataSetLoad(User.HostName, "T", "select * from BLT_PaySheet where LocID=52").Tables["T"].Rows[0];
-            Assert.Equal(4, saved["StatusID"]);
-            Assert.Equal(120m, saved["Amount"]);
-            Assert.Equal(51, da.GetFieldValue(User.HostName, "select BankAccID from BLT_PayDetail where SheetID=" + saved["SheetID"]));
-            Assert.Equal(saved["SheetID"], ds.Tables["BLT_PaySheet"].Rows[0]["SheetID"]);
+            Assert.Equal(bankAccID, da.GetFieldValue(User.HostName, "select BankAccID from " + lineTable + " where SheetID=" + saved["SheetID"]));
+            Assert.Equal(saved["SheetID"], ds.Tables[sheetTable].Rows[0]["SheetID"]);
             form.Dispose();
         }
 
