@@ -259,7 +259,7 @@ namespace Tests
         }
 
         [Fact]
-        public void CancelAndUndoCancelMoveTheStatusWithEvents()
+        public void CancelUndoCancelAndUndoPostMoveTheStatus()
         {
             da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(92,'092',N'撤店',1)");
             Form form = SheetManage.CreateInstance("P016.dll", "P016.M010.F001");
@@ -278,6 +278,14 @@ namespace Tests
             Assert.Equal(2L, Convert.ToInt64(da.GetFieldValue(User.HostName,
                 "select count(*) from BP_SheetEvent where SheetTypeID='16010' and EventType in (4,5) and SheetID=" + sheetID)));
             form.Dispose();
+
+            // a posted sheet (status 1), opened by its ID: undo post sends status 5
+            da.ExecuteSQL(User.HostName, "update BLT_PayBeginSheet set StatusID=1 where SheetID=" + sheetID);
+            Form posted = SheetManage.CreateInstance("P016.dll", "P016.M010.F001", sheetID.ToString());
+            posted.Show();
+            Session.Answering(DialogResult.OK, () => Click(posted, "btn_UndoOK_Click"));
+            Assert.Equal(5, da.GetFieldValue(User.HostName, "select StatusID from BLT_PayBeginSheet where SheetID=" + sheetID));
+            posted.Dispose();
         }
     }
 }
