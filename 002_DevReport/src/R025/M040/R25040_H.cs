@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
+using DevExpress.XtraPrinting;
 using RemotingUtility;
 using System.Data;
 using System.Windows.Forms;

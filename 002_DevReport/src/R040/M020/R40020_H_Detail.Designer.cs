@@ -8,7 +8,7 @@ namespace DevReport.R040.M020
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraReports.UI.DetailBand Detail;
         private DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
-        private DevReport.D40020_H ds;
+        private DevReport.R040.M020.D40020_H ds;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -33,7 +33,7 @@ namespace DevReport.R040.M020
         {
             this.Detail = new DevExpress.XtraReports.UI.DetailBand();
             this.PageHeader = new DevExpress.XtraReports.UI.PageHeaderBand();
-            this.ds = new DevReport.D40020_H();
+            this.ds = new DevReport.R040.M020.D40020_H();
             ((System.ComponentModel.ISupportInitialize)(this.ds)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
             // 
