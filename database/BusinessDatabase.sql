@@ -467,14 +467,25 @@ create table BLT_RecPayCancelTargetDetail (
   primary key (SheetID, DetailID)
 );
 
--- Sales sheets, only the columns the 16041 picker reads (the sales part owns this table).
+-- Sales sheets (35020): the columns the 16041 picker reads and those the size-matrix print
+-- R35020_H reads (see R35020 below, with their lines BDT_SaleSendSizeDetail).
+-- RefSheetTypeID/RefSheetCode: the sheet it was made from (35010 a sales order, else a group order).
 create table BDT_SaleSendSizeSheet (
   SheetID int not null primary key,
   SheetCode varchar(50) not null,
+  SheetDate datetime null,
   AccDate datetime null,
   SheetLocID int not null,
   RelID int null,
+  SaleTypeID int null,
+  Address varchar(200) null,
   StatusID int not null default 0,
+  PrintCount int not null default 0,
+  RefSheetTypeID int null,
+  RefSheetCode varchar(50) null,
+  MakerID int null,
+  AuditorID int null,
+  Remark varchar(200) null,
   Amount decimal(18,4) null default 0,
   CancelAmount decimal(18,4) null default 0
 );
@@ -875,6 +886,77 @@ begin
     left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID
     left join FGD_Brand b on b.ID = g.BrandID
     left join FGD_GoodsSizeGroup sg on sg.ID = gs.GroupID
+   where d.SheetID = SheetID
+   order by g.GoodsCode, g.Color, gs.ShowOrder, d.DetailID;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
+-- R35020: sales sheets
+-- The lines of the sales sheets 35020 (BDT_SaleSendSizeSheet, above with the P016 part): one goods
+-- code (a goods in one colour and one size) from storage StoID. Price is the retail price,
+-- DiscPrice the net price after Discount (percent); Amount = Quantity * DiscPrice, RetailAmount =
+-- Quantity * Price. The size-matrix print R35020_H loads a sheet through Rpt_Horizontal_35020;
+-- the categories of the goods are those of R25040.
+-- ---------------------------------------------------------------------------------------------
+create table BDT_SaleSendSizeDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  StoID int null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  DiscPrice decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  RetailAmount decimal(18,4) not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+delimiter //
+-- The print of sales sheet SheetID: Master (one row, its header and totals), Sheet (one row, the
+-- totals) and Detail (one row a line: goods, colour, size, storage and its categories).
+-- GroupClass is the block of the print (major type, minor type, brand, size group);
+-- GroupClassSizeCode the printed line within it (a goods in one colour).
+create procedure Rpt_Horizontal_35020(in SheetID int)
+begin
+  select 'Master,Sheet,Detail' as TableNames;
+  select r.RelCode, s.SheetCode, r.RelName, s.SheetDate, s.Address, mu.UserName as MakerName,
+         st.Name as SaleTypeName, s.PrintCount, s.StatusID, s.Remark,
+         (select sum(d.Quantity) from BDT_SaleSendSizeDetail d where d.SheetID = s.SheetID) as Quantity,
+         (select sum(d.Amount) from BDT_SaleSendSizeDetail d where d.SheetID = s.SheetID) as Amount,
+         au.UserName as AuditorName
+    from BDT_SaleSendSizeSheet s
+    left join FOT_RelatedUnit r on r.RelID = s.RelID
+    left join BD_SaleType st on st.ID = s.SaleTypeID
+    left join FOT_User mu on mu.UserID = s.MakerID
+    left join FOT_User au on au.UserID = s.AuditorID
+   where s.SheetID = SheetID;
+  select (select sum(d.Quantity) from BDT_SaleSendSizeDetail d where d.SheetID = s.SheetID) as Quantity,
+         (select sum(d.Amount) from BDT_SaleSendSizeDetail d where d.SheetID = s.SheetID) as Amount
+    from BDT_SaleSendSizeSheet s
+   where s.SheetID = SheetID;
+  select d.SheetID, g.GoodsCode, g.GoodsName, g.Unit, g.Color,
+         g.BBTypeID, bb.Name as BBTypeName, bb.Code as BBTypeCode,
+         g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
+         g.BrandID, b.Code as BrandCode, b.Name as BrandName,
+         gs.GroupID as SizeGroupID, sg.Code as SizeGroupCode, sg.Name as SizeGroupName,
+         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
+                coalesce(gs.GroupID, 0)) as GroupClass,
+         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
+                coalesce(gs.GroupID, 0), '-', g.GoodsID) as GroupClassSizeCode,
+         gs.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
+         gs.SizeCode, d.DiscPrice, d.Discount, d.RetailAmount, sto.StoCode, sto.StoName
+    from BDT_SaleSendSizeDetail d
+    join BDT_SaleSendSizeSheet s on s.SheetID = d.SheetID
+    join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
+    join FGT_Goods g on g.GoodsID = gc.GoodsID
+    left join FGR_GoodsGroupSize gs on gs.SizeID = gc.GSizeID
+    left join FGD_BrandBigType bb on bb.ID = g.BBTypeID
+    left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID
+    left join FGD_Brand b on b.ID = g.BrandID
+    left join FGD_GoodsSizeGroup sg on sg.ID = gs.GroupID
+    left join FOT_Storage sto on sto.StoID = d.StoID
    where d.SheetID = SheetID
    order by g.GoodsCode, g.Color, gs.ShowOrder, d.DetailID;
 end //

@@ -85,6 +85,129 @@ namespace Tests
             Assert.Contains("16", total);
         }
 
+        [Fact]
+        public void SalesSheetPrintsOneLineAGoodsAndColourWithSizesAcross()
+        {
+            // one goods (款号 X3502) in two colours, sizes S/M/L of size group 3502, sold to customer C3502
+            string[] inserts =
+            {
+                "insert into FOT_Storage(StoID,StoCode,StoName,LocID) values(3502,'3502',N'南仓',1)",
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID) values(3502,'C3502',N'南方商贸',1)",
+                "insert into BD_SaleType(ID,Code,Name) values(3502,'ST1',N'批发')",
+                "insert into FGD_BrandBigType(ID,Code,Name) values(3502,'B2',N'下装')",
+                "insert into FGD_BrandSmallType(ID,Code,Name) values(3502,'S2',N'长裤')",
+                "insert into FGD_Brand(ID,Code,Name) values(3502,'BR2',N'秋牌')",
+                "insert into FGD_GoodsSizeGroup(ID,Code,Name) values(3502,'SG2',N'裤码')",
+                "insert into FGR_GoodsGroupSize(GroupID,SizeID,SizeCode,SizeName,ShowOrder) values(3502,35021,'S','S',1),(3502,35022,'M','M',2),(3502,35023,'L','L',3)",
+                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
+                    + "(35021,'X3502',N'休闲长裤',N'条',N'黑',3502,3502,3502),(35022,'X3502',N'休闲长裤',N'条',N'白',3502,3502,3502)",
+                "insert into FGT_GoodsCode(GCodeID,GCodeCode,GoodsID,GSizeID,Price) values"
+                    + "(350211,'X3502KS',35021,35021,100),(350212,'X3502KM',35021,35022,100),(350213,'X3502KL',35021,35023,100),"
+                    + "(350221,'X3502WS',35022,35021,100),(350222,'X3502WM',35022,35022,100),(350223,'X3502WL',35022,35023,100)",
+                "insert into BDT_SaleSendSizeSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,SaleTypeID,Address,StatusID,PrintCount,RefSheetTypeID,RefSheetCode,MakerID,AuditorID,Remark) values"
+                    + "(3502,'001-35020-0001','2026-04-06',1,3502,3502,N'南街2号',1,0,35010,'001-35010-0009',1,1,N'月底结')",
+                // retail 100, 80% off: black S 1, M 2, L 3; white S 4, L 6 (no M)
+                "insert into BDT_SaleSendSizeDetail(SheetID,DetailID,GCodeID,StoID,Quantity,Price,Discount,DiscPrice,Amount,RetailAmount) values"
+                    + "(3502,1,350211,3502,1,100,80,80,80,100),(3502,2,350212,3502,2,100,80,80,160,200),(3502,3,350213,3502,3,100,80,80,240,300),"
+                    + "(3502,4,350221,3502,4,100,80,80,320,400),(3502,5,350223,3502,6,100,80,80,480,600)",
+            };
+            foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
+
+            XtraReport report = DevReport.DevPrint.CreateReport("R035.M020.R35020_H", new object[] { "3502" });
+            Assert.NotNull(report);
+            string path = Path.Combine(Path.GetTempPath(), "R35020_H_" + Guid.NewGuid().ToString("N") + ".txt");
+            string text;
+            try
+            {
+                report.ExportToText(path);
+                text = File.ReadAllText(path);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+            string[] lines = text.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
+
+            // header of the sheet: customer, sheet, sale type, source sheet, storage
+            Assert.Contains("001-35020-0001", text);
+            Assert.Contains("南方商贸", text);
+            Assert.Contains("批发", text);
+            Assert.Contains("销售订单", text);
+            Assert.Contains("001-35010-0009", text);
+            Assert.Contains("3502 南仓", text);
+
+            // the size header: S, M, L across, in size order
+            string header = lines.First(l => l.Contains("款号") && l.Contains("合计"));
+            Assert.True(Cell(header, "S") < Cell(header, "M") && Cell(header, "M") < Cell(header, "L"), header);
+
+            // two goods/colour lines, the quantities under their sizes
+            string[] goods = lines.Where(l => l.Contains("X3502")).ToArray();
+            Assert.Equal(2, goods.Length);
+            string black = goods.Single(l => l.Contains("黑"));
+            string white = goods.Single(l => l.Contains("白"));
+            Assert.Equal("1", Under(black, header, "S"));
+            Assert.Equal("2", Under(black, header, "M"));
+            Assert.Equal("3", Under(black, header, "L"));
+            Assert.Equal("4", Under(white, header, "S"));
+            Assert.Equal("", Under(white, header, "M"));
+            Assert.Equal("6", Under(white, header, "L"));
+            Assert.Equal("6", Under(black, header, "合计"));
+            Assert.Equal("10", Under(white, header, "合计"));
+            Assert.Equal("80.00", Under(black, header, "净价格"));
+            Assert.Equal("100.00", Under(black, header, "零售价"));
+            Assert.Equal("480.00", Under(black, header, "销售金额"));  // 6 x 80
+            Assert.Equal("600.00", Under(black, header, "零售金额"));  // 6 x 100
+            Assert.Equal("800.00", Under(white, header, "销售金额"));
+            Assert.Equal("1000.00", Under(white, header, "零售金额"));
+
+            // the group's total line and the sheet totals: 16 pieces, 1280.00 sold, 1600.00 retail
+            string total = lines.Single(l => l.TrimStart().StartsWith("合计"));
+            Assert.Equal("16", Under(total, header, "合计"));
+            Assert.Equal("", Under(total, header, "S"));
+            Assert.Equal("1280.00", Under(total, header, "销售金额"));
+            Assert.Equal("1600.00", Under(total, header, "零售金额"));
+            string sums = lines.Single(l => l.Contains("数量总计"));
+            Assert.Contains("16", sums);
+            Assert.Contains("1280.00", sums);
+            Assert.Contains("1600.00", sums);
+        }
+
+        /// <summary>
+        /// The words of line that print under the header column caption. The text export pads by
+        /// characters while CJK captions print two wide, and values are right-aligned while
+        /// captions are centred, so a word is placed by its printed right edge: it belongs to the
+        /// header word with the rightmost printed end at or before its own.
+        /// </summary>
+        private static string Under(string line, string header, string caption)
+        {
+            var heads = Words(header);
+            var found = new System.Collections.Generic.List<string>();
+            foreach (var w in Words(line))
+            {
+                var col = heads.Where(h => h.Item2 <= w.Item2).OrderBy(h => h.Item2).LastOrDefault();
+                if (col != null && col.Item3 == caption) found.Add(w.Item3);
+            }
+            return string.Join(" ", found);
+        }
+
+        /// <summary>The words of a line with their printed start and end (CJK two wide).</summary>
+        private static System.Collections.Generic.List<Tuple<int, int, string>> Words(string line)
+        {
+            var words = new System.Collections.Generic.List<Tuple<int, int, string>>();
+            foreach (System.Text.RegularExpressions.Match match in
+                System.Text.RegularExpressions.Regex.Matches(line, @"[^\s|]+"))
+            {
+                int start = PrintWidth(line.Substring(0, match.Index));
+                words.Add(Tuple.Create(start, start + PrintWidth(match.Value), match.Value));
+            }
+            return words;
+        }
+
+        private static int PrintWidth(string text)
+        {
+            return text.Sum(c => c >= '\u2E80' ? 2 : 1);
+        }
+
         /// <summary>The column at which caption starts as a whole cell word in the header line.</summary>
         private static int Cell(string header, string caption)
         {

@@ -225,6 +225,9 @@ namespace DevReport.R025.M040
                     // so header and lines must be built from this same table.
                     DataTable dt_Size=(ds.Tables["Detail"]as DataTable).DefaultView.ToTable(true,"SizeName","ShowOrder");
                     dt_Size.DefaultView.Sort=" ShowOrder asc ";
+                    // Materialized in size order (as R40140_H does): the loops below index
+                    // dt_Size.Rows, which otherwise keep the order the sizes first appear in Detail.
+                    dt_Size = dt_Size.DefaultView.ToTable();
 
                     // Number of size columns for the group, written as ColNum on every row of the
                     // block. Detail_H must define Quantity1 up to at least this many columns, or

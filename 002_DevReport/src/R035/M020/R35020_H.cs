@@ -208,6 +208,9 @@ namespace DevReport.R035.M020
                     ds.Tables["Detail"].DefaultView.RowFilter = "GroupClass = '" + groupclass + "'";
 					DataTable dtSize = ds.Tables["Detail"].DefaultView.ToTable(true, new string[] { "SizeCode", "ShowOrder" });//获取横排尺码集合
 					dtSize.DefaultView.Sort = " ShowOrder asc ";
+					// Materialized in size order (as R40140_H does): the loops below index dtSize.Rows,
+					// which otherwise keep the order the sizes first appear in Detail.
+					dtSize = dtSize.DefaultView.ToTable();
 					GroupClassColNum = dtSize.Rows.Count;//获取尺码集合数量
 					//第一行的头部，的商品固定以及横排尺码表头
 					DataRow TitleDr = ds.Tables["Detail_H"].NewRow();
