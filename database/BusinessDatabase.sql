@@ -963,6 +963,96 @@ end //
 delimiter ;
 
 -- ---------------------------------------------------------------------------------------------
+-- R40020: purchase receipts
+-- Sheets 40020 (采购入库单, BBT_BuyReceiveSizeSheet as 015_ParticipateUtil names it) receive goods
+-- from the supplier RelID (FOT_RelatedUnit); SAPSheetCode is the sheet's number in SAP. A line of
+-- BBT_BuyReceiveSizeDetail is one goods code (a goods in one colour and one size) into storage
+-- StoID: Price the list price, DiscPrice the net price after Discount (percent), Amount =
+-- Quantity * DiscPrice. The size-matrix print R40020_H loads a sheet through Rpt_Horizontal_40020;
+-- the categories of the goods are those of R25040.
+-- ---------------------------------------------------------------------------------------------
+create table BBT_BuyReceiveSizeSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  SheetLocID int not null,
+  RelID int null,
+  SaleTypeID int null,
+  Address varchar(200) null,
+  StatusID int not null default 0,
+  PrintCount int not null default 0,
+  RefSheetTypeID int null,
+  RefSheetCode varchar(50) null,
+  SAPSheetCode varchar(50) null,
+  MakerID int null,
+  AuditorID int null,
+  Remark varchar(200) null
+);
+
+create table BBT_BuyReceiveSizeDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  StoID int null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  DiscPrice decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+delimiter //
+-- The print of purchase receipt SheetID: Master (one row, its header and totals), Sheet (one row,
+-- the totals) and Detail (one row a line: goods, colour, size, storage and its categories).
+-- GroupClass is the block of the print (major type, minor type, brand, size group);
+-- GroupClassSizeCode the printed line within it (a goods in one colour).
+create procedure Rpt_Horizontal_40020(in SheetID int)
+begin
+  select 'Master,Sheet,Detail' as TableNames;
+  select r.RelCode, s.SheetCode, r.RelName, s.SheetDate, s.Address, mu.UserName as MakerName,
+         st.Name as SaleTypeName, s.PrintCount, s.StatusID, s.Remark,
+         (select sum(d.Quantity) from BBT_BuyReceiveSizeDetail d where d.SheetID = s.SheetID) as Quantity,
+         (select sum(d.Amount) from BBT_BuyReceiveSizeDetail d where d.SheetID = s.SheetID) as Amount,
+         au.UserName as AuditorName, s.SAPSheetCode
+    from BBT_BuyReceiveSizeSheet s
+    left join FOT_RelatedUnit r on r.RelID = s.RelID
+    left join BD_SaleType st on st.ID = s.SaleTypeID
+    left join FOT_User mu on mu.UserID = s.MakerID
+    left join FOT_User au on au.UserID = s.AuditorID
+   where s.SheetID = SheetID;
+  select (select sum(d.Quantity) from BBT_BuyReceiveSizeDetail d where d.SheetID = s.SheetID) as Quantity,
+         (select sum(d.Amount) from BBT_BuyReceiveSizeDetail d where d.SheetID = s.SheetID) as Amount
+    from BBT_BuyReceiveSizeSheet s
+   where s.SheetID = SheetID;
+  select d.SheetID, g.GoodsCode, g.GoodsName, g.Unit, g.Color,
+         g.BBTypeID, bb.Name as BBTypeName, bb.Code as BBTypeCode,
+         g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
+         g.BrandID, b.Code as BrandCode, b.Name as BrandName,
+         gs.GroupID as SizeGroupID, sg.Code as SizeGroupCode, sg.Name as SizeGroupName,
+         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
+                coalesce(gs.GroupID, 0)) as GroupClass,
+         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
+                coalesce(gs.GroupID, 0), '-', g.GoodsID) as GroupClassSizeCode,
+         gs.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
+         gs.SizeCode, d.DiscPrice, d.Discount, sto.StoCode, sto.StoName
+    from BBT_BuyReceiveSizeDetail d
+    join BBT_BuyReceiveSizeSheet s on s.SheetID = d.SheetID
+    join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
+    join FGT_Goods g on g.GoodsID = gc.GoodsID
+    left join FGR_GoodsGroupSize gs on gs.SizeID = gc.GSizeID
+    left join FGD_BrandBigType bb on bb.ID = g.BBTypeID
+    left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID
+    left join FGD_Brand b on b.ID = g.BrandID
+    left join FGD_GoodsSizeGroup sg on sg.ID = gs.GroupID
+    left join FOT_Storage sto on sto.StoID = d.StoID
+   where d.SheetID = SheetID
+   order by g.GoodsCode, g.Color, gs.ShowOrder, d.DetailID;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------
 insert into FOT_Organization (OrgID, OrgCode, OrgName, OrgType) values (1, '01', N'总部', 1);

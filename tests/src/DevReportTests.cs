@@ -172,6 +172,89 @@ namespace Tests
             Assert.Contains("1600.00", sums);
         }
 
+        [Fact]
+        public void PurchaseReceiptPrintsOneLineAGoodsAndColourWithSizesAcross()
+        {
+            // one goods (款号 Y4002) in two colours, sizes S/M/L of size group 4002, bought from supplier V4002
+            string[] inserts =
+            {
+                "insert into FOT_Storage(StoID,StoCode,StoName,LocID) values(4002,'4002',N'北仓',1)",
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID) values(4002,'V4002',N'北方制衣',2)",
+                "insert into BD_SaleType(ID,Code,Name) values(4002,'PT1',N'订货')",
+                "insert into FGD_BrandBigType(ID,Code,Name) values(4002,'B3',N'外套')",
+                "insert into FGD_BrandSmallType(ID,Code,Name) values(4002,'S3',N'夹克')",
+                "insert into FGD_Brand(ID,Code,Name) values(4002,'BR3',N'冬牌')",
+                "insert into FGD_GoodsSizeGroup(ID,Code,Name) values(4002,'SG3',N'外套码')",
+                "insert into FGR_GoodsGroupSize(GroupID,SizeID,SizeCode,SizeName,ShowOrder) values(4002,40021,'S','S',1),(4002,40022,'M','M',2),(4002,40023,'L','L',3)",
+                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
+                    + "(40021,'Y4002',N'防风夹克',N'件',N'红',4002,4002,4002),(40022,'Y4002',N'防风夹克',N'件',N'蓝',4002,4002,4002)",
+                "insert into FGT_GoodsCode(GCodeID,GCodeCode,GoodsID,GSizeID,Price) values"
+                    + "(400211,'Y4002RS',40021,40021,100),(400212,'Y4002RM',40021,40022,100),(400213,'Y4002RL',40021,40023,100),"
+                    + "(400221,'Y4002BS',40022,40021,100),(400222,'Y4002BM',40022,40022,100),(400223,'Y4002BL',40022,40023,100)",
+                "insert into BBT_BuyReceiveSizeSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,SaleTypeID,Address,StatusID,PrintCount,RefSheetTypeID,RefSheetCode,SAPSheetCode,MakerID,AuditorID,Remark) values"
+                    + "(4002,'001-40020-0001','2026-05-07',1,4002,4002,N'北街3号',1,0,-1,'',N'SAP-4500012',1,1,N'到货验收')",
+                // list 100, 80% off: red M 2, L 3 (no S); blue S 4, L 6 (no M). Whichever colour comes
+                // first, its sizes first appear out of size order.
+                "insert into BBT_BuyReceiveSizeDetail(SheetID,DetailID,GCodeID,StoID,Quantity,Price,Discount,DiscPrice,Amount) values"
+                    + "(4002,1,400212,4002,2,100,80,80,160),(4002,2,400213,4002,3,100,80,80,240),"
+                    + "(4002,3,400221,4002,4,100,80,80,320),(4002,4,400223,4002,6,100,80,80,480)",
+            };
+            foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
+
+            XtraReport report = DevReport.DevPrint.CreateReport("R040.M020.R40020_H", new object[] { "4002" });
+            Assert.NotNull(report);
+            string path = Path.Combine(Path.GetTempPath(), "R40020_H_" + Guid.NewGuid().ToString("N") + ".txt");
+            string text;
+            try
+            {
+                report.ExportToText(path);
+                text = File.ReadAllText(path);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+            string[] lines = text.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
+
+            // header of the sheet: supplier, sheet, type, SAP number, storage
+            Assert.Contains("001-40020-0001", text);
+            Assert.Contains("V4002", text);
+            Assert.Contains("北方制衣", text);
+            Assert.Contains("订货", text);
+            Assert.Contains("SAP-4500012", text);
+            Assert.Contains("4002 北仓", text);
+
+            // the size header: S, M, L across, in size order
+            string header = lines.First(l => l.Contains("款号") && l.Contains("合计"));
+            Assert.True(Cell(header, "S") < Cell(header, "M") && Cell(header, "M") < Cell(header, "L"), header);
+
+            // two goods/colour lines, the quantities under their sizes
+            string[] goods = lines.Where(l => l.Contains("Y4002")).ToArray();
+            Assert.Equal(2, goods.Length);
+            string red = goods.Single(l => l.Contains("红"));
+            string blue = goods.Single(l => l.Contains("蓝"));
+            Assert.Equal("", Under(red, header, "S"));
+            Assert.Equal("2", Under(red, header, "M"));
+            Assert.Equal("3", Under(red, header, "L"));
+            Assert.Equal("4", Under(blue, header, "S"));
+            Assert.Equal("", Under(blue, header, "M"));
+            Assert.Equal("6", Under(blue, header, "L"));
+            Assert.Equal("5", Under(red, header, "合计"));
+            Assert.Equal("10", Under(blue, header, "合计"));
+            Assert.Equal("80.00", Under(red, header, "净价格"));
+            Assert.Equal("400.00", Under(red, header, "金额"));   // 5 x 80
+            Assert.Equal("800.00", Under(blue, header, "金额"));  // 10 x 80
+
+            // the group's total line and the sheet totals: 15 pieces, 1200.00
+            string total = lines.Single(l => l.TrimStart().StartsWith("合计"));
+            Assert.Equal("15", Under(total, header, "合计"));
+            Assert.Equal("", Under(total, header, "S"));
+            Assert.Equal("1200.00", Under(total, header, "金额"));
+            string sums = lines.Single(l => l.Contains("数量总计"));
+            Assert.Contains("15", sums);
+            Assert.Contains("1200.00", sums);
+        }
+
         /// <summary>
         /// The words of line that print under the header column caption. The text export pads by
         /// characters while CJK captions print two wide, and values are right-aligned while

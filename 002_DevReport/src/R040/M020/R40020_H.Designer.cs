@@ -241,6 +241,9 @@ namespace DevReport.R040.M020 {
                     //动态查询尺码
                     DataTable dv = this.ds.Tables["Detail"].DefaultView.ToTable(true, new String[] { "SizeCode", "ShowOrder" });
                     dv.DefaultView.Sort = " ShowOrder asc ";
+                    // Materialized in size order (as R40140_H does): the loops below index dv.Rows,
+                    // which otherwise keep the order the sizes first appear in Detail.
+                    dv = dv.DefaultView.ToTable();
                     int colnum = dv.Rows.Count;
 
                     DataRow drH = this.ds.Tables["Detail_H"].NewRow();
