@@ -1053,6 +1053,86 @@ end //
 delimiter ;
 
 -- ---------------------------------------------------------------------------------------------
+-- R25050: transfer-in sheets
+-- Sheets 25050 (调拨接收单, BMT_MoveReceiveSheet as 014_P095 names it) receive into the storage
+-- ReceiveStorageID the goods sent from SendStorageID; a line of BMT_MoveReceiveDetail (shaped as
+-- BMT_MoveSendDetail) is one goods code (a goods in one colour and one size). The size-matrix
+-- print R25050_H loads a sheet through Rpt_Horizontal_25050; the categories of the goods are those
+-- of R25040.
+-- ---------------------------------------------------------------------------------------------
+-- RefSheetTypeID/RefSheetCode: the sheet it was made from (25040 a transfer-out sheet).
+create table BMT_MoveReceiveSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  SheetLocID int not null,
+  SendStorageID int not null,
+  ReceiveStorageID int not null,
+  Address varchar(200) null,
+  StatusID int not null default 0,
+  LogisticsStatusID int null,
+  PrintCount int not null default 0,
+  RefSheetID int null,
+  RefSheetTypeID int null,
+  RefSheetCode varchar(50) null,
+  AuditorID int null,
+  Remark varchar(200) null,
+  ConfirmRemark varchar(200) null
+);
+
+create table BMT_MoveReceiveDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+delimiter //
+-- The print of transfer-in sheet SheetID: Sheet (one row, its header and totals) and Detail (one
+-- row a line: goods, colour, size and its categories). GroupClass is the block of the print
+-- (major type, minor type, brand, size group); GroupClassSizeCode the printed line within it (a
+-- goods in one colour).
+create procedure Rpt_Horizontal_25050(in SheetID int)
+begin
+  select 'Sheet,Detail' as TableNames;
+  select s.SheetCode, s.SheetDate, ss.StoName as SendStorageName, rs.StoName as ReceiveStorageName,
+         s.Address, s.PrintCount, s.StatusID, s.Remark,
+         (select sum(d.Quantity) from BMT_MoveReceiveDetail d where d.SheetID = s.SheetID) as Quantity,
+         (select sum(d.Amount) from BMT_MoveReceiveDetail d where d.SheetID = s.SheetID) as Amount,
+         u.UserName as AuditorName
+    from BMT_MoveReceiveSheet s
+    left join FOT_Storage ss on ss.StoID = s.SendStorageID
+    left join FOT_Storage rs on rs.StoID = s.ReceiveStorageID
+    left join FOT_User u on u.UserID = s.AuditorID
+   where s.SheetID = SheetID;
+  select d.SheetID, g.GoodsCode, g.GoodsName, g.Unit, g.Color,
+         g.BBTypeID, bb.Name as BBTypeName, bb.Code as BBTypeCode,
+         g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
+         g.BrandID, b.Code as BrandCode, b.Name as BrandName,
+         gs.GroupID as SizeGroupID, sg.Code as SizeGroupCode, sg.Name as SizeGroupName,
+         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
+                coalesce(gs.GroupID, 0)) as GroupClass,
+         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
+                coalesce(gs.GroupID, 0), '-', g.GoodsID) as GroupClassSizeCode,
+         gs.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price, gs.SizeName
+    from BMT_MoveReceiveDetail d
+    join BMT_MoveReceiveSheet s on s.SheetID = d.SheetID
+    join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
+    join FGT_Goods g on g.GoodsID = gc.GoodsID
+    left join FGR_GoodsGroupSize gs on gs.SizeID = gc.GSizeID
+    left join FGD_BrandBigType bb on bb.ID = g.BBTypeID
+    left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID
+    left join FGD_Brand b on b.ID = g.BrandID
+    left join FGD_GoodsSizeGroup sg on sg.ID = gs.GroupID
+   where d.SheetID = SheetID
+   order by g.GoodsCode, g.Color, gs.ShowOrder, d.DetailID;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------
 insert into FOT_Organization (OrgID, OrgCode, OrgName, OrgType) values (1, '01', N'总部', 1);

@@ -86,6 +86,86 @@ namespace Tests
         }
 
         [Fact]
+        public void TransferInSheetPrintsOneLineAGoodsAndColourWithSizesAcross()
+        {
+            // one goods (款号 T2505) in two colours, sizes S/M/L of size group 2505, received from 西仓 into 东库
+            string[] inserts =
+            {
+                "insert into FOT_Storage(StoID,StoCode,StoName,LocID) values(25051,'25051',N'西仓',1),(25052,'25052',N'东库',1)",
+                "insert into FGD_BrandBigType(ID,Code,Name) values(2505,'B4',N'内衣')",
+                "insert into FGD_BrandSmallType(ID,Code,Name) values(2505,'S4',N'背心')",
+                "insert into FGD_Brand(ID,Code,Name) values(2505,'BR4',N'夏牌')",
+                "insert into FGD_GoodsSizeGroup(ID,Code,Name) values(2505,'SG4',N'内衣码')",
+                "insert into FGR_GoodsGroupSize(GroupID,SizeID,SizeCode,SizeName,ShowOrder) values(2505,25051,'S','S',1),(2505,25052,'M','M',2),(2505,25053,'L','L',3)",
+                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
+                    + "(25051,'T2505',N'棉质背心',N'件',N'红',2505,2505,2505),(25052,'T2505',N'棉质背心',N'件',N'蓝',2505,2505,2505)",
+                "insert into FGT_GoodsCode(GCodeID,GCodeCode,GoodsID,GSizeID,Price) values"
+                    + "(250511,'T2505RS',25051,25051,100),(250512,'T2505RM',25051,25052,100),(250513,'T2505RL',25051,25053,100),"
+                    + "(250521,'T2505BS',25052,25051,100),(250522,'T2505BM',25052,25052,100),(250523,'T2505BL',25052,25053,100)",
+                "insert into BMT_MoveReceiveSheet(SheetID,SheetCode,SheetDate,SheetLocID,SendStorageID,ReceiveStorageID,Address,StatusID,PrintCount,RefSheetTypeID,RefSheetCode,AuditorID,Remark) values"
+                    + "(2505,'001-25050-0001','2026-03-06',1,25051,25052,N'东街5号',1,0,25040,'001-25040-0009',1,N'已清点')",
+                // price 100: red M 2, L 3 (no S); blue S 4, L 6 (no M). Whichever colour comes first,
+                // its sizes first appear out of size order.
+                "insert into BMT_MoveReceiveDetail(SheetID,DetailID,GCodeID,Quantity,Price,Amount) values"
+                    + "(2505,1,250512,2,100,200),(2505,2,250513,3,100,300),"
+                    + "(2505,3,250521,4,100,400),(2505,4,250523,6,100,600)",
+            };
+            foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
+
+            XtraReport report = DevReport.DevPrint.CreateReport("R025.M050.R25050_H", new object[] { "2505" });
+            Assert.NotNull(report);
+            string path = Path.Combine(Path.GetTempPath(), "R25050_H_" + Guid.NewGuid().ToString("N") + ".txt");
+            string text;
+            try
+            {
+                report.ExportToText(path);
+                text = File.ReadAllText(path);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+            string[] lines = text.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
+
+            // header of the sheet: sheet, storages, source sheet
+            Assert.Contains("001-25050-0001", text);
+            Assert.Contains("西仓", text);
+            Assert.Contains("东库", text);
+            Assert.Contains("调拨发出单", text);
+            Assert.Contains("001-25040-0009", text);
+
+            // the size header: S, M, L across, in size order
+            string header = lines.First(l => l.Contains("款号") && l.Contains("合计"));
+            Assert.True(Cell(header, "S") < Cell(header, "M") && Cell(header, "M") < Cell(header, "L"), header);
+
+            // two goods/colour lines, the quantities under their sizes
+            string[] goods = lines.Where(l => l.Contains("T2505")).ToArray();
+            Assert.Equal(2, goods.Length);
+            string red = goods.Single(l => l.Contains("红"));
+            string blue = goods.Single(l => l.Contains("蓝"));
+            Assert.Equal("", Under(red, header, "S"));
+            Assert.Equal("2", Under(red, header, "M"));
+            Assert.Equal("3", Under(red, header, "L"));
+            Assert.Equal("4", Under(blue, header, "S"));
+            Assert.Equal("", Under(blue, header, "M"));
+            Assert.Equal("6", Under(blue, header, "L"));
+            Assert.Equal("5", Under(red, header, "合计"));
+            Assert.Equal("10", Under(blue, header, "合计"));
+            Assert.Equal("100.00", Under(red, header, "零售价"));
+            Assert.Equal("500.00", Under(red, header, "零售金额"));   // 5 x 100
+            Assert.Equal("1000.00", Under(blue, header, "零售金额")); // 10 x 100
+
+            // the group's total line and the sheet totals: 15 pieces, 1500.00
+            string total = lines.Single(l => l.TrimStart().StartsWith("合计"));
+            Assert.Equal("15", Under(total, header, "合计"));
+            Assert.Equal("", Under(total, header, "S"));
+            Assert.Equal("1500.00", Under(total, header, "零售金额"));
+            string sums = lines.Single(l => l.Contains("数量总计"));
+            Assert.Contains("15", sums);
+            Assert.Contains("1500.00", sums);
+        }
+
+        [Fact]
         public void SalesSheetPrintsOneLineAGoodsAndColourWithSizesAcross()
         {
             // one goods (款号 X3502) in two colours, sizes S/M/L of size group 3502, sold to customer C3502

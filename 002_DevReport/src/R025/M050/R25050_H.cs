@@ -201,6 +201,9 @@ namespace DevReport.R025.M050
                     ds.Tables["Detail"].DefaultView.RowFilter = "GroupClass = '" + groupclass + "'";
                     DataTable dtsize = ds.Tables["Detail"].DefaultView.ToTable(true, new string[] { "SizeName", "ShowOrder" });
                     dtsize.DefaultView.Sort = " ShowOrder asc ";
+                    // Materialized in size order (as R25040_H does): the loops below index
+                    // dtsize.Rows, which otherwise keep the order the sizes first appear in Detail.
+                    dtsize = dtsize.DefaultView.ToTable();
 
                     // colnum is stored on every row of the group so that the layout code knows how
                     // many QuantityN columns to read. Detail_H must define Quantity1 up to the
