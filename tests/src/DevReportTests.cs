@@ -41,19 +41,7 @@ namespace Tests
             };
             foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
 
-            XtraReport report = DevReport.DevPrint.CreateReport("R025.M040.R25040_H", new object[] { "2504" });
-            Assert.NotNull(report);
-            string path = Path.Combine(Path.GetTempPath(), "R25040_H_" + Guid.NewGuid().ToString("N") + ".txt");
-            string text;
-            try
-            {
-                report.ExportToText(path);
-                text = File.ReadAllText(path);
-            }
-            finally
-            {
-                File.Delete(path);
-            }
+            string text = Print("R025.M040.R25040_H", "2504");
             string[] lines = text.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
 
             // header of the sheet
@@ -112,19 +100,7 @@ namespace Tests
             };
             foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
 
-            XtraReport report = DevReport.DevPrint.CreateReport("R025.M050.R25050_H", new object[] { "2505" });
-            Assert.NotNull(report);
-            string path = Path.Combine(Path.GetTempPath(), "R25050_H_" + Guid.NewGuid().ToString("N") + ".txt");
-            string text;
-            try
-            {
-                report.ExportToText(path);
-                text = File.ReadAllText(path);
-            }
-            finally
-            {
-                File.Delete(path);
-            }
+            string text = Print("R025.M050.R25050_H", "2505");
             string[] lines = text.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
 
             // header of the sheet: sheet, storages, source sheet
@@ -193,19 +169,7 @@ namespace Tests
             };
             foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
 
-            XtraReport report = DevReport.DevPrint.CreateReport("R035.M020.R35020_H", new object[] { "3502" });
-            Assert.NotNull(report);
-            string path = Path.Combine(Path.GetTempPath(), "R35020_H_" + Guid.NewGuid().ToString("N") + ".txt");
-            string text;
-            try
-            {
-                report.ExportToText(path);
-                text = File.ReadAllText(path);
-            }
-            finally
-            {
-                File.Delete(path);
-            }
+            string text = Print("R035.M020.R35020_H", "3502");
             string[] lines = text.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
 
             // header of the sheet: customer, sheet, sale type, source sheet, storage
@@ -281,19 +245,7 @@ namespace Tests
             };
             foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
 
-            XtraReport report = DevReport.DevPrint.CreateReport("R040.M020.R40020_H", new object[] { "4002" });
-            Assert.NotNull(report);
-            string path = Path.Combine(Path.GetTempPath(), "R40020_H_" + Guid.NewGuid().ToString("N") + ".txt");
-            string text;
-            try
-            {
-                report.ExportToText(path);
-                text = File.ReadAllText(path);
-            }
-            finally
-            {
-                File.Delete(path);
-            }
+            string text = Print("R040.M020.R40020_H", "4002");
             string[] lines = text.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
 
             // header of the sheet: supplier, sheet, type, SAP number, storage
@@ -341,6 +293,25 @@ namespace Tests
         /// captions are centred, so a word is placed by its printed right edge: it belongs to the
         /// header word with the rightmost printed end at or before its own.
         /// </summary>
+        /// <summary>
+        /// Creates report name for sheet sheetID through DevPrint and returns its text export.
+        /// </summary>
+        private static string Print(string name, string sheetID)
+        {
+            XtraReport report = DevReport.DevPrint.CreateReport(name, new object[] { sheetID });
+            Assert.NotNull(report);
+            string path = Path.Combine(Path.GetTempPath(), name + "_" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                report.ExportToText(path);
+                return File.ReadAllText(path);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
         private static string Under(string line, string header, string caption)
         {
             var heads = Words(header);
