@@ -849,11 +849,31 @@ create table BMT_MoveSendDetail (
   primary key (SheetID, DetailID)
 );
 
+-- A goods code as the size-matrix prints show it: goods, colour, size and categories. GroupClass
+-- is the block of the print (major type, minor type, brand, size group); GroupClassSizeCode the
+-- printed line within it (a goods in one colour).
+create view View_SizeMatrixGoods as
+select gc.GCodeID, g.GoodsCode, g.GoodsName, g.Unit, g.Color,
+       g.BBTypeID, bb.Name as BBTypeName, bb.Code as BBTypeCode,
+       g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
+       g.BrandID, b.Code as BrandCode, b.Name as BrandName,
+       gs.GroupID as SizeGroupID, sg.Code as SizeGroupCode, sg.Name as SizeGroupName,
+       concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
+              coalesce(gs.GroupID, 0)) as GroupClass,
+       concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
+              coalesce(gs.GroupID, 0), '-', g.GoodsID) as GroupClassSizeCode,
+       gs.ShowOrder, gs.SizeName, gs.SizeCode
+  from FGT_GoodsCode gc
+  join FGT_Goods g on g.GoodsID = gc.GoodsID
+  left join FGR_GoodsGroupSize gs on gs.SizeID = gc.GSizeID
+  left join FGD_BrandBigType bb on bb.ID = g.BBTypeID
+  left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID
+  left join FGD_Brand b on b.ID = g.BrandID
+  left join FGD_GoodsSizeGroup sg on sg.ID = gs.GroupID;
+
 delimiter //
 -- The print of transfer-out sheet SheetID: Sheet (one row, its header and totals) and Detail (one
--- row a line: goods, colour, size and its categories). GroupClass is the block of the print
--- (major type, minor type, brand, size group); GroupClassSizeCode the printed line within it (a
--- goods in one colour).
+-- row a line: goods, colour, size and its categories, from View_SizeMatrixGoods).
 create procedure Rpt_Horizontal_25040(in SheetID int)
 begin
   select 'Sheet,Detail' as TableNames;
@@ -867,27 +887,16 @@ begin
     left join FOT_Storage rs on rs.StoID = s.ReceiveStorageID
     left join FOT_User u on u.UserID = s.AuditorID
    where s.SheetID = SheetID;
-  select d.SheetID, g.GoodsCode, g.GoodsName, g.Unit, g.Color,
-         g.BBTypeID, bb.Name as BBTypeName, bb.Code as BBTypeCode,
-         g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
-         g.BrandID, b.Code as BrandCode, b.Name as BrandName,
-         gs.GroupID as SizeGroupID, sg.Code as SizeGroupCode, sg.Name as SizeGroupName,
-         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
-                coalesce(gs.GroupID, 0)) as GroupClass,
-         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
-                coalesce(gs.GroupID, 0), '-', g.GoodsID) as GroupClassSizeCode,
-         gs.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price, gs.SizeName
+  select d.SheetID, v.GoodsCode, v.GoodsName, v.Unit, v.Color,
+         v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
+         v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
+         v.GroupClass, v.GroupClassSizeCode,
+         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price, v.SizeName
     from BMT_MoveSendDetail d
     join BMT_MoveSendSheet s on s.SheetID = d.SheetID
-    join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
-    join FGT_Goods g on g.GoodsID = gc.GoodsID
-    left join FGR_GoodsGroupSize gs on gs.SizeID = gc.GSizeID
-    left join FGD_BrandBigType bb on bb.ID = g.BBTypeID
-    left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID
-    left join FGD_Brand b on b.ID = g.BrandID
-    left join FGD_GoodsSizeGroup sg on sg.ID = gs.GroupID
+    join View_SizeMatrixGoods v on v.GCodeID = d.GCodeID
    where d.SheetID = SheetID
-   order by g.GoodsCode, g.Color, gs.ShowOrder, d.DetailID;
+   order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
 end //
 delimiter ;
 
@@ -936,29 +945,18 @@ begin
          (select sum(d.Amount) from BDT_SaleSendSizeDetail d where d.SheetID = s.SheetID) as Amount
     from BDT_SaleSendSizeSheet s
    where s.SheetID = SheetID;
-  select d.SheetID, g.GoodsCode, g.GoodsName, g.Unit, g.Color,
-         g.BBTypeID, bb.Name as BBTypeName, bb.Code as BBTypeCode,
-         g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
-         g.BrandID, b.Code as BrandCode, b.Name as BrandName,
-         gs.GroupID as SizeGroupID, sg.Code as SizeGroupCode, sg.Name as SizeGroupName,
-         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
-                coalesce(gs.GroupID, 0)) as GroupClass,
-         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
-                coalesce(gs.GroupID, 0), '-', g.GoodsID) as GroupClassSizeCode,
-         gs.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
-         gs.SizeCode, d.DiscPrice, d.Discount, d.RetailAmount, sto.StoCode, sto.StoName
+  select d.SheetID, v.GoodsCode, v.GoodsName, v.Unit, v.Color,
+         v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
+         v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
+         v.GroupClass, v.GroupClassSizeCode,
+         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
+         v.SizeCode, d.DiscPrice, d.Discount, d.RetailAmount, sto.StoCode, sto.StoName
     from BDT_SaleSendSizeDetail d
     join BDT_SaleSendSizeSheet s on s.SheetID = d.SheetID
-    join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
-    join FGT_Goods g on g.GoodsID = gc.GoodsID
-    left join FGR_GoodsGroupSize gs on gs.SizeID = gc.GSizeID
-    left join FGD_BrandBigType bb on bb.ID = g.BBTypeID
-    left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID
-    left join FGD_Brand b on b.ID = g.BrandID
-    left join FGD_GoodsSizeGroup sg on sg.ID = gs.GroupID
+    join View_SizeMatrixGoods v on v.GCodeID = d.GCodeID
     left join FOT_Storage sto on sto.StoID = d.StoID
    where d.SheetID = SheetID
-   order by g.GoodsCode, g.Color, gs.ShowOrder, d.DetailID;
+   order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
 end //
 delimiter ;
 
@@ -1026,29 +1024,18 @@ begin
          (select sum(d.Amount) from BBT_BuyReceiveSizeDetail d where d.SheetID = s.SheetID) as Amount
     from BBT_BuyReceiveSizeSheet s
    where s.SheetID = SheetID;
-  select d.SheetID, g.GoodsCode, g.GoodsName, g.Unit, g.Color,
-         g.BBTypeID, bb.Name as BBTypeName, bb.Code as BBTypeCode,
-         g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
-         g.BrandID, b.Code as BrandCode, b.Name as BrandName,
-         gs.GroupID as SizeGroupID, sg.Code as SizeGroupCode, sg.Name as SizeGroupName,
-         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
-                coalesce(gs.GroupID, 0)) as GroupClass,
-         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
-                coalesce(gs.GroupID, 0), '-', g.GoodsID) as GroupClassSizeCode,
-         gs.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
-         gs.SizeCode, d.DiscPrice, d.Discount, sto.StoCode, sto.StoName
+  select d.SheetID, v.GoodsCode, v.GoodsName, v.Unit, v.Color,
+         v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
+         v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
+         v.GroupClass, v.GroupClassSizeCode,
+         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
+         v.SizeCode, d.DiscPrice, d.Discount, sto.StoCode, sto.StoName
     from BBT_BuyReceiveSizeDetail d
     join BBT_BuyReceiveSizeSheet s on s.SheetID = d.SheetID
-    join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
-    join FGT_Goods g on g.GoodsID = gc.GoodsID
-    left join FGR_GoodsGroupSize gs on gs.SizeID = gc.GSizeID
-    left join FGD_BrandBigType bb on bb.ID = g.BBTypeID
-    left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID
-    left join FGD_Brand b on b.ID = g.BrandID
-    left join FGD_GoodsSizeGroup sg on sg.ID = gs.GroupID
+    join View_SizeMatrixGoods v on v.GCodeID = d.GCodeID
     left join FOT_Storage sto on sto.StoID = d.StoID
    where d.SheetID = SheetID
-   order by g.GoodsCode, g.Color, gs.ShowOrder, d.DetailID;
+   order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
 end //
 delimiter ;
 
@@ -1108,27 +1095,16 @@ begin
     left join FOT_Storage rs on rs.StoID = s.ReceiveStorageID
     left join FOT_User u on u.UserID = s.AuditorID
    where s.SheetID = SheetID;
-  select d.SheetID, g.GoodsCode, g.GoodsName, g.Unit, g.Color,
-         g.BBTypeID, bb.Name as BBTypeName, bb.Code as BBTypeCode,
-         g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
-         g.BrandID, b.Code as BrandCode, b.Name as BrandName,
-         gs.GroupID as SizeGroupID, sg.Code as SizeGroupCode, sg.Name as SizeGroupName,
-         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
-                coalesce(gs.GroupID, 0)) as GroupClass,
-         concat(coalesce(g.BBTypeID, 0), '-', coalesce(g.BSTypeID, 0), '-', coalesce(g.BrandID, 0), '-',
-                coalesce(gs.GroupID, 0), '-', g.GoodsID) as GroupClassSizeCode,
-         gs.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price, gs.SizeName
+  select d.SheetID, v.GoodsCode, v.GoodsName, v.Unit, v.Color,
+         v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
+         v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
+         v.GroupClass, v.GroupClassSizeCode,
+         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price, v.SizeName
     from BMT_MoveReceiveDetail d
     join BMT_MoveReceiveSheet s on s.SheetID = d.SheetID
-    join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
-    join FGT_Goods g on g.GoodsID = gc.GoodsID
-    left join FGR_GoodsGroupSize gs on gs.SizeID = gc.GSizeID
-    left join FGD_BrandBigType bb on bb.ID = g.BBTypeID
-    left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID
-    left join FGD_Brand b on b.ID = g.BrandID
-    left join FGD_GoodsSizeGroup sg on sg.ID = gs.GroupID
+    join View_SizeMatrixGoods v on v.GCodeID = d.GCodeID
    where d.SheetID = SheetID
-   order by g.GoodsCode, g.Color, gs.ShowOrder, d.DetailID;
+   order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
 end //
 delimiter ;
 
