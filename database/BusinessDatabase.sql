@@ -1109,6 +1109,87 @@ end //
 delimiter ;
 
 -- ---------------------------------------------------------------------------------------------
+-- R40140: purchase returns
+-- Sheets 40140 (采购退货单, BBT_BuyReturnSizeSheet as 015_ParticipateUtil names it) return goods
+-- from storage StoID to the supplier RelID; the supplier's default contact is in
+-- FOT_RelatedUnitContact. A line of BBT_BuyReturnSizeDetail is one goods code, priced as the lines of
+-- a purchase receipt. The size-matrix print R40140_H loads a sheet through Rpt_Horizontal_40140.
+-- ---------------------------------------------------------------------------------------------
+create table FOT_RelatedUnitContact (
+  RelID int not null,
+  ContactCode varchar(20) not null,
+  ContactName varchar(50) not null,
+  Tel varchar(30) null,
+  IsDefault tinyint(1) not null default 0,
+  primary key (RelID, ContactCode)
+);
+
+create table BBT_BuyReturnSizeSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  SheetLocID int not null,
+  RelID int null,
+  StoID int null,
+  Address varchar(200) null,
+  StatusID int not null default 0,
+  PrintCount int not null default 0,
+  RefSheetTypeID int null,
+  RefSheetCode varchar(50) null,
+  MakerID int null,
+  AuditorID int null,
+  Remark varchar(200) null
+);
+
+create table BBT_BuyReturnSizeDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  DiscPrice decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+delimiter //
+-- The print of purchase return SheetID: Master (one row, its header, supplier contact and totals),
+-- Sheet (one row, the totals) and Detail (one row a line: goods, colour, size and its categories,
+-- from the sheet's storage).
+create procedure Rpt_Horizontal_40140(in SheetID int)
+begin
+  select 'Master,Sheet,Detail' as TableNames;
+  select r.RelCode, s.SheetCode, r.RelName, s.SheetDate, s.Address, mu.UserName as MakerName,
+         s.StatusID, c.Tel as RelTel, sto.StoName, c.ContactName as RelContactName, c.Tel as RelContactTel,
+         (select sum(d.Quantity) from BBT_BuyReturnSizeDetail d where d.SheetID = s.SheetID) as Quantity,
+         au.UserName as AuditorName
+    from BBT_BuyReturnSizeSheet s
+    left join FOT_RelatedUnit r on r.RelID = s.RelID
+    left join FOT_RelatedUnitContact c on c.RelID = s.RelID and c.IsDefault = 1
+    left join FOT_Storage sto on sto.StoID = s.StoID
+    left join FOT_User mu on mu.UserID = s.MakerID
+    left join FOT_User au on au.UserID = s.AuditorID
+   where s.SheetID = SheetID;
+  select (select sum(d.Quantity) from BBT_BuyReturnSizeDetail d where d.SheetID = s.SheetID) as Quantity,
+         (select sum(d.Amount) from BBT_BuyReturnSizeDetail d where d.SheetID = s.SheetID) as Amount
+    from BBT_BuyReturnSizeSheet s
+   where s.SheetID = SheetID;
+  select d.SheetID, v.GoodsCode, v.GoodsName, v.Unit, v.Color,
+         v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
+         v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
+         v.GroupClass, v.GroupClassSizeCode,
+         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
+         v.SizeCode, d.DiscPrice, d.Discount, sto.StoCode, sto.StoName
+    from BBT_BuyReturnSizeDetail d
+    join BBT_BuyReturnSizeSheet s on s.SheetID = d.SheetID
+    join View_SizeMatrixGoods v on v.GCodeID = d.GCodeID
+    left join FOT_Storage sto on sto.StoID = s.StoID
+   where d.SheetID = SheetID
+   order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
+end //
+delimiter ;
+-- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------
 insert into FOT_Organization (OrgID, OrgCode, OrgName, OrgType) values (1, '01', N'总部', 1);

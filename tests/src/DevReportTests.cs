@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ClientSys;
@@ -48,6 +49,7 @@ namespace Tests
             Assert.Contains("001-25040-0001", text);
             Assert.Contains("东仓", text);
             Assert.Contains("调拨请求", text);
+            Assert.Contains("小类：衬衫", text);
 
             // the size header: S, M, L across, in size order
             string header = lines.First(l => l.Contains("款号") && l.Contains("合计"));
@@ -109,6 +111,7 @@ namespace Tests
             Assert.Contains("东库", text);
             Assert.Contains("调拨发出单", text);
             Assert.Contains("001-25040-0009", text);
+            Assert.Contains("小类：背心", text);
 
             // the size header: S, M, L across, in size order
             string header = lines.First(l => l.Contains("款号") && l.Contains("合计"));
@@ -179,6 +182,7 @@ namespace Tests
             Assert.Contains("销售订单", text);
             Assert.Contains("001-35010-0009", text);
             Assert.Contains("3502 南仓", text);
+            Assert.Contains("小类：长裤", text);
 
             // the size header: S, M, L across, in size order
             string header = lines.First(l => l.Contains("款号") && l.Contains("合计"));
@@ -255,6 +259,7 @@ namespace Tests
             Assert.Contains("订货", text);
             Assert.Contains("SAP-4500012", text);
             Assert.Contains("4002 北仓", text);
+            Assert.Contains("小类：夹克", text);
 
             // the size header: S, M, L across, in size order
             string header = lines.First(l => l.Contains("款号") && l.Contains("合计"));
@@ -287,19 +292,97 @@ namespace Tests
             Assert.Contains("1200.00", sums);
         }
 
-        /// <summary>
-        /// The words of line that print under the header column caption. The text export pads by
-        /// characters while CJK captions print two wide, and values are right-aligned while
-        /// captions are centred, so a word is placed by its printed right edge: it belongs to the
-        /// header word with the rightmost printed end at or before its own.
-        /// </summary>
+        [Fact]
+        public void StorageListNamesTheStoresOfEveryGroup()
+        {
+            // two goods of two major types, received into two storages
+            string[] inserts =
+            {
+                "insert into FOT_Storage(StoID,StoCode,StoName,LocID) values(40031,'40031',N'甲仓',1),(40032,'40032',N'乙仓',1)",
+                "insert into FGD_BrandBigType(ID,Code,Name) values(40031,'B31',N'帽子'),(40032,'B32',N'手套')",
+                "insert into FGD_GoodsSizeGroup(ID,Code,Name) values(4003,'SG6',N'均码')",
+                "insert into FGR_GoodsGroupSize(GroupID,SizeID,SizeCode,SizeName,ShowOrder) values(4003,40031,'F','F',1)",
+                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,Unit,Color,BBTypeID) values"
+                    + "(40031,'H4003',N'毛线帽',N'顶',N'灰',40031),(40032,'G4003',N'皮手套',N'副',N'黑',40032)",
+                "insert into FGT_GoodsCode(GCodeID,GCodeCode,GoodsID,GSizeID,Price) values(400311,'H4003F',40031,40031,30),(400321,'G4003F',40032,40031,60)",
+                "insert into BBT_BuyReceiveSizeSheet(SheetID,SheetCode,SheetDate,SheetLocID,StatusID) values(4003,'001-40020-0003','2026-05-08',1,0)",
+                "insert into BBT_BuyReceiveSizeDetail(SheetID,DetailID,GCodeID,StoID,Quantity,Price,DiscPrice,Amount) values"
+                    + "(4003,1,400311,40031,1,30,30,30),(4003,2,400321,40032,2,60,60,120)",
+            };
+            foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
+
+            string text = Print("R040.M020.R40020_H", "4003");
+
+            string storages = text.Split('\n').First(l => l.StartsWith("仓库"));
+            Assert.Contains("40031 甲仓", storages);
+            Assert.Contains("40032 乙仓", storages);
+        }
+
+        [Fact]
+        public void PurchaseReturnPrintsItsOwnSheetAndAddsLinesOfOneSize()
+        {
+            // one goods (款号 Z4014) in two colours, sizes S/M/L of size group 4014, returned to supplier V4014;
+            // a purchase receipt with the same id must not be what prints
+            string[] inserts =
+            {
+                "insert into FOT_Storage(StoID,StoCode,StoName,LocID) values(4014,'4014',N'退货仓',1)",
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID) values(4014,'V4014',N'西方纺织',2)",
+                "insert into FOT_RelatedUnitContact(RelID,ContactCode,ContactName,Tel,IsDefault) values(4014,'01',N'李四','0571-88880000',1)",
+                "insert into FGD_BrandBigType(ID,Code,Name) values(4014,'B5',N'配饰')",
+                "insert into FGD_BrandSmallType(ID,Code,Name) values(4014,'S5',N'围巾')",
+                "insert into FGD_Brand(ID,Code,Name) values(4014,'BR5',N'雪牌')",
+                "insert into FGD_GoodsSizeGroup(ID,Code,Name) values(4014,'SG5',N'均码组')",
+                "insert into FGR_GoodsGroupSize(GroupID,SizeID,SizeCode,SizeName,ShowOrder) values(4014,40141,'S','S',1),(4014,40142,'M','M',2),(4014,40143,'L','L',3)",
+                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
+                    + "(40141,'Z4014',N'羊毛围巾',N'条',N'红',4014,4014,4014),(40142,'Z4014',N'羊毛围巾',N'条',N'蓝',4014,4014,4014)",
+                "insert into FGT_GoodsCode(GCodeID,GCodeCode,GoodsID,GSizeID,Price) values"
+                    + "(401411,'Z4014RS',40141,40141,50),(401412,'Z4014RM',40141,40142,50),(401413,'Z4014RL',40141,40143,50),"
+                    + "(401421,'Z4014BS',40142,40141,50)",
+                "insert into BBT_BuyReceiveSizeSheet(SheetID,SheetCode,SheetLocID,StatusID) values(4014,'001-40020-4014',1,1)",
+                "insert into BBT_BuyReturnSizeSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StoID,Address,StatusID,PrintCount,RefSheetTypeID,RefSheetCode,MakerID,AuditorID,Remark) values"
+                    + "(4014,'001-40140-0001','2026-06-08',1,4014,4014,N'西街4号',0,0,40020,'001-40020-0003',1,-1,N'质量问题')",
+                // net price 40: red M 2 and again M 1, L 3; blue S 4
+                "insert into BBT_BuyReturnSizeDetail(SheetID,DetailID,GCodeID,Quantity,Price,Discount,DiscPrice,Amount) values"
+                    + "(4014,1,401412,2,50,80,40,80),(4014,2,401413,3,50,80,40,120),(4014,3,401412,1,50,80,40,40),(4014,4,401421,4,50,80,40,160)",
+            };
+            foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
+
+            string text = Print("R040.M040.R40140_H", "4014");
+            string[] lines = text.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
+
+            // header of the return sheet: supplier, its default contact, storage
+            Assert.Contains("001-40140-0001", text);
+            Assert.DoesNotContain("001-40020-4014", text);
+            Assert.Contains("西方纺织", text);
+            Assert.Contains("0571-88880000", text);
+            Assert.Contains("李四", text);
+            Assert.Contains("退货仓", text);
+            Assert.Contains("小类：围巾", text);
+
+            // two goods/colour lines; the two red M lines add up under M
+            string header = lines.First(l => l.Contains("款名") && l.Contains("合计"));
+            string red = lines.Single(l => l.Contains("羊毛围巾") && l.Contains("红"));
+            string blue = lines.Single(l => l.Contains("羊毛围巾") && l.Contains("蓝"));
+            Assert.Equal("", Under(red, header, "S"));
+            Assert.Equal("3", Under(red, header, "M"));
+            Assert.Equal("3", Under(red, header, "L"));
+            Assert.Equal("6", Under(red, header, "合计"));
+            Assert.Equal("4", Under(blue, header, "S"));
+            Assert.Equal("4", Under(blue, header, "合计"));
+            string sums = lines.Single(l => l.Contains("数量总计"));
+            Assert.Contains("10", sums);
+            Assert.Contains("400.00", sums);
+        }
+
         /// <summary>
         /// Creates report name for sheet sheetID through DevPrint and returns its text export.
         /// </summary>
         private static string Print(string name, string sheetID)
         {
-            XtraReport report = DevReport.DevPrint.CreateReport(name, new object[] { sheetID });
-            Assert.NotNull(report);
+            XtraReport report = null;
+            List<string> errors = Session.Answering(System.Windows.Forms.DialogResult.OK,
+                () => report = DevReport.DevPrint.CreateReport(name, new object[] { sheetID }));
+            Assert.Empty(errors);
             string path = Path.Combine(Path.GetTempPath(), name + "_" + Guid.NewGuid().ToString("N") + ".txt");
             try
             {
@@ -312,6 +395,12 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The words of line that print under the header column caption. The text export pads by
+        /// characters while CJK captions print two wide, and values are right-aligned while
+        /// captions are centred, so a word is placed by its printed right edge: it belongs to the
+        /// header word with the rightmost printed end at or before its own.
+        /// </summary>
         private static string Under(string line, string header, string caption)
         {
             var heads = Words(header);

@@ -343,9 +343,9 @@ namespace DevReport.R025.M040
                                 if(dt_Detail.Rows[i]["SizeName"].ToString()==
                                     dt_Size.Rows[m]["SizeName"].ToString())
                                 {
-                                    // The size cell takes this row's quantity and replaces
-                                    // whatever that column already held for the line.
-                                    drs[0][Quantity_Field]=dt_Detail.Rows[i]["Quantity"];
+                                    // The size cell adds this row's quantity to what that
+                                    // column already holds for the line.
+                                    drs[0][Quantity_Field]=(drs[0][Quantity_Field]==DBNull.Value?0:Convert.ToDecimal(drs[0][Quantity_Field]))+Convert.ToDecimal(dt_Detail.Rows[i]["Quantity"]);
                                     // A later detail row with the same GroupClassSizeCode adds its
                                     // quantity and amount into the existing line. The running
                                     // totals are kept as formatted text, so each addition first
@@ -460,7 +460,7 @@ namespace DevReport.R025.M040
 
 
             brandxLabel.Text="品牌："+dr["BrandName"].ToString();
-            bsxLabel.Text="小类："+dr["BBTypeName"].ToString();
+            bsxLabel.Text="小类："+dr["BSTypeName"].ToString();
             xLabel.Text="尺码组："+dr["SizeGroupName"].ToString();
 
 

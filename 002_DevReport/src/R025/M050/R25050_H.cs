@@ -317,7 +317,7 @@ namespace DevReport.R025.M050
                                     // The raw quantity is written first and reformatted a few
                                     // lines below, so the cell ends up holding text in the
                                     // quantity format.
-                                    drsrc[0][nameindex] = dtmx.Rows[a]["Quantity"];
+                                    drsrc[0][nameindex] = (drsrc[0][nameindex] == DBNull.Value ? 0 : Convert.ToDecimal(drsrc[0][nameindex])) + Convert.ToDecimal(dtmx.Rows[a]["Quantity"]);
                                     // Detail_H cells hold formatted text, so each merge parses the
                                     // previous text back with Convert.ToDecimal under the current
                                     // culture before adding. The quantity and amount formats must
@@ -434,7 +434,7 @@ namespace DevReport.R025.M050
             lbSizeGroup.Borders = DevExpress.XtraPrinting.BorderSide.None;
 
             lBrand.Text = "品牌：" + dr["BrandName"].ToString();
-            lbBsType.Text = "小类：" + dr["BBTypeName"].ToString();
+            lbBsType.Text = "小类：" + dr["BSTypeName"].ToString();
             lbSizeGroup.Text = "尺码组：" + dr["SizeGroupName"].ToString();
 
 

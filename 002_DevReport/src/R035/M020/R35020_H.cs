@@ -323,7 +323,7 @@ namespace DevReport.R035.M020
 									// share a GroupClassSizeCode become one line. The S column
 									// shows 2, the M column shows 3, and Quantity is 5. Amount and
 									// RetailAmount add up the same way.
-									dr[0][Quantity] = dtGroupClassSizeCode.Rows[j]["Quantity"];
+									dr[0][Quantity] = (dr[0][Quantity] == DBNull.Value ? 0 : Convert.ToDecimal(dr[0][Quantity])) + Convert.ToDecimal(dtGroupClassSizeCode.Rows[j]["Quantity"]);
                                     // The running totals were stored as formatted text, so they
                                     // are parsed back here. The quantity and amount formats must
                                     // produce text that Convert.ToDecimal can read back.
@@ -398,7 +398,7 @@ namespace DevReport.R035.M020
         {
             // These are the distinct store code and name pairs, joined as "code name" with commas
             // between them. Two stores give "S1 A,S2 B", and an empty table gives "".
-            DataTable dtSto = dtDetail.DefaultView.ToTable(true, new string[] { "StoCode", "StoName" });
+            DataTable dtSto = new DataView(dtDetail).ToTable(true, new string[] { "StoCode", "StoName" });
             string stoname = "";
             foreach (DataRow dr in dtSto.Rows)
             {
@@ -445,7 +445,7 @@ namespace DevReport.R035.M020
             lbSizeGroup.Borders = DevExpress.XtraPrinting.BorderSide.None;
 
             lbBrand.Text = "品牌：" + dr["BrandName"].ToString();
-            lbBsType.Text = "小类：" + dr["BBTypeName"].ToString();
+            lbBsType.Text = "小类：" + dr["BSTypeName"].ToString();
             lbSizeGroup.Text = "尺码组：" + dr["SizeGroupName"].ToString();
 
             Subreport subrep = new Subreport();

@@ -326,7 +326,7 @@ namespace DevReport.R040.M020 {
                             for (int k = 0; k < dv.Rows.Count; k++) {
                                 String colname = "Quantity" + (k + 1).ToString();
                                 if (dtTemp.Rows[j]["SizeCode"].ToString() == dv.Rows[k]["SizeCode"].ToString()) {
-                                    rows[0][colname] = dtTemp.Rows[j]["Quantity"];
+                                    rows[0][colname] = (rows[0][colname] == DBNull.Value ? 0 : Convert.ToDecimal(rows[0][colname])) + Convert.ToDecimal(dtTemp.Rows[j]["Quantity"]);
                                     rows[0]["Quantity"] = Convert.ToDecimal(rows[0]["Quantity"]) + Convert.ToDecimal(dtTemp.Rows[j]["Quantity"]);
                                     rows[0]["Amount"] = Convert.ToDecimal(rows[0]["Amount"]) + Convert.ToDecimal(dtTemp.Rows[j]["Amount"]);
 
@@ -387,7 +387,7 @@ namespace DevReport.R040.M020 {
         }
 
         private String GetStoName(DataTable dtDetail) {
-            DataTable dt = dtDetail.DefaultView.ToTable(true, new String[] { "StoCode", "StoName" });
+            DataTable dt = new DataView(dtDetail).ToTable(true, new String[] { "StoCode", "StoName" });
             String result = "";
             foreach (DataRow dr in dt.Rows) {
                 result = result + dr["StoCode"] + " " + dr["StoName"] + ",";
@@ -425,7 +425,7 @@ namespace DevReport.R040.M020 {
             lbSizeGroup.Borders = DevExpress.XtraPrinting.BorderSide.None;
 
             lBrand.Text = "品牌：" + dr["BrandName"].ToString();
-            lbBsType.Text = "小类：" + dr["BBTypeName"].ToString();
+            lbBsType.Text = "小类：" + dr["BSTypeName"].ToString();
             lbSizeGroup.Text = "尺码组：" + dr["SizeGroupName"].ToString();
 
             DevExpress.XtraReports.UI.Subreport subReport = new DevExpress.XtraReports.UI.Subreport();

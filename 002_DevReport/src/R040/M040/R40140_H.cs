@@ -219,7 +219,7 @@ namespace DevReport.R040.M040
 
                 // The result tables merge into the typed DataSet by name, so Detail, BBType and
                 // Group must match its schema.
-                ds.Merge(da.LoadDS(User.HostName, "Rpt_Horizontal_40020", parameters, paravalues));
+                ds.Merge(da.LoadDS(User.HostName, "Rpt_Horizontal_40140", parameters, paravalues));
 				
 
 				DataTable dt = ds.Tables["BBType"];
@@ -354,7 +354,7 @@ namespace DevReport.R040.M040
 							{
 								if (dtDetail.Rows[j]["SizeCode"].ToString() == sizeC.Rows[k]["SizeCode"].ToString())
 								{
-									rows[0]["Quantity" + (k + 1).ToString()] = dtDetail.Rows[j]["Quantity"];
+									rows[0]["Quantity" + (k + 1).ToString()] = (rows[0]["Quantity" + (k + 1).ToString()] == DBNull.Value ? 0 : Convert.ToDecimal(rows[0]["Quantity" + (k + 1).ToString()])) + Convert.ToDecimal(dtDetail.Rows[j]["Quantity"]);
 									// Quantity and Amount hold formatted strings, so they are
 									// parsed back, summed and reformatted below. Example: size S
 									// qty 2 amount 20, then size M qty 3 amount 30 gives Quantity
@@ -437,7 +437,7 @@ namespace DevReport.R040.M040
 		{
 			// Distinct warehouses are joined as "code name", for example "01 A,02 B". The trailing
 			// comma is trimmed, and an empty table gives "".
-			DataTable dt = dtDetail.DefaultView.ToTable(true,new string[] {"StoCode","StoName"});
+			DataTable dt = new DataView(dtDetail).ToTable(true,new string[] {"StoCode","StoName"});
 			string s = "";
 			foreach (DataRow dr in dt.Rows)
 			{

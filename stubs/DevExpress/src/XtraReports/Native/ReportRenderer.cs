@@ -426,7 +426,9 @@ namespace DevExpress.XtraReports.Native
                     float w = cell.Size.Width > 0 ? cell.Size.Width : spare;
                     if (cell.RaiseBeforePrint())
                     {
-                        items.Add(new Item { X = x, Y = y, W = w, H = h, Lines = SplitLines(LabelText(cell), cell.Multiline), Align = cell.TextAlignment });
+                        // a cell that holds controls shows them in place of its own text
+                        string text = cell.Controls.Count > 0 ? "" : LabelText(cell);
+                        items.Add(new Item { X = x, Y = y, W = w, H = h, Lines = SplitLines(text, cell.Multiline), Align = cell.TextAlignment });
                         if (cell.Controls.Count > 0) Collect(cell.Controls, x, y, items);
                     }
                     x += w;
