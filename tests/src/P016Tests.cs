@@ -140,6 +140,28 @@ namespace Tests
         }
     
         [Fact]
+        public void LineOpensTheLedgerOfItsBranch()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(23,'023',N'北店',1),(24,'024',N'西北店',1) " +
+                "insert into BLT_PayBeginSheet(SheetID,SheetCode,SheetDate,AccDate,MakerID,SheetLocID,StatusID,DebitAmount,CreditAmount) values(902,'001900002',now(),now(),1,1,1,0,55) " +
+                "insert into BLT_PayBeginDetail(SheetID,DetailID,LocID,DebitAmount,CreditAmount,ShowOrder) values(902,1,23,0,55,1),(902,2,24,0,66,2)");
+            Form sheet = SheetManage.CreateInstance("P016.dll", "P016.M010.F001", new object[] { "902" });
+            sheet.Show();
+
+            // 往来明细 on the first line (branch 023)
+            sheet.GetType().GetMethod("btn_Easy_ButtonClick", Private).Invoke(sheet, new object[] { null, null });
+            HX.PublicModule.FormBase ledger = (HX.PublicModule.FormBase)Application.OpenForms.Cast<Form>().Last(f => f.GetType().FullName == "P016.M060.F001");
+            ledger.Search();
+            DataRow[] entries = ledger.ds.Tables["BP_LocationRelat"].Select();
+            Assert.NotEmpty(entries);
+            Assert.All(entries, e => Assert.Equal("北店", e["RelaLocName"]));
+            Assert.Equal(55m, Convert.ToDecimal(entries.Single(e => e["SheetID"].ToString() == "902")["CreditAmount"]));
+            ledger.Dispose();
+            sheet.Dispose();
+        }
+
+        [Fact]
         public void AdjustmentSavesItsLinesAndPostingSendsIt()
         {
             da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(42,'042',N'中店',1)");

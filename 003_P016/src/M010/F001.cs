@@ -245,7 +245,7 @@ namespace P016.M010
             if (bsDetail.Current != null)
             {
                 DataRowView drv = ((DataRowView)(bsDetail.Current));
-                ClientUtility.SheetManage.Open("16060", new object[] { Convert.ToInt32(drv["LocID"].ToString()) }, this.MdiParent);
+                ClientUtility.SheetManage.Open("16060", new object[] { drv["LocCode"].ToString() }, this.MdiParent);
             }
 
         }

@@ -224,6 +224,7 @@ namespace P016.M020
             txt_SheetCode.Focus();
 
             this.KeyPress += new KeyPressEventHandler(F001_KeyPress);
+            this.btn_Easy.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(btn_Easy_ButtonClick);
 
             bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
 
@@ -305,8 +306,8 @@ namespace P016.M020
                 DataRowView dr = (DataRowView)bsDetail.Current;
 
                 object[] obj;
-                // LocID is parsed from its text form. A line with no unit passes -1.
-                obj = new object[] { Convert.ToInt32(dr["LocID"].ToString()) };
+                // The ledger opens on the line's branch code.
+                obj = new object[] { dr["LocCode"].ToString() };
                 SheetManage.Open("16060", obj, MdiParent);
 
             }

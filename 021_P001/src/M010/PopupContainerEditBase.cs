@@ -23,7 +23,7 @@ namespace P001.M010
         DataRow picked;
         bool hasPending, typedText, popupOpen, opening;
         object pendingValue, lastAccepted;
-        string openFilter = "";
+        string openFilter = "", resolvedText;
         BindingSource syncedSource;
 
         public PopupContainerEditBase()
@@ -224,6 +224,23 @@ namespace P001.M010
             return null;
         }
 
+        /// <summary>
+        /// A text given from outside (set, neither typed nor picked) is looked up once: the row of the
+        /// lookup whose DisplayMember field holds it fills ValueList as a pick would.
+        /// </summary>
+        protected void ResolveGivenText()
+        {
+            var item = Item;
+            string given = (Text ?? "").Trim();
+            if (typedText || item.ValueList.Count > 0 || given.Length == 0 || given == resolvedText || item.InitDataset != null) return;
+            resolvedText = given;
+            LookupDefinition def = LookupDefinition.Resolve(item.PopupTypeStyle, item.FieldsList);
+            Fields shown = item.FieldsList == null ? null : Array.Find(item.FieldsList, f => f != null && f.LocalField == item.DisplayMember);
+            if (def == null || shown == null) return;
+            foreach (DataRow row in def.Load(item.WhereString).Rows)
+                if (row.Table.Columns.Contains(shown.PopupField) && row[shown.PopupField].ToString() == given) { ApplyRow(row); return; }
+        }
+
         // ------------------------------------------------------------------ typing
 
         protected override void OnEditValueChanged()
@@ -316,5 +333,8 @@ namespace P001.M010
 
         /// <summary>The edit is a query condition: typed text stays as typed.</summary>
         public bool IsQuery { get { return Item.IsQuery; } set { Item.IsQuery = value; } }
+
+        /// <summary>The picked row's fields; a code given to the edit is looked up first.</summary>
+        public new Hashtable ValueList { get { ResolveGivenText(); return base.ValueList; } set { base.ValueList = value; } }
     }
 }
