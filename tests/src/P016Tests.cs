@@ -273,7 +273,8 @@ namespace Tests
             Form import = (Form)form.GetType().GetField("frm", Private).GetValue(form);
             import.GetType().GetMethod("LoadFile", Private).Invoke(import, new object[] { file });
 
-            Session.Answering(DialogResult.OK, () => import.GetType().GetMethod("DoImport", Private).Invoke(import, null));
+            Button send = import.Controls.OfType<TableLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).Single(b => b.Text == "导入");
+            Session.Answering(DialogResult.OK, () => send.PerformClick());
 
             object sheetID = ((DataSet)form.GetType().GetField("ds").GetValue(form)).Tables["BLT_PayBeginSheet"].Rows[0]["SheetID"];
             Assert.Equal(88m, da.GetFieldValue(User.HostName, "select DebitAmount from BLT_PayBeginDetail where LocID=82 and SheetID=" + sheetID));
