@@ -11,11 +11,14 @@ namespace P016.M030
     /// </summary>
     public class DSF001 : DataSet
     {
-        public DSF001()
-        {
-            DataSetName = "DSF001";
+        public DSF001() : this("DSF001", "BLT_ReceiveSheet", "BLT_ReceiveDetail", "FK_BLT_ReceiveDetail_BLT_ReceiveSheet") { }
 
-            DataTable sheet = Tables.Add("BLT_ReceiveSheet");
+        /// <summary>The same tables under the names of another sheet (16032 uses it).</summary>
+        protected DSF001(string name, string sheetTable, string detailTable, string relation)
+        {
+            DataSetName = name;
+
+            DataTable sheet = Tables.Add(sheetTable);
             sheet.Columns.Add("SheetID", typeof(int));
             sheet.Columns.Add("SheetCode", typeof(string));
             sheet.Columns.Add("SheetDate", typeof(DateTime));
@@ -39,7 +42,7 @@ namespace P016.M030
             sheet.Columns.Add("PrintCount", typeof(int));
             sheet.PrimaryKey = new[] { sheet.Columns["SheetID"] };
 
-            DataTable detail = Tables.Add("BLT_ReceiveDetail");
+            DataTable detail = Tables.Add(detailTable);
             detail.Columns.Add("SheetID", typeof(int));
             detail.Columns.Add("DetailID", typeof(int));
             detail.Columns.Add("BankAccID", typeof(int));
@@ -53,7 +56,7 @@ namespace P016.M030
             detail.Columns.Add("ShowOrder", typeof(int));
             detail.PrimaryKey = new[] { detail.Columns["SheetID"], detail.Columns["DetailID"] };
 
-            Relations.Add("FK_BLT_ReceiveDetail_BLT_ReceiveSheet", sheet.Columns["SheetID"], detail.Columns["SheetID"]);
+            Relations.Add(relation, sheet.Columns["SheetID"], detail.Columns["SheetID"]);
 
             DataTable events = Tables.Add("BP_SheetEvent");
             events.Columns.Add("ID", typeof(int));
