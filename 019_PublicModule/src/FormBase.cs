@@ -398,10 +398,30 @@ namespace HX.PublicModule
             {
                 foreach (DataRow r in ds.Tables[t].Rows)
                 {
-                    if (r.RowState != DataRowState.Unchanged) return true;
+                    if (r.RowState != DataRowState.Unchanged && (r.RowState != DataRowState.Modified || ValuesChanged(r))) return true;
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// Whether a modified row holds other values than it was loaded with. The bound editors
+        /// write their values back when they lose the focus, a blank text for a null.
+        /// </summary>
+        private static bool ValuesChanged(DataRow r)
+        {
+            foreach (DataColumn c in r.Table.Columns)
+            {
+                object was = r[c, DataRowVersion.Original], now = r[c];
+                if (Blank(was) && Blank(now)) continue;
+                if (!was.Equals(now)) return true;
+            }
+            return false;
+        }
+
+        private static bool Blank(object value)
+        {
+            return value == DBNull.Value || (value is string && ((string)value).Length == 0);
         }
 
         /// <summary>

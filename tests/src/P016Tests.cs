@@ -23,6 +23,19 @@ namespace Tests
             form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>Types value into the cell of field in line row of the form's grid, through the cell's editor.</summary>
+        private static void EnterCell(Form form, int row, string field, object value)
+        {
+            Application.DoEvents();
+            Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+            all = c => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(all));
+            DataGridView grid = all(form).OfType<DataGridView>().First();
+            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index];
+            Assert.True(grid.BeginEdit(true));
+            ((IDataGridViewEditingControl)grid.EditingControl).EditingControlFormattedValue = value;
+            Assert.True(grid.EndEdit());
+        }
+
         [Fact]
         public void OpeningBalanceSavesTwoLinesAndPostingSendsIt()
         {
@@ -35,9 +48,9 @@ namespace Tests
             form.GetType().GetMethod("Add").Invoke(form, null);
             form.GetType().GetMethod("Add").Invoke(form, null);
             detail.Rows[0]["LocID"] = 12;
-            detail.Rows[0]["DebitAmount"] = 100m;
             detail.Rows[1]["LocID"] = 13;
-            detail.Rows[1]["CreditAmount"] = 40m;
+            EnterCell(form, 0, "DebitAmount", 100m);
+            EnterCell(form, 1, "CreditAmount", 40m);
 
             Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
 
@@ -85,6 +98,30 @@ namespace Tests
             Assert.Single(handed.Tables["DTIN"].Rows);
         }
     
+        [Fact]
+        public void ClosingAsksOnlyAfterAnEdit()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(27,'027',N'东北店',1) " +
+                "insert into BLT_PayBeginSheet(SheetID,SheetCode,SheetDate,AccDate,MakerID,SheetLocID,StatusID,DebitAmount,CreditAmount) values(907,'001900007',now(),now(),1,1,0,70,0) " +
+                "insert into BLT_PayBeginDetail(SheetID,DetailID,LocID,DebitAmount,CreditAmount,ShowOrder) values(907,1,27,70,0,1)");
+            HX.PublicModule.FormBase form = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P016.dll", "P016.M010.F001", new object[] { "907" });
+            form.Show();
+            // the editors write their values back as they lose the focus (blank remark, no auditor)
+            Action<Control> writeBack = null;
+            writeBack = c => { foreach (Binding b in c.DataBindings) b.WriteValue(); foreach (Control child in c.Controls) writeBack(child); };
+            writeBack(form);
+
+            int answer = -1;
+            Assert.Empty(Session.Answering(DialogResult.No, () => answer = form.DataSetChange()));
+            Assert.Equal(0, answer);
+
+            form.ds.Tables["BLT_PayBeginSheet"].Rows[0]["Remark"] = "改过";
+            Assert.Single(Session.Answering(DialogResult.No, () => answer = form.DataSetChange()));
+            Assert.Equal(1, answer);
+            form.Dispose();
+        }
+
         [Fact]
         public void SaveReportsAFailureAndEditingFollowsStatusAndPermission()
         {

@@ -170,7 +170,7 @@ namespace P001.M010
             if (!hasFields)
                 foreach (DataColumn c in row.Table.Columns) values[c.ColumnName] = row[c];
 
-            DataRowView target = TargetRow(out bool inGrid);
+            DataRowView target = TargetRow(out bool inGrid, out string cellField);
             if (target != null && hasFields)
             {
                 foreach (Fields f in fields)
@@ -187,6 +187,8 @@ namespace P001.M010
                 if (!inGrid) try { target.EndEdit(); } catch (Exception) { }
             }
 
+            // in a grid the value goes to the edited cell's own field
+            if (inGrid && cellField != null && values.ContainsKey(cellField)) return values[cellField];
             string key = item.DisplayMember;
             if (string.IsNullOrEmpty(key)) key = item.DataMember;
             if (!string.IsNullOrEmpty(key))
@@ -203,12 +205,13 @@ namespace P001.M010
             return row.Table.Columns.Count > 1 ? row[1] : row[0];
         }
 
-        /// <summary>The caller's row to fill: the current row of DataSource, else the grid row the edit works in.</summary>
-        DataRowView TargetRow(out bool inGrid)
+        /// <summary>The caller's row to fill: the current row of DataSource, else the grid row the edit works in (cellField: the field of the grid cell edited).</summary>
+        DataRowView TargetRow(out bool inGrid, out string cellField)
         {
             DataGridView grid = null;
             for (Control c = Parent; c != null; c = c.Parent) if (c is DataGridView g) { grid = g; break; }
             inGrid = grid != null;
+            cellField = grid != null && grid.CurrentCell != null ? grid.CurrentCell.OwningColumn.DataPropertyName : null;
             object ds = Item.DataSource;
             if (ds is BindingSource bs) return bs.Current as DataRowView;
             if (ds != null)

@@ -172,6 +172,8 @@ namespace DevExpress.XtraGrid.Views.Base
             if (dc == null) dc = ((NavigatingGrid)d).FirstVisibleColumn();
             if (dc == null || !dc.Visible || !d.Rows[row].Visible) return;
             if (d.CurrentCell != null && d.CurrentCell.RowIndex == row && d.CurrentCell.ColumnIndex == dc.Index) return;
+            // moving the focus closes the open editor, posting its value
+            if (d.IsCurrentCellInEditMode && !d.EndEdit()) return;
             try { d.CurrentCell = d.Rows[row].Cells[dc.Index]; }
             catch (InvalidOperationException)
             {
@@ -357,7 +359,16 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             ApplySort();
             HookManager(cm);
+            boundFields = Fields(cm);
             CheckFocusedRowChanged();
+        }
+
+        /// <summary>The fields of the list the columns were bound against (the DataGridView writes edits through them).</summary>
+        string boundFields;
+
+        static string Fields(CurrencyManager cm)
+        {
+            return cm == null ? "" : string.Join(",", cm.GetItemProperties().Cast<PropertyDescriptor>().Select(p => p.Name));
         }
 
         internal virtual bool AutoPopulate { get { return true; } }
@@ -380,6 +391,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            // a list whose fields changed (a detail list once its master row is there) is bound anew
+            DataGridView d = Dgv;
+            if (d != null && d.IsHandleCreated && Fields(hookedManager) != boundFields)
+            {
+                boundFields = Fields(hookedManager);
+                d.BeginInvoke((MethodInvoker)delegate { if (IsAttached) GridControl.Rebind(); });
+            }
             OnDataChanged();
             CheckFocusedRowChanged();
         }
