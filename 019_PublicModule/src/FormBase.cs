@@ -473,21 +473,7 @@ namespace HX.PublicModule
         /// </summary>
         public void AddEvent(string code, string name, string sheetID, string sheetCode, int op, string remark = "")
         {
-            DataTable t = dsEvent.Tables["BP_SheetEvent"];
-            if (t == null)
-            {
-                t = dsEvent.Tables.Add("BP_SheetEvent");
-                t.Columns.Add("SheetTypeID", typeof(string));
-                t.Columns.Add("SheetTypeName", typeof(string));
-                t.Columns.Add("SheetID", typeof(int));
-                t.Columns.Add("SheetCode", typeof(string));
-                t.Columns.Add("EventType", typeof(int));
-                t.Columns.Add("EventTime", typeof(DateTime));
-                t.Columns.Add("UserID", typeof(int));
-                t.Columns.Add("UserName", typeof(string));
-                t.Columns.Add("HostName", typeof(string));
-                t.Columns.Add("Remark", typeof(string));
-            }
+            DataTable t = dsEvent.Tables["BP_SheetEvent"] ?? AddSheetEventTable(dsEvent);
             t.Clear();
             int id, user;
             DataRow r = t.NewRow();
@@ -513,6 +499,24 @@ namespace HX.PublicModule
                 t.RejectChanges();
                 MessageBox.Show("单据事件记录失败：" + ex.Message, "单据事件", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
+        }
+
+        /// <summary>Adds the sheet-event table BP_SheetEvent (the rows AddEvent writes) to ds.</summary>
+        public static DataTable AddSheetEventTable(DataSet ds)
+        {
+            DataTable t = ds.Tables.Add("BP_SheetEvent");
+            t.Columns.Add("ID", typeof(int));
+            t.Columns.Add("SheetTypeID", typeof(string));
+            t.Columns.Add("SheetTypeName", typeof(string));
+            t.Columns.Add("SheetID", typeof(int));
+            t.Columns.Add("SheetCode", typeof(string));
+            t.Columns.Add("EventType", typeof(int));
+            t.Columns.Add("EventTime", typeof(DateTime));
+            t.Columns.Add("UserID", typeof(int));
+            t.Columns.Add("UserName", typeof(string));
+            t.Columns.Add("HostName", typeof(string));
+            t.Columns.Add("Remark", typeof(string));
+            return t;
         }
 
         public void AddEvent(string code, string name, string sheetID, string sheetCode, Events op, string remark = "")

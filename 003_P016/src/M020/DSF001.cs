@@ -48,18 +48,7 @@ namespace P016.M020
 
             Relations.Add("FK_BLT_PayAdjustDetail_BLT_PayAdjustSheet", sheet.Columns["SheetID"], detail.Columns["SheetID"]);
 
-            DataTable events = Tables.Add("BP_SheetEvent");
-            events.Columns.Add("ID", typeof(int));
-            events.Columns.Add("SheetTypeID", typeof(string));
-            events.Columns.Add("SheetTypeName", typeof(string));
-            events.Columns.Add("SheetID", typeof(int));
-            events.Columns.Add("SheetCode", typeof(string));
-            events.Columns.Add("EventType", typeof(int));
-            events.Columns.Add("EventTime", typeof(DateTime));
-            events.Columns.Add("UserID", typeof(int));
-            events.Columns.Add("UserName", typeof(string));
-            events.Columns.Add("HostName", typeof(string));
-            events.Columns.Add("Remark", typeof(string));
+            HX.PublicModule.FormBase.AddSheetEventTable(this);
         }
     }
 }

@@ -78,18 +78,7 @@ namespace P016.M040
             Relations.Add("FK_BLT_RecPayCancelSourceDetail_BLT_RecPayCancelSheet", sheet.Columns["SheetID"], source.Columns["SheetID"]);
             Relations.Add("FK_BLT_RecPayCancelTargetDetail_BLT_RecPayCancelSheet", sheet.Columns["SheetID"], target.Columns["SheetID"]);
 
-            DataTable events = Tables.Add("BP_SheetEvent");
-            events.Columns.Add("ID", typeof(int));
-            events.Columns.Add("SheetTypeID", typeof(string));
-            events.Columns.Add("SheetTypeName", typeof(string));
-            events.Columns.Add("SheetID", typeof(int));
-            events.Columns.Add("SheetCode", typeof(string));
-            events.Columns.Add("EventType", typeof(int));
-            events.Columns.Add("EventTime", typeof(DateTime));
-            events.Columns.Add("UserID", typeof(int));
-            events.Columns.Add("UserName", typeof(string));
-            events.Columns.Add("HostName", typeof(string));
-            events.Columns.Add("Remark", typeof(string));
+            HX.PublicModule.FormBase.AddSheetEventTable(this);
         }
     }
 }
