@@ -276,6 +276,7 @@ create table FOT_RelatedUnit (
   RelName varchar(100) not null,
   HelpCode varchar(20) null,
   CSTypeID int not null default 1,
+  UnitTypeID int not null default 0,
   IsDeleted tinyint(1) not null default 0
 );
 
@@ -1189,6 +1190,103 @@ begin
    order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
 end //
 delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
+-- P110: accounts, opening balances and related-unit transfers
+-- FAD_AccountingCourse: the chart of accounts of a location (ParentID the parent account, 0 for a
+-- top account); Balance is the opening balance entered in 110030. FAT_AssistAccountSet names the
+-- sub-ledger types kept on an account (AssistAccountType 0 related unit, 1 department, 2 staff,
+-- 3 brand, 4 project); FAT_AssistAccountBalance holds an opening balance per account, type and
+-- item. FAT_RelatTransferSheet (110060) moves an amount of a related unit from one sub-account
+-- type (FAT_RelAccountType) to another.
+-- ---------------------------------------------------------------------------------------------
+create table FAD_AccountingCourse (
+  ID int not null primary key,
+  ParentID int not null default 0,
+  LocID int not null,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  Type varchar(20) null,
+  Direction varchar(10) null,
+  Currency varchar(20) null,
+  Balance decimal(18,4) null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table FAT_AssistAccountSet (
+  CourseID int not null,
+  AssistAccountType int not null,
+  AssistAccountName varchar(20) not null,
+  primary key (CourseID, AssistAccountType)
+);
+
+create table FAT_AssistAccountBalance (
+  ID int not null primary key,
+  CourseID int not null,
+  AssistAccountType int not null,
+  AssistAccountItemID int not null,
+  Balance decimal(18,4) null
+);
+
+create table FAT_RelAccountType (
+  ID int not null primary key,
+  HelpCode varchar(20) null,
+  Name varchar(50) not null,
+  RelTypeID int not null default 0,
+  IsPayment tinyint(1) not null default 0
+);
+
+create table BD_SheetStatus (
+  ID int not null primary key,
+  Name varchar(20) not null
+);
+
+create table FAT_RelatTransferSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  SheetLocID int not null,
+  MakerID int null,
+  AuditorID int null,
+  StatusID int not null default 0,
+  PrintCount int not null default 0,
+  RelID int not null default 0,
+  RelTypeID int not null default 0,
+  InSubAccountID int not null default -1,
+  OutSubAccountID int not null default -1,
+  HelpCode varchar(20) null,
+  Amount decimal(18,4) not null default 0,
+  Remark varchar(200) null
+);
+
+delimiter //
+-- Makes the sub-ledger balance rows of every account: one row (balance not yet entered) for each
+-- item of each sub-ledger type set on the account that has none; ids are taken as GetTableID
+-- takes them.
+create procedure FAT_AssistAccountBalance_Build()
+begin
+  declare base int;
+  insert into BP_TableID (TableName, MaxID)
+    select 'FAT_AssistAccountBalance', coalesce(max(ID), 0) from FAT_AssistAccountBalance
+    on duplicate key update MaxID = greatest(MaxID, values(MaxID));
+  set base = (select MaxID from BP_TableID where TableName = 'FAT_AssistAccountBalance');
+  insert into FAT_AssistAccountBalance (ID, CourseID, AssistAccountType, AssistAccountItemID, Balance)
+    select base + row_number() over (order by s.CourseID, s.AssistAccountType, i.ItemID),
+           s.CourseID, s.AssistAccountType, i.ItemID, null
+      from FAT_AssistAccountSet s
+      join FAD_AccountingCourse c on c.ID = s.CourseID and c.IsDeleted = 0
+      join (select 0 AssistAccountType, RelID ItemID from FOT_RelatedUnit where IsDeleted = 0
+            union all select 1, DepartID from FOT_Depart where IsDeleted = 0
+            union all select 2, UserID from FOT_User where IsDeleted = 0
+            union all select 3, ID from FGD_Brand where IsDeleted = 0) i on i.AssistAccountType = s.AssistAccountType
+     where not exists (select 1 from FAT_AssistAccountBalance b
+                        where b.CourseID = s.CourseID and b.AssistAccountType = s.AssistAccountType
+                          and b.AssistAccountItemID = i.ItemID);
+  update BP_TableID set MaxID = (select coalesce(max(ID), 0) from FAT_AssistAccountBalance)
+   where TableName = 'FAT_AssistAccountBalance' and MaxID < (select coalesce(max(ID), 0) from FAT_AssistAccountBalance);
+end //
+delimiter ;
+
 -- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------
@@ -1197,9 +1295,10 @@ insert into FOT_Location (LocID, LocCode, LocName, LocShortName, OrgID) values (
 insert into FOT_Storage (StoID, StoCode, StoName, LocID) values (1, '001', N'总仓', 1);
 insert into FOT_User (UserID, UserCode, UserName, Password, LocID, IsSys, IsManager) values (1, 'admin', N'系统管理员', 'admin', 1, 1, 1);
 insert into BP_TableID (TableName, MaxID) values ('FOT_User', 1), ('FOT_Location', 1), ('FOT_Storage', 1);
+insert into BD_SheetStatus (ID, Name) values (0, N'活动'), (1, N'已过账'), (2, N'已取消'), (3, N'非活动'), (4, N'过帐发出'), (5, N'撤消过帐发出'), (6, N'过帐失败');
 insert into FOD_Parameter (LocID, ParaCode, ParaDescribe, DefaultValue) values
   (1, '1001', N'数量小数位数', '0'), (1, '1002', N'单价小数位数', '2'),
-  (1, '1003', N'金额小数位数', '2'), (1, '1004', N'折扣小数位数', '2');
+  (1, '1003', N'金额小数位数', '2'), (1, '1004', N'折扣小数位数', '2'), (1, '1016', N'启用财务', 'N');
 insert into BD_ImportTemplate (ID, ENName, CHName, ShowOrder) values
   ('16010', 'LocCode', N'机构编号', 1), ('16010', 'BeginDate', N'期初日期', 2), ('16010', 'DebitAmount', N'借方金额', 3),
   ('16010', 'CreditAmount', N'贷方金额', 4), ('16010', 'Remark', N'备注', 5),
