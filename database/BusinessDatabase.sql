@@ -276,6 +276,7 @@ create table FOT_RelatedUnit (
   RelName varchar(100) not null,
   HelpCode varchar(20) null,
   CSTypeID int not null default 1,
+  UnitTypeID int not null default 0,
   IsDeleted tinyint(1) not null default 0
 );
 
@@ -283,6 +284,8 @@ create table FAT_BankAccount (
   BankAccID int not null primary key,
   BankAccCode varchar(20) not null,
   BankAccName varchar(100) not null,
+  LocID int null,
+  IsEnable tinyint(1) not null default 1,
   IsDeleted tinyint(1) not null default 0
 );
 
@@ -1189,6 +1192,92 @@ begin
    order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
 end //
 delimiter ;
+-- ---------------------------------------------------------------------------------------------
+-- P110: other income/expense and fund transfer sheets
+-- Sheets 110040 other income, 110042 other expense and 110050 general expense (one table,
+-- SheetTypeID 0/1/2; the general expense names a related unit and its sub-account type) and
+-- 110045 fund transfer (from OutBankAccID at OutLocID to InBankAccID at InLocID); the lines are
+-- amounts by accounting subject. Posting sends a sheet (StatusID 4).
+-- ---------------------------------------------------------------------------------------------
+-- Accounting subjects of a location; Type: 收入/其他收入 (income), 费用/其他费用 (expense), 转账 (transfer).
+create table FAD_AccountingCourse (
+  ID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  Type varchar(20) null,
+  LocID int not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+-- Sub-account types of related units (of unit type RelTypeID).
+create table FAT_RelAccountType (
+  ID int not null primary key,
+  HelpCode varchar(20) not null,
+  Name varchar(50) not null,
+  RelTypeID int null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table FAT_IncomeExpensesSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime not null,
+  SheetTypeID int not null default 0,
+  MakerID int not null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  PrintCount int not null default 0,
+  BankAccID int null,
+  DepartID int null,
+  SalesmanID int null,
+  RelTypeID int null,
+  CSTypeID int null,
+  UnitTypeID int null,
+  RelID int null,
+  RelAccTypeID int null,
+  PayAmount decimal(18,4) null,
+  Remark varchar(200) null
+);
+
+create table FAT_IncomeExpensesDetail (
+  SheetID int not null,
+  DetailID int not null,
+  AccCourseID int not null,
+  Amount decimal(18,4) not null default 0,
+  Remark varchar(200) null,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+create table FAT_FundTransferSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime not null,
+  MakerID int not null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  PrintCount int not null default 0,
+  OutLocID int not null,
+  OutBankAccID int not null,
+  InLocID int not null,
+  InBankAccID int not null,
+  DepartID int null,
+  SalesmanID int null,
+  Remark varchar(200) null
+);
+
+create table FAT_FundTransferDetail (
+  SheetID int not null,
+  DetailID int not null,
+  AccCourseID int not null,
+  Amount decimal(18,4) not null default 0,
+  Remark varchar(200) null,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
 -- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------

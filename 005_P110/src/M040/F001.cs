@@ -150,6 +150,7 @@ namespace P110.M040
         public F001()
         {
             InitializeComponent();
+            this.SheetTypeID = 0;
             InitData();
         }
         public F001(DSF001 ds, BindingSource bs)

@@ -1,7 +1,7 @@
 // Stand-in for SQL Server: rewrites a T-SQL batch into statements MariaDB (sql_mode=MSSQL) runs. Only the
 // forms MariaDB lacks are touched: TOP n, ISNULL(a,b), GETDATE(), LEN, NEWID(), DATEDIFF, DATEADD, CONVERT
-// and CAST types, string `+`, EXEC, statements run together without `;`, `12and`, `> =`, table hints, `dbo.`,
-// and backslashes in string literals (plain characters in T-SQL, escapes in MariaDB).
+// and CAST types, string `+`, bit = 'True'/'False', EXEC, statements run together without `;`, `12and`, `> =`,
+// table hints, `dbo.`, and backslashes in string literals (plain characters in T-SQL, escapes in MariaDB).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -257,6 +257,10 @@ namespace SqlServer
                 else if ((x.Is("in") || x.Is("any") || x.Is("some") || x.Is("all")) && next != null && next.Kind == K.Group
                     && next.Kids.Count > 0 && next.Kids[0].Is("select") && next.Kids.Any(k => k.Kind == K.Word && k.Text == "LIMIT"))
                     next.Kids = P("select * from (" + E(next.Kids) + ") _top", ""); // MariaDB has no LIMIT in an IN subquery
+                else if (x.Kind == K.Str && i >= 2 && (list[i - 1].Is("=") || list[i - 1].Is("<>")) && isCharColumn != null
+                    && (x.Text.Equals("'True'", StringComparison.OrdinalIgnoreCase) || x.Text.Equals("'False'", StringComparison.OrdinalIgnoreCase))
+                    && ColumnName(list, i - 2, i - 1) is string flag && isCharColumn(flag) == false)
+                    Replace(list, i, 1, P(x.Text.Length == 6 ? "1" : "0", x.Pre)); // bit = 'True': 1 in T-SQL, 0 in MariaDB
                 else if (x.Is("@@identity")) Replace(list, i, 1, P("LAST_INSERT_ID()", x.Pre));
                 else if (x.Is("@@rowcount")) Replace(list, i, 1, P("ROW_COUNT()", x.Pre));
                 else if (x.Kind == K.Word && next != null && next.Kind == K.Group && next.Closed)
