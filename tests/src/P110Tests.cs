@@ -86,6 +86,7 @@ namespace Tests
             DataRow saved = da.DataSetLoad(User.HostName, "T", "select * from FAT_IncomeExpensesSheet where SheetID=" + sheetID).Tables["T"].Rows[0];
             Assert.Equal(4, saved["StatusID"]);
             Assert.Equal(sheetTypeID, saved["SheetTypeID"]);
+            Assert.Equal(120m, form.ds.Tables["FAT_IncomeExpensesDetail"].Rows[0]["Amount"]);
             Assert.Equal(120m, da.GetFieldValue(User.HostName, "select Amount from FAT_IncomeExpensesDetail where AccCourseID=" + accCourseID + " and SheetID=" + sheetID));
             Assert.Equal(1L, Convert.ToInt64(da.GetFieldValue(User.HostName,
                 "select count(*) from BP_SheetEvent where SheetTypeID='" + sheetNo + "' and EventType=2 and SheetID=" + sheetID)));
