@@ -1196,7 +1196,8 @@ delimiter ;
 -- ---------------------------------------------------------------------------------------------
 -- P110: accounts, opening balances and related-unit transfers
 -- FAD_AccountingCourse: the chart of accounts of a location (ParentID the parent account, 0 for a
--- top account); Balance is the opening balance entered in 110030. FAT_AssistAccountSet names the
+-- top account; Type 收入/其他收入 income, 费用/其他费用 expense, 转账 transfer); Balance is the
+-- opening balance entered in 110030. FAT_AssistAccountSet names the
 -- sub-ledger types kept on an account (AssistAccountType 0 related unit, 1 department, 2 staff,
 -- 3 brand, 4 project); FAT_AssistAccountBalance holds an opening balance per account, type and
 -- item. FAT_RelatTransferSheet (110060) moves an amount of a related unit from one sub-account
@@ -1235,7 +1236,8 @@ create table FAT_RelAccountType (
   HelpCode varchar(20) null,
   Name varchar(50) not null,
   RelTypeID int not null default 0,
-  IsPayment tinyint(1) not null default 0
+  IsPayment tinyint(1) not null default 0,
+  IsDeleted tinyint(1) not null default 0
 );
 
 create table BD_SheetStatus (
@@ -1296,25 +1298,6 @@ delimiter ;
 -- 110045 fund transfer (from OutBankAccID at OutLocID to InBankAccID at InLocID); the lines are
 -- amounts by accounting subject. Posting sends a sheet (StatusID 4).
 -- ---------------------------------------------------------------------------------------------
--- Accounting subjects of a location; Type: 收入/其他收入 (income), 费用/其他费用 (expense), 转账 (transfer).
-create table FAD_AccountingCourse (
-  ID int not null primary key,
-  Code varchar(20) not null,
-  Name varchar(50) not null,
-  Type varchar(20) null,
-  LocID int not null,
-  IsDeleted tinyint(1) not null default 0
-);
-
--- Sub-account types of related units (of unit type RelTypeID).
-create table FAT_RelAccountType (
-  ID int not null primary key,
-  HelpCode varchar(20) not null,
-  Name varchar(50) not null,
-  RelTypeID int null,
-  IsDeleted tinyint(1) not null default 0
-);
-
 create table FAT_IncomeExpensesSheet (
   SheetID int not null primary key,
   SheetCode varchar(50) not null,

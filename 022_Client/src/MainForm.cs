@@ -44,7 +44,8 @@ namespace Client
                     menu.Items.Add(group);
                 }
                 string sheetNo = sheet["SheetNo"].ToString();
-                group.DropDownItems.Add(sheetNo + " " + sheet["SheetName"], null, (s, e) => SheetManage.Open(sheetNo, null, this));
+                object[] args = sheet["Arg"] == DBNull.Value ? null : new object[] { sheet["Arg"].ToString() };
+                group.DropDownItems.Add(sheetNo + " " + sheet["SheetName"], null, (s, e) => SheetManage.Open(sheetNo, args, this));
             }
             ToolStripMenuItem pictures = new ToolStripMenuItem("商品图片");
             pictures.DropDownItems.Add("商品图片维护", null, (s, e) => OpenImageEditor());

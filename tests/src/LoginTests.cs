@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using Client;
 using ClientSys;
@@ -28,10 +29,16 @@ namespace Tests
         }
 
         [Fact]
-        public void SheetRegistryLoadsWithItsKey()
+        public void MenuOpensARegistrySheetWithItsArgument()
         {
-            var sheets = Program.LoadSheets().Tables["Sheet"];
-            Assert.Equal("P016.M010.F001", sheets.Rows.Find("16010")["Class"]);
+            Session.Start();
+            using (MainForm main = new MainForm(new PortMonitor.CServer()))
+            {
+                main.Show();
+                var items = main.MainMenuStrip.Items.Cast<System.Windows.Forms.ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>());
+                items.Single(i => i.Text == "110042 其他支出单").PerformClick();
+                Assert.Equal("110042、其他支出单", ((HX.PublicModule.FormBase)main.MdiChildren.Single()).SheetName);
+            }
         }
     }
 }

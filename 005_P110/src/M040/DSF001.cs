@@ -62,24 +62,7 @@ namespace P110.M040
 
             Relations.Add("FAT_IncomeExpensesSheet_FAT_IncomeExpensesDetail", sheet.Columns["SheetID"], detail.Columns["SheetID"]);
 
-            AddSheetEvent(this);
-        }
-
-        /// <summary>Adds the table of sheet events that the form's AddEvent writes to.</summary>
-        internal static void AddSheetEvent(DataSet ds)
-        {
-            DataTable events = ds.Tables.Add("BP_SheetEvent");
-            events.Columns.Add("ID", typeof(int));
-            events.Columns.Add("SheetTypeID", typeof(string));
-            events.Columns.Add("SheetTypeName", typeof(string));
-            events.Columns.Add("SheetID", typeof(int));
-            events.Columns.Add("SheetCode", typeof(string));
-            events.Columns.Add("EventType", typeof(int));
-            events.Columns.Add("EventTime", typeof(DateTime));
-            events.Columns.Add("UserID", typeof(int));
-            events.Columns.Add("UserName", typeof(string));
-            events.Columns.Add("HostName", typeof(string));
-            events.Columns.Add("Remark", typeof(string));
+            HX.PublicModule.FormBase.AddSheetEventTable(this);
         }
     }
 }

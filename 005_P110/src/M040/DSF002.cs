@@ -48,7 +48,7 @@ namespace P110.M040
 
             Relations.Add("FAT_FundTransferSheet_FAT_FundTransferDetail", sheet.Columns["SheetID"], detail.Columns["SheetID"]);
 
-            DSF001.AddSheetEvent(this);
+            HX.PublicModule.FormBase.AddSheetEventTable(this);
         }
     }
 }
