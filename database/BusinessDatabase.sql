@@ -1359,6 +1359,332 @@ create table FAT_FundTransferDetail (
 );
 
 -- ---------------------------------------------------------------------------------------------
+-- P015: payables
+-- Sheets 15010 opening balances and 15020 adjustments (a sheet and its lines, one line a
+-- supplier RelID), 15030 payments, and the purchase receipts 40020 (BBT_BuyReceiveSheet) and
+-- returns 40040 (BBT_BuyReturnSheet) with their lines. A sheet is posted at StatusID 1 or 3.
+-- CancelAmount is the part already written off (picker 15042), InvAmount/InvQuantity the part
+-- already invoiced (the purchase-invoice picker). RelAccTypeID is the sub-account type
+-- (FAT_RelAccountType) a payables line or payment is booked to.
+-- ---------------------------------------------------------------------------------------------
+create table BPT_PayBeginSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  Remark varchar(200) null
+);
+
+create table BPT_PayBeginDetail (
+  SheetID int not null,
+  DetailID int not null,
+  RelID int not null,
+  RelAccTypeID int null,
+  DebitAmount decimal(18,4) not null default 0,
+  CreditAmount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Remark varchar(200) null,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+create table BPT_PayAdjustSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  RelID int null,
+  AccCourseID int null,
+  AdjAmount decimal(18,4) not null default 0,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  Remark varchar(200) null
+);
+
+create table BPT_PayAdjustDetail (
+  SheetID int not null,
+  DetailID int not null,
+  RelID int not null,
+  RelAccTypeID int null,
+  DebitAmount decimal(18,4) not null default 0,
+  CreditAmount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Remark varchar(200) null,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+create table BPT_PaySheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  RelID int not null,
+  RelAccTypeID int null,
+  Amount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  Remark varchar(200) null
+);
+
+create table BBT_BuyReceiveSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  SheetLocID int not null,
+  RelID int not null,
+  StoID int null,
+  StatusID int not null default 0,
+  Quantity decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  InvAmount decimal(18,4) not null default 0,
+  MakerID int null,
+  AuditorID int null,
+  Remark varchar(200) null
+);
+
+create table BBT_BuyReceiveDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  StoID int null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  InvQuantity decimal(18,4) not null default 0,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+create table BBT_BuyReturnSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  SheetLocID int not null,
+  RelID int not null,
+  StoID int null,
+  StatusID int not null default 0,
+  Quantity decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  InvAmount decimal(18,4) not null default 0,
+  MakerID int null,
+  AuditorID int null,
+  Remark varchar(200) null
+);
+
+create table BBT_BuyReturnDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  StoID int null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  InvQuantity decimal(18,4) not null default 0,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+-- Every posted payables entry of the location LocID (the sheet's SheetLocID) with the supplier
+-- RelID. A credit raises what LocID owes RelID, a debit lowers it: opening and adjustment lines
+-- count as entered, a purchase receipt (40020) is a credit of its amount, a payment (15030) and
+-- a purchase return (40040, its quantity negated) a debit. Sheets without lines are one entry
+-- (DetailID 0).
+create view View_PayCurtAccDetail as
+select s.SheetLocID as LocID, d.RelID, d.RelAccTypeID, 15010 as SheetTypeID, '应付期初' as SheetTypeName,
+       s.SheetID, d.DetailID, s.SheetCode, coalesce(s.AccDate, s.SheetDate) as AccDate,
+       coalesce(d.DebitAmount, 0) as DebitAmount, coalesce(d.CreditAmount, 0) as CreditAmount,
+       cast(null as signed) as StoID, cast(0 as decimal(18,4)) as Quantity, s.Remark as SheetRemark, d.Remark
+  from BPT_PayBeginSheet s join BPT_PayBeginDetail d on d.SheetID = s.SheetID
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, d.RelID, d.RelAccTypeID, 15020, '应付调整', s.SheetID, d.DetailID, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), coalesce(d.DebitAmount, 0), coalesce(d.CreditAmount, 0),
+       null, 0, s.Remark, d.Remark
+  from BPT_PayAdjustSheet s join BPT_PayAdjustDetail d on d.SheetID = s.SheetID
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, s.RelID, s.RelAccTypeID, 15030, '付款单', s.SheetID, 0, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), s.Amount, 0, null, 0, s.Remark, null
+  from BPT_PaySheet s
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, s.RelID, null, 40020, '采购入库单', s.SheetID, 0, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), 0, s.Amount, s.StoID, s.Quantity, s.Remark, null
+  from BBT_BuyReceiveSheet s
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, s.RelID, null, 40040, '采购退货单', s.SheetID, 0, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), s.Amount, 0, s.StoID, -s.Quantity, s.Remark, null
+  from BBT_BuyReturnSheet s
+ where s.StatusID in (1, 3);
+
+-- The 15060 ledger: one row a posted entry of View_PayCurtAccDetail, kept so that the reconcile
+-- mark StatusID (0/1) that 15060 saves back by ID stays with its entry. Search_15060 adds new
+-- entries, refreshes changed ones and drops entries no longer posted; IDs rise in the order
+-- entries first come in.
+create table BPT_PayCurtAccDetail (
+  ID int not null auto_increment primary key,
+  LocID int not null,
+  RelID int not null,
+  RelAccTypeID int null,
+  SheetTypeID int not null,
+  SheetTypeName varchar(50) null,
+  SheetID int not null,
+  DetailID int not null,
+  SheetCode varchar(50) null,
+  AccDate datetime null,
+  DebitAmount decimal(18,4) not null default 0,
+  CreditAmount decimal(18,4) not null default 0,
+  StoID int null,
+  Quantity decimal(18,4) not null default 0,
+  SheetRemark varchar(200) null,
+  Remark varchar(200) null,
+  StatusID int not null default 0,
+  unique key (SheetTypeID, SheetID, DetailID),
+  key (LocID, RelID)
+);
+
+delimiter //
+-- 15021: the adjustment sheets of location LocationID whose code contains SheetID, at status
+-- Status, made from StartDate to EndDate (whole days); '' leaves a condition out. The dates come
+-- as text: yyyy-MM-dd, yyyy/MM/dd or MM/dd/yyyy.
+create procedure Search_15021(in SheetID varchar(50), in Status varchar(10), in StartDate varchar(30),
+                              in EndDate varchar(30), in LocationID int)
+begin
+  declare vCode varchar(50);
+  declare vStatus varchar(10);
+  declare vStart datetime;
+  declare vEnd datetime;
+  declare vLocID int;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vLocID = LocationID;
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  select 'BPT_PayAdjustSheet' as TableNames;
+  select s.SheetID, s.SheetCode, s.SheetDate, s.AccDate, s.RelID, r.RelName, s.StatusID,
+         m.UserName as MakerName, a.UserName as AuditorName, s.AccCourseID, c.Name as AccCourseName,
+         s.AdjAmount, s.Remark
+    from BPT_PayAdjustSheet s
+    left join FOT_RelatedUnit r on r.RelID = s.RelID
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+    left join FAD_AccountingCourse c on c.ID = s.AccCourseID
+   where s.SheetLocID = vLocID
+     and (vCode = '' or s.SheetCode like concat('%', vCode, '%'))
+     and (vStatus = '' or s.StatusID = vStatus)
+     and (vStart is null or s.SheetDate >= vStart)
+     and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day))
+   order by s.SheetCode;
+end //
+
+-- 15060: the payables ledger of location LocationID, entries of the supplier RelID RelName, of
+-- the sub-account type RelAccTypeID, of suppliers of the unit type named RelType ('' for all),
+-- dated from StartDate to before EndDate (either '' for open), ordered by ID. AmountSum is the
+-- running balance with each supplier (positive, LocationID owes it), RelAccAmount the same within
+-- the sub-account type, both starting from the balance before StartDate. A supplier's unit type
+-- is the FOD_UnitType of its CSTypeID and UnitTypeID.
+create procedure Search_15060(in RelAccTypeID varchar(20), in RelType varchar(50), in RelName varchar(20),
+                              in StartDate varchar(30), in EndDate varchar(30), in LocationID int)
+begin
+  declare vLocID int;
+  declare vAccType varchar(20);
+  declare vRelType varchar(50);
+  declare vRelID varchar(20);
+  declare vStart datetime;
+  declare vEnd datetime;
+  set vLocID = LocationID;
+  set vAccType = trim(coalesce(RelAccTypeID, ''));
+  set vRelType = trim(coalesce(RelType, ''));
+  set vRelID = trim(coalesce(RelName, ''));
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  drop temporary table if exists tmp_Search_15060;
+  create temporary table tmp_Search_15060 (primary key (SheetTypeID, SheetID, DetailID))
+    select e.* from View_PayCurtAccDetail e where e.LocID = vLocID;
+
+  delete from BPT_PayCurtAccDetail
+   where BPT_PayCurtAccDetail.LocID = vLocID
+     and not exists (select 1 from tmp_Search_15060 e
+                      where e.SheetTypeID = BPT_PayCurtAccDetail.SheetTypeID and e.SheetID = BPT_PayCurtAccDetail.SheetID
+                        and e.DetailID = BPT_PayCurtAccDetail.DetailID);
+
+  update BPT_PayCurtAccDetail r
+    join tmp_Search_15060 e on e.SheetTypeID = r.SheetTypeID and e.SheetID = r.SheetID and e.DetailID = r.DetailID
+     set r.LocID = e.LocID, r.RelID = e.RelID, r.RelAccTypeID = e.RelAccTypeID, r.SheetTypeName = e.SheetTypeName,
+         r.SheetCode = e.SheetCode, r.AccDate = e.AccDate, r.DebitAmount = e.DebitAmount,
+         r.CreditAmount = e.CreditAmount, r.StoID = e.StoID, r.Quantity = e.Quantity,
+         r.SheetRemark = e.SheetRemark, r.Remark = e.Remark;
+
+  insert ignore into BPT_PayCurtAccDetail (LocID, RelID, RelAccTypeID, SheetTypeID, SheetTypeName, SheetID, DetailID,
+                                           SheetCode, AccDate, DebitAmount, CreditAmount, StoID, Quantity,
+                                           SheetRemark, Remark, StatusID)
+  select e.LocID, e.RelID, e.RelAccTypeID, e.SheetTypeID, e.SheetTypeName, e.SheetID, e.DetailID,
+         e.SheetCode, e.AccDate, e.DebitAmount, e.CreditAmount, e.StoID, e.Quantity, e.SheetRemark, e.Remark, 0
+    from tmp_Search_15060 e
+   where not exists (select 1 from BPT_PayCurtAccDetail r
+                      where r.SheetTypeID = e.SheetTypeID and r.SheetID = e.SheetID and r.DetailID = e.DetailID)
+   order by e.AccDate, e.SheetTypeID, e.SheetID, e.DetailID;
+
+  drop temporary table if exists tmp_Search_15060;
+
+  select 'BPT_PayCurtAccDetail' as TableNames;
+  select r.ID, r.StatusID, r.SheetID, r.SheetTypeID, r.SheetTypeName, r.SheetCode, r.AccDate,
+         (select min(ut.Name) from FOD_UnitType ut where ut.CSTypeID = u.CSTypeID and ut.UnitTypeID = u.UnitTypeID) as RelType,
+         u.RelCode, u.RelName, r.DebitAmount, r.CreditAmount, t.Name as RelAccTypeName,
+         cast(coalesce(ba.Amount, 0) + sum(r.CreditAmount - r.DebitAmount) over (partition by r.RelID, r.RelAccTypeID order by r.ID)
+              as decimal(18,4)) as RelAccAmount,
+         cast(coalesce(b.Amount, 0) + sum(r.CreditAmount - r.DebitAmount) over (partition by r.RelID order by r.ID)
+              as decimal(18,4)) as AmountSum,
+         sto.StoCode, sto.StoName, r.Quantity, r.SheetRemark, r.Remark
+    from BPT_PayCurtAccDetail r
+    left join FOT_RelatedUnit u on u.RelID = r.RelID
+    left join FAT_RelAccountType t on t.ID = r.RelAccTypeID
+    left join FOT_Storage sto on sto.StoID = r.StoID
+    left join (select p.RelID, sum(p.CreditAmount - p.DebitAmount) as Amount
+                 from BPT_PayCurtAccDetail p
+                where p.LocID = vLocID and p.AccDate < vStart
+                group by p.RelID) b on b.RelID = r.RelID
+    left join (select p.RelID, p.RelAccTypeID, sum(p.CreditAmount - p.DebitAmount) as Amount
+                 from BPT_PayCurtAccDetail p
+                where p.LocID = vLocID and p.AccDate < vStart
+                group by p.RelID, p.RelAccTypeID) ba on ba.RelID = r.RelID and ba.RelAccTypeID <=> r.RelAccTypeID
+   where r.LocID = vLocID
+     and (vRelID = '' or r.RelID = vRelID)
+     and (vAccType = '' or r.RelAccTypeID = vAccType)
+     and (vRelType = '' or exists (select 1 from FOD_UnitType ut
+                                    where ut.CSTypeID = u.CSTypeID and ut.UnitTypeID = u.UnitTypeID and ut.Name = vRelType))
+     and (vStart is null or r.AccDate >= vStart)
+     and (vEnd is null or r.AccDate < vEnd)
+   order by r.ID;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------
 insert into FOT_Organization (OrgID, OrgCode, OrgName, OrgType) values (1, '01', N'总部', 1);

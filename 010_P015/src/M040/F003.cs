@@ -215,6 +215,7 @@ namespace P015.M040
                 if (intotal2 != outtotal2)
                 {
                     MessageBox.Show("付款单据本次核销金额应该等于应付单据本次核销金额");
+                    return;
                 }
 
                 DataRow[] _inDatarow = ds.Tables[MainTableName].Select("IsSelected = true");
@@ -444,21 +445,21 @@ where isnull(BBT_BuyReturnSheet.CancelAmount, 0)<BBT_BuyReturnSheet.Amount and (
                 decimal tmpdai = 0;
                 decimal tmpjKu = 0;
                 // When the net payable (v1 + v2) is not negative, every negative row is settled in
-                // full (dai = v2). For example, with payments 100, v1 80 and v2 -30, the net is
-                // 50, which fits within 100. That gives jie = 100 - (-30) = 130 and jKu = 100.
+                // full (dai = v2). For example, with payments 100, v1 150 and v2 -30, the net is
+                // 120, which covers the 100 paid. That gives jie = 100 - (-30) = 130 and jKu = 100.
                 if (tmptotalv1 + tmptotalv2 >= 0)
                 {
                     tmpdai = tmptotalv2;
-                    if (tmptotalv1 + tmptotalv2 <= tmpint)
+                    if (tmptotalv1 + tmptotalv2 >= tmpint)
                     {
                         tmpjie = tmpint - tmptotalv2;
                         tmpjKu = tmpint;
                     }
                     else
                     {
-                        // When the net is larger than the payments it uses only v1 and the net.
-                        // For example, with payments 100, v1 150 and v2 -30, the net is 120. That
-                        // gives jie = 150, jKu = 120 and dai = -30.
+                        // When the net is smaller than the payments it uses only v1 and the net.
+                        // For example, with payments 100, v1 80 and v2 -30, the net is 50. That
+                        // gives jie = 80, jKu = 50 and dai = -30.
                         tmpjie = tmptotalv1;
                         tmpjKu = tmptotalv1 + tmptotalv2;
                     }
