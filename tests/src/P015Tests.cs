@@ -107,6 +107,26 @@ namespace Tests
             ledger.Dispose();
         }
 
+        [Fact]
+        public void LedgerListsOnlyTheSupplierPicked()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID,UnitTypeID) values(1581,'S1581',N'甲厂',2,1),(1582,'S1582',N'乙厂',2,1) " +
+                "insert into BPT_PaySheet(SheetID,SheetCode,SheetDate,AccDate,RelID,Amount,SheetLocID,StatusID) values" +
+                "(1581,'P1581',now(),now(),1581,10,1,1),(1582,'P1582',now(),now(),1582,20,1,1)");
+            HX.PublicModule.FormBase ledger = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P015.dll", "P015.M060.F001");
+            P001.M010.PopupContainerEditSearchBase supplier = Field<P001.M010.PopupContainerEditSearchBase>(ledger, "pceb_RelName");
+            // as a pick in the supplier popup fills it
+            supplier.ValueList["RelID"] = "1581";
+            supplier.ValueList["RelName"] = "甲厂";
+            ledger.GetType().GetMethod("pceb_RelName_QueryResultValue", Private).Invoke(ledger, new object[] { null, null });
+            ledger.Search();
+
+            DataRow[] rows = ledger.ds.Tables["BPT_PayCurtAccDetail"].Select();
+            Assert.Equal(new[] { "P1581" }, rows.Select(r => r["SheetCode"].ToString()).ToArray());
+            ledger.Dispose();
+        }
+
         /// <summary>Payment 100 and receipt 100 of the supplier, searched and matched by 自动核销.</summary>
         private HX.PublicModule.FormCopy MatchedPicker(int relID)
         {
