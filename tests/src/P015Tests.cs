@@ -211,5 +211,24 @@ namespace Tests
             Session.Answering(DialogResult.OK, () => Click(picker, "btn_OK_Click"));
             Assert.Equal(300m, handed.Tables["InvSheet"].Rows[0]["Amount"]);
         }
+
+        [Fact]
+        public void InvoiceAutoMatchSetsReturnsAgainstTheInvoiceAmount()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID,UnitTypeID) values(1591,'S1591',N'皮料厂',2,1) " +
+                "insert into BBT_BuyReceiveSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StatusID,Quantity,Amount,InvAmount) values(1591,'R1591',now(),now(),1,1591,1,8,800,0) " +
+                "insert into BBT_BuyReceiveDetail(SheetID,DetailID,GCodeID,Quantity,Price,Discount,InvQuantity,ShowOrder) values(1591,1,1571,8,100,100,0,1) " +
+                "insert into BBT_BuyReturnSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StatusID,Quantity,Amount,InvAmount) values(1591,'T1591',now(),now(),1,1591,1,1,100,0) " +
+                "insert into BBT_BuyReturnDetail(SheetID,DetailID,GCodeID,Quantity,Price,Discount,InvQuantity,ShowOrder) values(1591,1,1571,1,100,100,0,1)");
+            HX.PublicModule.FormCopy picker = (HX.PublicModule.FormCopy)SheetManage.CreateInstance("P015.dll", "P015.M050.F003", "INV2", "1591", "皮料厂", 450m);
+            picker.Search();
+            Click(picker, "btn_Auto_Click");
+
+            DataTable sheets = picker.ds.Tables["InvSheet"];
+            Assert.Equal(550m, sheets.Select("SheetTypeID=40020").Single()["Amount"]);
+            Assert.Equal(-100m, sheets.Select("SheetTypeID=40040").Single()["Amount"]);
+            picker.Dispose();
+        }
     }
 }

@@ -671,8 +671,8 @@ namespace P015.M050
                 decimal amountf = 0;
                 // Worked case: amount 450, amountZ 500, amountF -100. Then 500 - 450 - 100 = -50 ≤
                 // 0, so every receipt is used (500) and -50 of returns are set against it, which
-                // nets to 450. If amountZ were 800, the result would be 200 > 0: 450 is taken from
-                // receipts and the full -100 of returns is also applied.
+                // nets to 450. If amountZ were 800, the result would be 200 > 0: 550 is taken from
+                // receipts and the full -100 of returns is set against it, which nets to 450.
                 if (amountZ - amount + amountF <= 0)
                 {
                     amountz = amountZ;
@@ -680,6 +680,7 @@ namespace P015.M050
                 }
                 else
                 {
+                    amountz = amount - amountF;
                     amountf = amountF;
                 }
                 if (amountz > 0)
