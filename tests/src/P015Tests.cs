@@ -230,5 +230,24 @@ namespace Tests
             Assert.Equal(-100m, sheets.Select("SheetTypeID=40040").Single()["Amount"]);
             picker.Dispose();
         }
+
+        [Fact]
+        public void NegativeInvoiceTakesTheReturnsAndSetsReceiptsAgainstThem()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID,UnitTypeID) values(1601,'S1601',N'纱厂',2,1) " +
+                "insert into BBT_BuyReceiveSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StatusID,Quantity,Amount,InvAmount) values(1601,'R1601',now(),now(),1,1601,1,1,100,0) " +
+                "insert into BBT_BuyReceiveDetail(SheetID,DetailID,GCodeID,Quantity,Price,Discount,InvQuantity,ShowOrder) values(1601,1,1571,1,100,100,0,1) " +
+                "insert into BBT_BuyReturnSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StatusID,Quantity,Amount,InvAmount) values(1601,'T1601',now(),now(),1,1601,1,5,500,0) " +
+                "insert into BBT_BuyReturnDetail(SheetID,DetailID,GCodeID,Quantity,Price,Discount,InvQuantity,ShowOrder) values(1601,1,1571,5,100,100,0,1)");
+            HX.PublicModule.FormCopy picker = (HX.PublicModule.FormCopy)SheetManage.CreateInstance("P015.dll", "P015.M050.F003", "INV3", "1601", "纱厂", -450m);
+            picker.Search();
+            Click(picker, "btn_Auto_Click");
+
+            DataTable sheets = picker.ds.Tables["InvSheet"];
+            Assert.Equal(-500m, sheets.Select("SheetTypeID=40040").Single()["Amount"]);
+            Assert.Equal(50m, sheets.Select("SheetTypeID=40020").Single()["Amount"]);
+            picker.Dispose();
+        }
     }
 }

@@ -692,7 +692,7 @@ namespace P015.M050
                     SetF(amountf);
                 }
             }
-            else if (amount < 0 && amount > amountF)
+            else if (amount < 0 && amount >= amountF)
             {
                 // The same split as above, for a negative invoice amount: returns are used first
                 // and receipts fill the rest.
@@ -700,11 +700,13 @@ namespace P015.M050
                 decimal amountf = 0;
                 if (amountF - amount + amountZ <= 0)
                 {
-                    amountf = amount - amountF;
+                    amountz = amount - amountZ;
+                    amountf = amountZ;
                 }
                 else
                 {
-                    amountf = amountZ;
+                    amountz = amountF;
+                    amountf = amount - amountF;
                 }
                 if (amountz < 0)
                 {
