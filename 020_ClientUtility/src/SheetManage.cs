@@ -49,8 +49,8 @@ namespace ClientUtility
 
         /// <summary>
         /// Opens sheet sheetNo of the registry with args, as an MDI child of owner when owner is
-        /// an MDI container. A sheet whose assembly or class is not there is reported as not
-        /// installed.
+        /// an MDI container. A sheet whose assembly or class is not there, or whose class takes no
+        /// such arguments, is reported as not installed.
         /// </summary>
         public static void Open(string sheetNo, object[] args, Form owner)
         {
@@ -60,7 +60,11 @@ namespace ClientUtility
             {
                 string file = AssemblyFile(sheet["Assembly"].ToString());
                 Type type = File.Exists(file) ? Assembly.LoadFrom(file).GetType(sheet["Class"].ToString(), false, true) : null;
-                if (type != null) form = (Form)Activator.CreateInstance(type, args);
+                if (type != null)
+                {
+                    try { form = (Form)Activator.CreateInstance(type, args); }
+                    catch (MissingMethodException) { }
+                }
             }
             if (form == null)
             {

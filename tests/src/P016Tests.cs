@@ -199,6 +199,18 @@ namespace Tests
         }
 
         [Fact]
+        public void PaymentLineAsksForALedgerThatTakesNoBankAccount()
+        {
+            Form form = SheetManage.CreateInstance("P016.dll", "P016.M030.F002");
+            form.Show();
+            ((DataSet)form.GetType().GetField("ds").GetValue(form)).Tables["BLT_PayDetail"].Rows[0]["BankAccID"] = 51;
+            // 15060 (the payables ledger) opens by supplier, not by bank account: not installed, no exception
+            Assert.Equal(new[] { "提示" }, Session.Answering(DialogResult.OK,
+                () => form.GetType().GetMethod("btn_Easy_ButtonClick", Private).Invoke(form, new object[] { null, null })));
+            form.Dispose();
+        }
+
+        [Fact]
         public void AdjustmentSavesItsLinesAndPostingSendsIt()
         {
             da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(42,'042',N'中店',1)");
