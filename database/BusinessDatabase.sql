@@ -1359,6 +1359,148 @@ create table FAT_FundTransferDetail (
 );
 
 -- ---------------------------------------------------------------------------------------------
+-- P026: futures contracts
+-- Sales (26010, browsed by 26011) and purchase (26020, browsed by 26021) futures contracts, each
+-- a sheet of a location (SheetLocID) for a contract month (BCT_ContractMonth) and its lines. The
+-- browsers' 合同状态 filter sends IsComplete as is (its items: 0 关闭, 1 正常).
+-- ---------------------------------------------------------------------------------------------
+create table BCT_SaleContractSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime not null,
+  MakerID int not null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  IsComplete tinyint(1) not null default 0,
+  MonthID int null,
+  Quantity decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  Remark varchar(200) null
+);
+
+create table BCT_SaleContractDetail (
+  SheetID int not null,
+  DetailID int not null,
+  Quantity decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  Remark varchar(200) null,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+create table BCT_BuyContractSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime not null,
+  MakerID int not null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  IsComplete tinyint(1) not null default 0,
+  MonthID int null,
+  Remark varchar(200) null
+);
+
+create table BCT_BuyContractDetail (
+  SheetID int not null,
+  DetailID int not null,
+  Quantity decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  Remark varchar(200) null,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+delimiter //
+-- 26011: the sales contracts of location LocationID whose code contains SheetID, at status
+-- Status, with IsComplete, of the contract month named MonthName, made from StartDate to EndDate
+-- (whole days); '' leaves a condition out. The dates come as text: yyyy-MM-dd, yyyy/MM/dd or
+-- MM/dd/yyyy.
+create procedure Search_26011(in SheetID varchar(50), in Status varchar(10), in IsComplete varchar(10),
+                              in MonthName varchar(50), in StartDate varchar(30), in EndDate varchar(30),
+                              in LocationID int)
+begin
+  declare vCode varchar(50);
+  declare vStatus varchar(10);
+  declare vComplete varchar(10);
+  declare vMonth varchar(50);
+  declare vStart datetime;
+  declare vEnd datetime;
+  declare vLocID int;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vComplete = trim(coalesce(IsComplete, ''));
+  set vMonth = trim(coalesce(MonthName, ''));
+  set vLocID = LocationID;
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  select 'BCT_SaleContractSheet' as TableNames;
+  select s.SheetID, s.SheetCode, s.SheetDate, s.MakerID, m.UserName as MakerName, s.AuditorID,
+         a.UserName as AuditorName, s.SheetLocID, s.StatusID, s.IsComplete, s.MonthID, c.MonthName,
+         s.Quantity, s.Amount, s.Remark
+    from BCT_SaleContractSheet s
+    left join BCT_ContractMonth c on c.MonthID = s.MonthID
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+   where s.SheetLocID = vLocID
+     and (vCode = '' or s.SheetCode like concat('%', vCode, '%'))
+     and (vStatus = '' or s.StatusID = vStatus)
+     and (vComplete = '' or s.IsComplete = vComplete)
+     and (vMonth = '' or c.MonthName = vMonth)
+     and (vStart is null or s.SheetDate >= vStart)
+     and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day))
+   order by s.SheetCode;
+end //
+
+-- 26021: the purchase contracts, on the same conditions as 26011.
+create procedure Search_26021(in SheetID varchar(50), in Status varchar(10), in IsComplete varchar(10),
+                              in MonthName varchar(50), in StartDate varchar(30), in EndDate varchar(30),
+                              in LocationID int)
+begin
+  declare vCode varchar(50);
+  declare vStatus varchar(10);
+  declare vComplete varchar(10);
+  declare vMonth varchar(50);
+  declare vStart datetime;
+  declare vEnd datetime;
+  declare vLocID int;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vComplete = trim(coalesce(IsComplete, ''));
+  set vMonth = trim(coalesce(MonthName, ''));
+  set vLocID = LocationID;
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  select 'BCT_BuyContractSheet' as TableNames;
+  select s.SheetID, s.SheetCode, s.SheetDate, s.MakerID, m.UserName as MakerName, s.AuditorID,
+         a.UserName as AuditorName, s.SheetLocID, s.StatusID, s.IsComplete, s.MonthID, c.MonthName, s.Remark
+    from BCT_BuyContractSheet s
+    left join BCT_ContractMonth c on c.MonthID = s.MonthID
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+   where s.SheetLocID = vLocID
+     and (vCode = '' or s.SheetCode like concat('%', vCode, '%'))
+     and (vStatus = '' or s.StatusID = vStatus)
+     and (vComplete = '' or s.IsComplete = vComplete)
+     and (vMonth = '' or c.MonthName = vMonth)
+     and (vStart is null or s.SheetDate >= vStart)
+     and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day))
+   order by s.SheetCode;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------
 insert into FOT_Organization (OrgID, OrgCode, OrgName, OrgType) values (1, '01', N'总部', 1);
