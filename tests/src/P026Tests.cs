@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -26,6 +27,11 @@ namespace Tests
         private static void Set(Form form, string control, object value)
         {
             ((DevExpress.XtraEditors.BaseEdit)form.GetType().GetField(control, Private).GetValue(form)).EditValue = value;
+        }
+
+        private static IEnumerable<Control> Controls(Control c)
+        {
+            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Controls));
         }
 
         private static string[] Codes(HX.PublicModule.FormBase form)
@@ -62,7 +68,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PurchaseBrowserListsTheOpenOrClosedContracts()
+        public void PurchaseBrowserListsTheOpenOrClosedContractsAndExportsThem()
         {
             da.ExecuteSQL(User.HostName,
                 "insert into BCT_BuyContractSheet(SheetID,SheetCode,SheetDate,MakerID,SheetLocID,StatusID,IsComplete) values" +
@@ -76,7 +82,39 @@ namespace Tests
 
             Assert.Equal(new[] { "BC9201" }, Codes(form));
 
+            // the contract editor 26020 is not part of the program
             Assert.Equal(new[] { "提示" }, Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click")));
+
+            // export (the grid's menu 导出Excel): the file dialog is given a file of the test's own and saved
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "P026Tests" + Guid.NewGuid().ToString("N") + ".xls");
+            List<string> seen = new List<string>();
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (!open.Modal) continue;
+                        seen.Add(open.Text);
+                        var all = Controls(open).ToList();
+                        Button save = all.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+                        if (save == null) { open.DialogResult = DialogResult.OK; return; }
+                        all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        save.PerformClick();
+                        return;
+                    }
+                };
+                timer.Start();
+                Click(form, "导出ExcelToolStripMenuItem_Click");
+            }
+            // the file dialog, then the message that the export is done
+            Assert.Equal(new[] { "导出", "导出" }, seen);
+            string[] lines = System.IO.File.ReadAllLines(file);
+            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "编号\t制单日期\t状态\t制单人\t审核人\t合同月\t备注" }, lines.Take(1));
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith("BC9201\t", lines[1]);
+            Assert.Contains("\t活动\t系统管理员\t", lines[1]);
             form.Dispose();
         }
     }
