@@ -277,6 +277,8 @@ create table FOT_RelatedUnit (
   HelpCode varchar(20) null,
   CSTypeID int not null default 1,
   UnitTypeID int not null default 0,
+  LocID int null,
+  IsShare tinyint(1) not null default 0,
   IsDeleted tinyint(1) not null default 0
 );
 
@@ -1823,6 +1825,190 @@ begin
      and (vStart is null or s.SheetDate >= vStart)
      and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day))
    order by s.SheetCode;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
+-- P030: marketing discounts
+-- Discount books (营销折扣, edited by 30010, browsed by 30011, queried by 30020): a book of a
+-- location (SheetLocID) for a sale type, BookType 0 正常 or 1 促销, shared with the organisation's
+-- locations when IsShare; its lines give the discount (percent) of a brand, category and size.
+-- A posted book (StatusID 1) is granted to customers in 30030: BKR_DisBookRelUnit, one row a
+-- book, granting location and customer. BKR_DisBookTransfer: the discount and cost rule
+-- (ChooseCostPrice 0 net price, 1 receiving storage cost, 2 sending storage cost) a sending
+-- location uses towards a receiving location (P030.M040.F001C001).
+-- ---------------------------------------------------------------------------------------------
+create table BKT_DiscountBookSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime not null,
+  BookName varchar(100) not null,
+  BookType int not null default 0,
+  SaleTypeID int null,
+  MakerID int not null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  IsShare tinyint(1) not null default 0,
+  Remark varchar(200) null
+);
+
+create table BKT_DiscountBookDetail (
+  SheetID int not null,
+  DetailID int not null,
+  ShowOrder int not null default 0,
+  BrandID int null,
+  BBTypeID int null,
+  BMTypeID int null,
+  BSTypeID int null,
+  SizeID int null,
+  Discount decimal(18,4) not null default 100,
+  primary key (SheetID, DetailID)
+);
+
+create table BKR_DisBookRelUnit (
+  SheetID int not null,
+  LocID int not null,
+  RelID int not null,
+  primary key (SheetID, LocID, RelID)
+);
+
+create table BKR_DisBookTransfer (
+  SendLocID int not null,
+  ReceiveLocID int not null,
+  Discount decimal(18,4) not null default 100,
+  ChooseCostPrice int not null default 0,
+  primary key (SendLocID, ReceiveLocID)
+);
+
+-- Middle categories of the goods (the discount lines name them beside the major and minor ones).
+create table FGD_BrandMidType (
+  ID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+delimiter //
+-- 30011: the books of location LocationID whose code contains SheetID, at status Status, of
+-- BookType BookTypeName (0/1), of the sale type named SaleTypeName, made from StartDate to EndDate
+-- (whole days); '' leaves a condition out. The dates come as text: yyyy-MM-dd, yyyy/MM/dd or
+-- MM/dd/yyyy.
+create procedure Search_30011(in SheetID varchar(50), in Status varchar(10), in BookTypeName varchar(10),
+                              in SaleTypeName varchar(50), in StartDate varchar(30), in EndDate varchar(30),
+                              in LocationID int)
+begin
+  declare vCode varchar(50);
+  declare vStatus varchar(10);
+  declare vType varchar(10);
+  declare vSaleType varchar(50);
+  declare vStart datetime;
+  declare vEnd datetime;
+  declare vLocID int;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vType = trim(coalesce(BookTypeName, ''));
+  set vSaleType = trim(coalesce(SaleTypeName, ''));
+  set vLocID = LocationID;
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  select 'BKT_DiscountBookSheet' as TableNames;
+  select s.SheetID, s.SheetCode, s.SheetDate, s.BookName, s.BookType, s.SaleTypeID, t.Name as SaleTypeName,
+         s.MakerID, m.UserName as MakerName, s.AuditorID, a.UserName as AuditorName, s.SheetLocID,
+         s.StatusID, s.IsShare, s.Remark
+    from BKT_DiscountBookSheet s
+    left join BD_SaleType t on t.ID = s.SaleTypeID
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+   where s.SheetLocID = vLocID
+     and (vCode = '' or s.SheetCode like concat('%', vCode, '%'))
+     and (vStatus = '' or s.StatusID = vStatus)
+     and (vType = '' or s.BookType = vType)
+     and (vSaleType = '' or t.Name = vSaleType)
+     and (vStart is null or s.SheetDate >= vStart)
+     and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day))
+   order by s.SheetCode;
+end //
+
+-- 30020: the books location LocationID may use (its own and those shared by a location of
+-- organisation OrgID), on the conditions of 30011.
+create procedure Search_30020_1(in OrgID int, in LocationID int, in SheetID varchar(50), in Status varchar(10),
+                                in BookTypeName varchar(10), in SaleTypeName varchar(50),
+                                in StartDate varchar(30), in EndDate varchar(30))
+begin
+  declare vOrgID int;
+  declare vLocID int;
+  declare vCode varchar(50);
+  declare vStatus varchar(10);
+  declare vType varchar(10);
+  declare vSaleType varchar(50);
+  declare vStart datetime;
+  declare vEnd datetime;
+  set vOrgID = OrgID;
+  set vLocID = LocationID;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vType = trim(coalesce(BookTypeName, ''));
+  set vSaleType = trim(coalesce(SaleTypeName, ''));
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  select 'BKT_DiscountBookSheet' as TableNames;
+  select s.SheetID, s.SheetCode, s.SheetDate, s.BookName, s.BookType, s.SaleTypeID, t.Name as SaleTypeName,
+         m.UserName as MakerName, a.UserName as AuditorName, s.SheetLocID, s.StatusID, s.IsShare, s.Remark
+    from BKT_DiscountBookSheet s
+    left join FOT_Location l on l.LocID = s.SheetLocID
+    left join BD_SaleType t on t.ID = s.SaleTypeID
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+   where (s.SheetLocID = vLocID or (s.IsShare = 1 and l.OrgID = vOrgID))
+     and (vCode = '' or s.SheetCode like concat('%', vCode, '%'))
+     and (vStatus = '' or s.StatusID = vStatus)
+     and (vType = '' or s.BookType = vType)
+     and (vSaleType = '' or t.Name = vSaleType)
+     and (vStart is null or s.SheetDate >= vStart)
+     and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day))
+   order by s.SheetCode;
+end //
+
+-- 30020: the discount lines of book SheetID, with the names of their brand, categories and size.
+create procedure Search_30020_2(in SheetID int)
+begin
+  declare vSheetID int;
+  set vSheetID = SheetID;
+  select 'BKT_DiscountBookDetail' as TableNames;
+  select d.SheetID, d.DetailID, d.ShowOrder, b.Name as BrandName, bb.Name as BBTypeName, bm.Name as BMTypeName,
+         bs.Name as BSTypeName, z.SizeName, d.Discount
+    from BKT_DiscountBookDetail d
+    left join FGD_Brand b on b.ID = d.BrandID
+    left join FGD_BrandBigType bb on bb.ID = d.BBTypeID
+    left join FGD_BrandMidType bm on bm.ID = d.BMTypeID
+    left join FGD_BrandSmallType bs on bs.ID = d.BSTypeID
+    left join FGR_GoodsGroupSize z on z.SizeID = d.SizeID
+   where d.SheetID = vSheetID
+   order by d.ShowOrder, d.DetailID;
+end //
+
+-- 30020: the customers book SheetID is granted to.
+create procedure Search_30020_3(in SheetID int)
+begin
+  declare vSheetID int;
+  set vSheetID = SheetID;
+  select 'BKR_DisBookRelUnit' as TableNames;
+  select g.SheetID, g.LocID, g.RelID, r.RelCode, r.RelName
+    from BKR_DisBookRelUnit g
+    left join FOT_RelatedUnit r on r.RelID = g.RelID
+   where g.SheetID = vSheetID
+   order by r.RelCode;
 end //
 delimiter ;
 
