@@ -176,5 +176,23 @@ namespace Tests
             Assert.Empty(Granted(30401));
             form.Dispose();
         }
+
+        [Fact]
+        public void PermissionsSaveTheGrantsWhenTheOtherTabIsChosen()
+        {
+            Books(30500, 11);
+            HX.PublicModule.FormBase form = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P030.dll", "P030.M030.F001");
+            form.Show();
+            object tab = Field<object>(form, "c1");
+            Set(tab, "lue_Book", 30501);
+            P001.M020.PermissionSetting lists = Field<P001.M020.PermissionSetting>(tab, "permissionSetting");
+            Field<DataTable>(lists, "left").Select("RelCode='C30500'")[0]["IsSelected"] = true;
+            Press(lists, ">");
+
+            DevExpress.XtraTab.XtraTabControl tabs = Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+            tabs.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "PF002");
+            Assert.Equal(new[] { "C30500" }, Granted(30501));
+            form.Dispose();
+        }
     }
 }
