@@ -1827,6 +1827,474 @@ end //
 delimiter ;
 
 -- ---------------------------------------------------------------------------------------------
+-- P010: receivables
+-- Sheets 10010 opening balances and 10020 adjustments (a sheet and its lines, one line a
+-- customer RelID), 10030 receipts (收款单, edited by 10130: a sheet of one customer and its lines,
+-- one line a bank account), and the sales sheets 35020 (BDT_SaleSendSheet) and sales returns
+-- 35030 (BDT_SaleReturnSheet) with their lines. A sheet is posted at StatusID 1 or 3.
+-- CancelAmount is the part already written off (picker 10040), InvAmount/InvQuantity the part
+-- already invoiced (the sales-invoice picker). RelAccTypeID is the sub-account type
+-- (FAT_RelAccountType) a receivables line or receipt is booked to. Sales orders
+-- (BDT_SaleOrderSheet) are confirmed for shipment (IsConfirm, 10080) within the customer's
+-- credit: the latest credit figure of BP_XD plus the credit vouchers (BVT_RecCreditSheet and
+-- its lines) in force.
+-- ---------------------------------------------------------------------------------------------
+create table BVT_RecBeginSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  Remark varchar(200) null
+);
+
+create table BVT_RecBeginDetail (
+  SheetID int not null,
+  DetailID int not null,
+  RelID int not null,
+  RelAccTypeID int null,
+  DebitAmount decimal(18,4) not null default 0,
+  CreditAmount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Remark varchar(200) null,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+create table BVT_RecAdjustSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  RelID int null,
+  AccCourseID int null,
+  AdjAmount decimal(18,4) not null default 0,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  Remark varchar(200) null
+);
+
+create table BVT_RecAdjustDetail (
+  SheetID int not null,
+  DetailID int not null,
+  RelID int not null,
+  RelAccTypeID int null,
+  DebitAmount decimal(18,4) not null default 0,
+  CreditAmount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  Remark varchar(200) null,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+-- Receipts: RelTypeID is the customer's unit type (FOD_UnitType.ID), BeforRecAmount an advance
+-- receipt, Amount the sum of the lines.
+create table BVT_ReceiveSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  PeriodDate datetime null,
+  InvoiceNo varchar(50) null,
+  RelID int not null default -1,
+  RelTypeID int null,
+  RelAccTypeID int null,
+  BeforRecAmount decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  MakerID int null,
+  AuditorID int null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  PrintCount int not null default 0,
+  Remark varchar(200) null
+);
+
+create table BVT_ReceiveDetail (
+  SheetID int not null,
+  DetailID int not null,
+  ShowOrder int not null default 0,
+  BankAccID int not null,
+  Amount decimal(18,4) not null default 0,
+  BankName varchar(100) null,
+  BankNo varchar(50) null,
+  Remark varchar(200) null,
+  primary key (SheetID, DetailID)
+);
+
+-- Sales sheets 35020 and sales returns 35030 with their lines (one goods code a line). A line's
+-- RefSheetID is the sales order it comes from (Track_SaleOrder).
+create table BDT_SaleSendSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  SheetLocID int not null,
+  RelID int not null,
+  StoID int null,
+  StatusID int not null default 0,
+  Quantity decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  InvAmount decimal(18,4) not null default 0,
+  MakerID int null,
+  AuditorID int null,
+  Remark varchar(200) null
+);
+
+create table BDT_SaleSendDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  StoID int null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  Amount decimal(18,4) not null default 0,
+  InvQuantity decimal(18,4) not null default 0,
+  RefSheetID int null,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+create table BDT_SaleReturnSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  AccDate datetime null,
+  SheetLocID int not null,
+  RelID int not null,
+  StoID int null,
+  StatusID int not null default 0,
+  Quantity decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  InvAmount decimal(18,4) not null default 0,
+  MakerID int null,
+  AuditorID int null,
+  Remark varchar(200) null
+);
+
+create table BDT_SaleReturnDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  StoID int null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  InvQuantity decimal(18,4) not null default 0,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+-- Sales orders 35010: IsConfirm is set when shipment is allowed (10080).
+create table BDT_SaleOrderSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  SheetLocID int not null,
+  RelID int not null,
+  SaleTypeID int null,
+  MonthID int null,
+  StatusID int not null default 0,
+  IsConfirm tinyint(1) not null default 0,
+  Quantity decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  MakerID int null,
+  AuditorID int null,
+  Remark varchar(200) null
+);
+
+-- The credit of customer RelID at location LocID; the row with the highest ID is the one in force.
+create table BP_XD (
+  ID int not null auto_increment primary key,
+  LocID int not null,
+  RelID int not null,
+  AmountSum decimal(18,4) not null default 0
+);
+
+-- Credit vouchers: each line raises the credit of its customer by Amount from BeginDate to
+-- EndDate (both included) once the sheet is posted (StatusID 1).
+create table BVT_RecCreditSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  BeginDate datetime null,
+  EndDate datetime null,
+  SheetLocID int not null,
+  StatusID int not null default 0,
+  Remark varchar(200) null
+);
+
+create table BVT_RecCreditDetail (
+  SheetID int not null,
+  DetailID int not null,
+  RelID int not null,
+  Amount decimal(18,4) not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+-- Every posted receivables entry of the location LocID (the sheet's SheetLocID) with the
+-- customer RelID. A debit raises what RelID owes LocID, a credit lowers it: opening and
+-- adjustment lines count as entered, a sales sheet (35020) is a debit of its amount, a receipt
+-- (10030) and a sales return (35030, its quantity negated) a credit. Sheets without lines are one
+-- entry (DetailID 0).
+create view View_RecCurtAccDetail as
+select s.SheetLocID as LocID, d.RelID, d.RelAccTypeID, 10010 as SheetTypeID, '应收期初' as SheetTypeName,
+       s.SheetID, d.DetailID, s.SheetCode, coalesce(s.AccDate, s.SheetDate) as AccDate,
+       coalesce(d.DebitAmount, 0) as DebitAmount, coalesce(d.CreditAmount, 0) as CreditAmount,
+       cast(null as decimal(18,4)) as SheetQuantity, cast(null as decimal(18,4)) as SheetAmount,
+       s.Remark as SheetRemark, d.Remark
+  from BVT_RecBeginSheet s join BVT_RecBeginDetail d on d.SheetID = s.SheetID
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, d.RelID, d.RelAccTypeID, 10020, '应收调整', s.SheetID, d.DetailID, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), coalesce(d.DebitAmount, 0), coalesce(d.CreditAmount, 0),
+       null, null, s.Remark, d.Remark
+  from BVT_RecAdjustSheet s join BVT_RecAdjustDetail d on d.SheetID = s.SheetID
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, s.RelID, s.RelAccTypeID, 10030, '收款单', s.SheetID, 0, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), 0, s.Amount, null, null, s.Remark, null
+  from BVT_ReceiveSheet s
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, s.RelID, null, 35020, '销售单', s.SheetID, 0, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), s.Amount, 0, s.Quantity, s.Amount, s.Remark, null
+  from BDT_SaleSendSheet s
+ where s.StatusID in (1, 3)
+union all
+select s.SheetLocID, s.RelID, null, 35030, '销售退货单', s.SheetID, 0, s.SheetCode,
+       coalesce(s.AccDate, s.SheetDate), 0, s.Amount, -s.Quantity, -s.Amount, s.Remark, null
+  from BDT_SaleReturnSheet s
+ where s.StatusID in (1, 3);
+
+-- The 10060 ledger: one row a posted entry of View_RecCurtAccDetail, kept so that the reconcile
+-- mark StatusID (0/1) that 10060 saves back by ID stays with its entry. Search_10060 adds new
+-- entries, refreshes changed ones and drops entries no longer posted; IDs rise in the order
+-- entries first come in.
+create table BVT_RecCurtAccDetail (
+  ID int not null auto_increment primary key,
+  LocID int not null,
+  RelID int not null,
+  RelAccTypeID int null,
+  SheetTypeID int not null,
+  SheetTypeName varchar(50) null,
+  SheetID int not null,
+  DetailID int not null,
+  SheetCode varchar(50) null,
+  AccDate datetime null,
+  DebitAmount decimal(18,4) not null default 0,
+  CreditAmount decimal(18,4) not null default 0,
+  SheetQuantity decimal(18,4) null,
+  SheetAmount decimal(18,4) null,
+  SheetRemark varchar(200) null,
+  Remark varchar(200) null,
+  StatusID int not null default 0,
+  unique key (SheetTypeID, SheetID, DetailID),
+  key (LocID, RelID)
+);
+
+delimiter //
+-- 10021: the adjustment sheets of location LocationID whose code contains SheetID, at status
+-- Status, made from StartDate to EndDate (whole days); '' leaves a condition out. The dates come
+-- as text: yyyy-MM-dd, yyyy/MM/dd or MM/dd/yyyy.
+create procedure Search_10021(in SheetID varchar(50), in Status varchar(10), in StartDate varchar(30),
+                              in EndDate varchar(30), in LocationID int)
+begin
+  declare vCode varchar(50);
+  declare vStatus varchar(10);
+  declare vStart datetime;
+  declare vEnd datetime;
+  declare vLocID int;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vLocID = LocationID;
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  select 'BVT_RecAdjustSheet' as TableNames;
+  select s.SheetID, s.SheetCode, s.SheetDate, s.AccDate, s.RelID, r.RelName, s.StatusID,
+         m.UserName as MakerName, a.UserName as AuditorName, s.AccCourseID, c.Name as AccCourseName,
+         s.AdjAmount, s.Remark
+    from BVT_RecAdjustSheet s
+    left join FOT_RelatedUnit r on r.RelID = s.RelID
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+    left join FAD_AccountingCourse c on c.ID = s.AccCourseID
+   where s.SheetLocID = vLocID
+     and (vCode = '' or s.SheetCode like concat('%', vCode, '%'))
+     and (vStatus = '' or s.StatusID = vStatus)
+     and (vStart is null or s.SheetDate >= vStart)
+     and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day))
+   order by s.SheetCode;
+end //
+
+-- 10031: the receipt sheets of location LocationID whose code contains SheetID, of customers
+-- whose name contains RelName, at status Status, made from StartDate to EndDate (whole days);
+-- '' leaves a condition out. The columns are those the editor 10130 reads (its SheetSQLFormat),
+-- so that it can take the list over. The dates come as text: yyyy-MM-dd, yyyy/MM/dd or MM/dd/yyyy.
+create procedure Search_10031(in SheetID varchar(50), in RelName varchar(100), in Status varchar(10),
+                              in StartDate varchar(30), in EndDate varchar(30), in LocationID int)
+begin
+  declare vCode varchar(50);
+  declare vRel varchar(100);
+  declare vStatus varchar(10);
+  declare vStart datetime;
+  declare vEnd datetime;
+  declare vLocID int;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vRel = trim(coalesce(RelName, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vLocID = LocationID;
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  select 'BVT_ReceiveSheet' as TableNames;
+  select s.*, t.HelpCode as RelAccTypeHelpCode, t.Name as RelAccTypeName,
+         ut.Name as RelTypeName, ut.Code as RelTypeCode, ut.UnitTypeID, ut.CSTypeID,
+         m.UserName as MakerName, a.UserName as AuditorName, r.RelCode, r.RelName
+    from BVT_ReceiveSheet s
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+    left join FOT_RelatedUnit r on r.RelID = s.RelID
+    left join FAT_RelAccountType t on t.ID = s.RelAccTypeID
+    left join FOD_UnitType ut on ut.ID = s.RelTypeID
+   where s.SheetLocID = vLocID
+     and (vCode = '' or s.SheetCode like concat('%', vCode, '%'))
+     and (vRel = '' or r.RelName like concat('%', vRel, '%'))
+     and (vStatus = '' or s.StatusID = vStatus)
+     and (vStart is null or s.SheetDate >= vStart)
+     and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day))
+   order by s.SheetCode desc;
+end //
+
+-- 10060: the receivables ledger of location LocationID, entries of the customer RelID RelName,
+-- of the sub-account type RelAccTypeID, of customers of the unit type RelTypeID (FOD_UnitType.ID;
+-- '' for all), dated from StartDate to before EndDate (either '' for open), ordered by ID.
+-- AmountSum is the running balance with each customer (positive, it owes LocationID),
+-- RelAccAmount the same within the sub-account type, both starting from the balance before
+-- StartDate. A customer's unit type is the FOD_UnitType of its CSTypeID and UnitTypeID.
+create procedure Search_10060(in RelTypeID varchar(20), in RelName varchar(20), in RelAccTypeID varchar(20),
+                              in StartDate varchar(30), in EndDate varchar(30), in LocationID int)
+begin
+  declare vLocID int;
+  declare vRelType varchar(20);
+  declare vRelID varchar(20);
+  declare vAccType varchar(20);
+  declare vStart datetime;
+  declare vEnd datetime;
+  set vLocID = LocationID;
+  set vRelType = trim(coalesce(RelTypeID, ''));
+  set vRelID = trim(coalesce(RelName, ''));
+  set vAccType = trim(coalesce(RelAccTypeID, ''));
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  drop temporary table if exists tmp_Search_10060;
+  create temporary table tmp_Search_10060 (primary key (SheetTypeID, SheetID, DetailID))
+    select e.* from View_RecCurtAccDetail e where e.LocID = vLocID;
+
+  delete from BVT_RecCurtAccDetail
+   where BVT_RecCurtAccDetail.LocID = vLocID
+     and not exists (select 1 from tmp_Search_10060 e
+                      where e.SheetTypeID = BVT_RecCurtAccDetail.SheetTypeID and e.SheetID = BVT_RecCurtAccDetail.SheetID
+                        and e.DetailID = BVT_RecCurtAccDetail.DetailID);
+
+  update BVT_RecCurtAccDetail r
+    join tmp_Search_10060 e on e.SheetTypeID = r.SheetTypeID and e.SheetID = r.SheetID and e.DetailID = r.DetailID
+     set r.LocID = e.LocID, r.RelID = e.RelID, r.RelAccTypeID = e.RelAccTypeID, r.SheetTypeName = e.SheetTypeName,
+         r.SheetCode = e.SheetCode, r.AccDate = e.AccDate, r.DebitAmount = e.DebitAmount,
+         r.CreditAmount = e.CreditAmount, r.SheetQuantity = e.SheetQuantity, r.SheetAmount = e.SheetAmount,
+         r.SheetRemark = e.SheetRemark, r.Remark = e.Remark;
+
+  insert ignore into BVT_RecCurtAccDetail (LocID, RelID, RelAccTypeID, SheetTypeID, SheetTypeName, SheetID, DetailID,
+                                           SheetCode, AccDate, DebitAmount, CreditAmount, SheetQuantity, SheetAmount,
+                                           SheetRemark, Remark, StatusID)
+  select e.LocID, e.RelID, e.RelAccTypeID, e.SheetTypeID, e.SheetTypeName, e.SheetID, e.DetailID,
+         e.SheetCode, e.AccDate, e.DebitAmount, e.CreditAmount, e.SheetQuantity, e.SheetAmount,
+         e.SheetRemark, e.Remark, 0
+    from tmp_Search_10060 e
+   where not exists (select 1 from BVT_RecCurtAccDetail r
+                      where r.SheetTypeID = e.SheetTypeID and r.SheetID = e.SheetID and r.DetailID = e.DetailID)
+   order by e.AccDate, e.SheetTypeID, e.SheetID, e.DetailID;
+
+  drop temporary table if exists tmp_Search_10060;
+
+  select 'BVT_RecCurtAccDetail' as TableNames;
+  select r.ID, r.StatusID, r.SheetID, r.SheetTypeID, r.SheetTypeName, r.SheetCode, r.AccDate,
+         (select min(ut.Name) from FOD_UnitType ut where ut.CSTypeID = u.CSTypeID and ut.UnitTypeID = u.UnitTypeID) as RelTypeName,
+         u.RelName, r.DebitAmount, r.CreditAmount, t.Name as RelAccTypeName,
+         cast(coalesce(ba.Amount, 0) + sum(r.DebitAmount - r.CreditAmount) over (partition by r.RelID, r.RelAccTypeID order by r.ID)
+              as decimal(18,4)) as RelAccAmount,
+         cast(coalesce(b.Amount, 0) + sum(r.DebitAmount - r.CreditAmount) over (partition by r.RelID order by r.ID)
+              as decimal(18,4)) as AmountSum,
+         r.SheetQuantity, r.SheetAmount, r.SheetRemark, r.Remark
+    from BVT_RecCurtAccDetail r
+    left join FOT_RelatedUnit u on u.RelID = r.RelID
+    left join FAT_RelAccountType t on t.ID = r.RelAccTypeID
+    left join (select p.RelID, sum(p.DebitAmount - p.CreditAmount) as Amount
+                 from BVT_RecCurtAccDetail p
+                where p.LocID = vLocID and p.AccDate < vStart
+                group by p.RelID) b on b.RelID = r.RelID
+    left join (select p.RelID, p.RelAccTypeID, sum(p.DebitAmount - p.CreditAmount) as Amount
+                 from BVT_RecCurtAccDetail p
+                where p.LocID = vLocID and p.AccDate < vStart
+                group by p.RelID, p.RelAccTypeID) ba on ba.RelID = r.RelID and ba.RelAccTypeID <=> r.RelAccTypeID
+   where r.LocID = vLocID
+     and (vRelID = '' or r.RelID = vRelID)
+     and (vAccType = '' or r.RelAccTypeID = vAccType)
+     and (vRelType = '' or exists (select 1 from FOD_UnitType ut
+                                    where ut.CSTypeID = u.CSTypeID and ut.UnitTypeID = u.UnitTypeID and ut.ID = vRelType))
+     and (vStart is null or r.AccDate >= vStart)
+     and (vEnd is null or r.AccDate < vEnd)
+   order by r.ID;
+end //
+
+-- 10080: the credit customer RelID has at location LocID today: the latest credit figure of
+-- BP_XD plus the posted credit vouchers in force (BeginDate to EndDate, both included).
+create procedure GetCustomerCredit(in LocID int, in RelID int, inout AmountCredit decimal(18,4))
+begin
+  declare vLocID int;
+  declare vRelID int;
+  set vLocID = LocID;
+  set vRelID = RelID;
+  set AmountCredit = coalesce((select x.AmountSum from BP_XD x where x.LocID = vLocID and x.RelID = vRelID
+                                order by x.ID desc limit 1), 0)
+                   + coalesce((select sum(d.Amount) from BVT_RecCreditDetail d
+                                 join BVT_RecCreditSheet s on s.SheetID = d.SheetID
+                                where d.RelID = vRelID and s.StatusID = 1 and s.SheetLocID = vLocID
+                                  and current_date() >= date(s.BeginDate) and current_date() <= date(s.EndDate)), 0);
+end //
+
+-- 10080: shipment of sales order SheetID is allowed.
+create procedure BDT_SaleOrderSheet_Confirm(in SheetID int)
+begin
+  declare vSheetID int;
+  set vSheetID = SheetID;
+  update BDT_SaleOrderSheet set IsConfirm = 1 where BDT_SaleOrderSheet.SheetID = vSheetID;
+end //
+delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
 -- ---------------------------------------------------------------------------------------------
 insert into FOT_Organization (OrgID, OrgCode, OrgName, OrgType) values (1, '01', N'总部', 1);

@@ -1,6 +1,6 @@
 namespace P010.M050
 {
-    using MIVETRO;
+    using HX;
     using ClientSys;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;

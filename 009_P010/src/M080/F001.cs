@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ClientSys.User;
+using ClientSys;
 using ClientUtility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
