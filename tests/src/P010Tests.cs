@@ -238,5 +238,25 @@ namespace Tests
             Assert.Equal(1061, handed.Tables["DTIN"].Rows.Cast<DataRow>().Single()["SheetID"]);
             Assert.Equal(80m, handed.Tables["DTOUT"].Rows.Cast<DataRow>().Sum(r => (decimal)r["Amount"]));
         }
+        [Theory]
+        [InlineData(1071, 500, 800, -400, 800, -300)]
+        [InlineData(1073, 500, 800, -200, 700, -200)]
+        [InlineData(1075, -500, 200, -800, 200, -700)]
+        [InlineData(1077, -500, 100, -600, 100, -600)]
+        public void InvoicePickerTicksSalesAndReturnsNettingToTheInvoice(int id, int invoice, int sale, int back, int saleTicked, int backTicked)
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID,UnitTypeID) values(" + id + ",'C" + id + "',N'客户',1,1) " +
+                "insert into BDT_SaleSendSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StatusID,Quantity,Amount,InvAmount) values(" + id + ",'S" + id + "',now(),now(),1," + id + ",1,1," + sale + ",0) " +
+                "insert into BDT_SaleReturnSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StatusID,Quantity,Amount,InvAmount) values(" + id + ",'T" + id + "',now(),now(),1," + id + ",1,1," + (-back) + ",0)");
+            HX.PublicModule.FormCopy picker = (HX.PublicModule.FormCopy)SheetManage.CreateInstance("P010.dll", "P010.M050.F003", "INV" + id, id.ToString(), "客户", (decimal)invoice);
+            picker.Search();
+            Assert.Empty(Session.Answering(DialogResult.OK, () => Click(picker, "btn_Auto_Click")));
+
+            DataTable sheets = picker.ds.Tables["InvSheet"];
+            Assert.Equal((decimal)saleTicked, sheets.Select("SheetTypeID=35020").Single()["Amount"]);
+            Assert.Equal((decimal)backTicked, sheets.Select("SheetTypeID=35030").Single()["Amount"]);
+            picker.Dispose();
+        }
     }
 }

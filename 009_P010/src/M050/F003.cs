@@ -452,10 +452,11 @@ namespace P010.M050
                 }
                 if (de_EndDate.EditValue != null)
                 {
-                    SheetSendSql += " and BDT_SaleSendSheet.SheetDate < ='" + SqlText(de_EndDate.Text) + "'";
-                    DetailSendSql += " and BDT_SaleSendSheet.SheetDate < ='" + SqlText(de_EndDate.Text) + "'";
-                    SheetReturnSql += " and BDT_SaleReturnSheet.SheetDate < ='" + SqlText(de_EndDate.Text) + "'";
-                    DetailReturnSql += " and BDT_SaleReturnSheet.SheetDate < ='" + SqlText(de_EndDate.Text) + "'";
+                    string endDate = Convert.ToDateTime(de_EndDate.EditValue).AddDays(1).ToString("yyyy-MM-dd");
+                    SheetSendSql += " and BDT_SaleSendSheet.SheetDate < ='" + endDate + "'";
+                    DetailSendSql += " and BDT_SaleSendSheet.SheetDate < ='" + endDate + "'";
+                    SheetReturnSql += " and BDT_SaleReturnSheet.SheetDate < ='" + endDate + "'";
+                    DetailReturnSql += " and BDT_SaleReturnSheet.SheetDate < ='" + endDate + "'";
                 }
 
 
@@ -689,10 +690,12 @@ namespace P010.M050
                     // used.
                     if (z - amount + f <= 0)
                     {
+                        amountz = z;
                         amountf = amount - z;
                     }
                     else
                     {
+                        amountz = amount - f;
                         amountf = f;
                     }
                     if (amountz > 0)
@@ -712,16 +715,18 @@ namespace P010.M050
                     {
                         amountf = amount;
                         amountz = 0;
-                        // Mirror of the positive case. Positives are used only up to what the
-                        // negative side leaves room for: when f - amount + z <= 0, amountz =
-                        // amount - f, otherwise all of z.
+                        // Mirror of the positive case: when f - amount + z <= 0 every positive
+                        // is used (amountz = z) and the negatives take amount - z, otherwise all
+                        // of f is used and the positives take amount - f, so the net is amount.
                         if(f - amount + z <= 0)
                         {
-                            amountz = amount - f;
+                            amountz = z;
+                            amountf = amount - z;
                         }
                         else
                         {
-                            amountz = z;
+                            amountz = amount - f;
+                            amountf = f;
                         }
                         if (amountf < 0)
                         {
