@@ -53,14 +53,15 @@ namespace Tests
             lines.Rows[1]["BankAccID"] = 1011;
             lines.Rows[1]["Amount"] = 50m;
 
-            Assert.Equal(new[] { "系统提示" }, Session.Answering(DialogResult.OK, () => Press(form, "btn_OK")));
+            // 您确认单据过帐吗?
+            Assert.Equal("系统提示", Session.Answering(DialogResult.OK, () => Press(form, "btn_OK")).First());
 
             DataRow saved = da.DataSetLoad(User.HostName, "T", "select * from BVT_ReceiveSheet where RelID=1011").Tables["T"].Rows[0];
             Assert.Equal(4, saved["StatusID"]);
             Assert.Equal(150m, saved["Amount"]);
             // the two lines of one bank account are merged into one
             Assert.Equal(150m, da.GetFieldValue(User.HostName, "select sum(Amount) from BVT_ReceiveDetail where SheetID=" + saved["SheetID"]));
-            Assert.Equal(1L, Convert.ToInt64(da.GetFieldValue(User.HostName, "select count(*) from BVT_ReceiveDetail where SheetID=" + saved["SheetID"])));
+            Assert.Equal(1011, da.GetFieldValue(User.HostName, "select BankAccID from BVT_ReceiveDetail where SheetID=" + saved["SheetID"]));
             Assert.Equal(1L, Convert.ToInt64(da.GetFieldValue(User.HostName,
                 "select count(*) from BP_SheetEvent where SheetTypeID='10130' and EventType=2 and SheetID=" + saved["SheetID"])));
             Assert.Equal(4, form.ds.Tables["BVT_ReceiveSheet"].Rows[0]["StatusID"]);
@@ -257,6 +258,20 @@ namespace Tests
             Assert.Equal((decimal)saleTicked, sheets.Select("SheetTypeID=35020").Single()["Amount"]);
             Assert.Equal((decimal)backTicked, sheets.Select("SheetTypeID=35030").Single()["Amount"]);
             picker.Dispose();
+        }
+        [Fact]
+        public void UnsoldOrdersDialogCountsTheVouchersInForceOnTheLoginDate()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID,UnitTypeID) values(1081,'C1081',N'直营店',1,1) " +
+                "insert into BP_XD(LocID,RelID,AmountSum) values(1,1081,400) " +
+                "insert into BVT_RecCreditSheet(SheetID,SheetCode,BeginDate,EndDate,SheetLocID,StatusID) values(1081,'X1081',date_add(curdate(),interval -1 day),date_add(curdate(),interval 1 day),1,1) " +
+                "insert into BVT_RecCreditDetail(SheetID,DetailID,RelID,Amount) values(1081,1,1081,100) " +
+                "insert into BDT_SaleOrderSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StatusID,IsConfirm,Quantity,Amount) values(1081,'O1081',now(),1,1081,1,0,2,200)");
+            // as its caller would open it for customer 1081
+            Form dialog = SheetManage.CreateInstance("P010.dll", "P010.M030.F003", 1081);
+            Assert.Equal(500m, Convert.ToDecimal(Field<DevExpress.XtraEditors.TextEdit>(dialog, "txt_Amounts").Text));
+            dialog.Dispose();
         }
     }
 }

@@ -48,7 +48,7 @@ namespace P010.M030
             // lies within BeginDate and EndDate, both ends included.
             string certifcateamountsql = @"select isnull(sum(Amount),0) from BVT_RecCreditDetail left join BVT_RecCreditSheet on BVT_RecCreditSheet.SheetID = BVT_RecCreditDetail.SheetID
 	                        where BVT_RecCreditDetail.RelID = " + customerid + @" and BVT_RecCreditSheet.StatusID = 1 
-                            and BVT_RecCreditSheet.SheetLocID = "+ClientSys.User.LocationID+" and "+ClientSys.User.Date+@" >= BeginDate and "+ClientSys.User.Date+" <= EndDate";
+                            and BVT_RecCreditSheet.SheetLocID = "+ClientSys.User.LocationID+" and '"+ClientSys.User.Date+@"' >= BeginDate and '"+ClientSys.User.Date+"' <= EndDate";
             object creditobj = da.GetFieldValue(ClientSys.User.HostName, creditamountsql);
             object certifobj = da.GetFieldValue(ClientSys.User.HostName, certifcateamountsql);
 
