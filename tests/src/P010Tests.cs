@@ -273,5 +273,22 @@ namespace Tests
             Assert.Equal(500m, Convert.ToDecimal(Field<DevExpress.XtraEditors.TextEdit>(dialog, "txt_Amounts").Text));
             dialog.Dispose();
         }
+        [Fact]
+        public void ReceiptPrintsItsHeaderAndLines()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID,UnitTypeID) values(1091,'C1091',N'印花店',1,1) " +
+                "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(1091,'B1091',N'建行') " +
+                "insert into BVT_ReceiveSheet(SheetID,SheetCode,SheetDate,RelID,Amount,MakerID,SheetLocID,StatusID) values(1091,'R1091',now(),1091,60,1,1,0) " +
+                "insert into BVT_ReceiveDetail(SheetID,DetailID,ShowOrder,BankAccID,Amount) values(1091,1,1,1091,60)");
+            string prints = System.IO.Path.Combine(Application.StartupPath, "Prints");
+            if (System.IO.Directory.Exists(prints)) System.IO.Directory.Delete(prints, true);
+            HX.PublicModule.FormBase form = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P010.dll", "P010.M030.F101", "1091");
+            // what 打印 hands the report the sheet type names (R010.M130.R10130)
+            DataSet data = (DataSet)typeof(HX.PublicModule.FormBillSheetEdit).GetMethod("GetDataSet", Private).Invoke(form, null);
+            DevReport.DevPrint.PrintDevReport(0, "R010.M130.R10130", data, "1091");
+            Assert.NotEmpty(System.IO.Directory.GetFiles(prints, "R10130*"));
+            form.Dispose();
+        }
     }
 }
