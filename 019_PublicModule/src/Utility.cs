@@ -13,7 +13,7 @@ namespace HX.PublicModule
     {
         /// <summary>
         /// Writes the changed rows of tables and accepts them. With ask the user is asked first
-        /// (No saves nothing). Returns false when nothing was saved or the save failed.
+        /// (No saves nothing). Returns false when the user said No or the save failed.
         /// </summary>
         public static bool Save(IRDataAccess da, DataSet ds, string[] tables, bool ask)
         {
