@@ -283,8 +283,14 @@ namespace HX.PublicModule
         /// <summary>Ends the pending edits of BindingSourceObjs.</summary>
         public virtual void EndEditBindingSource()
         {
-            if (BindingSourceObjs == null) return;
-            foreach (object o in BindingSourceObjs)
+            EndEdit(BindingSourceObjs);
+        }
+
+        /// <summary>Ends the pending edits of the BindingSources among bindingSources (a failure is shown).</summary>
+        internal static void EndEdit(object[] bindingSources)
+        {
+            if (bindingSources == null) return;
+            foreach (object o in bindingSources)
             {
                 BindingSource bs = o as BindingSource;
                 if (bs == null) continue;

@@ -72,13 +72,7 @@ namespace HX.PublicModule
         /// <summary>Ends the pending edits of BindingSourceObjs.</summary>
         public virtual void EndEditBindingSource()
         {
-            if (BindingSourceObjs == null) return;
-            foreach (object o in BindingSourceObjs)
-            {
-                BindingSource bs = o as BindingSource;
-                if (bs == null) continue;
-                try { bs.EndEdit(); } catch (Exception ex) { MessageBox.Show(ex.Message, "数据", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
-            }
+            FormBase.EndEdit(BindingSourceObjs);
         }
 
         private void EnsureLoaded()

@@ -10,6 +10,7 @@ using ClientSys;
 using ImageUtil;
 using RemotingUtility;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -18,7 +19,6 @@ namespace Tests
     /// </summary>
     public class ImageUtilTests : IDisposable
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly IRDataAccess da = Session.Start();
         private readonly string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "images-test");
         private readonly ImageServer.ImageServer server;
@@ -34,11 +34,6 @@ namespace Tests
         public void Dispose()
         {
             server.Stop();
-        }
-
-        private static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, Private).GetValue(form);
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using ClientSys;
 using ClientUtility;
 using RemotingUtility;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -16,18 +17,7 @@ namespace Tests
     /// </summary>
     public class P010Tests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly IRDataAccess da = Session.Start();
-
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, Private).GetValue(form);
-        }
 
         /// <summary>Presses a button of the sheet editors' bottom bar (确认过帐 btn_OK, 撤消过帐 btn_UndoOK, …).</summary>
         private static void Press(Form form, string button)

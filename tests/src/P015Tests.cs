@@ -7,6 +7,7 @@ using ClientSys;
 using ClientUtility;
 using RemotingUtility;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -15,18 +16,7 @@ namespace Tests
     /// </summary>
     public class P015Tests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly IRDataAccess da = Session.Start();
-
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, Private).GetValue(form);
-        }
 
         [Fact]
         public void BrowserListsTheAdjustmentsMatchingItsConditions()

@@ -7,6 +7,7 @@ using ClientSys;
 using ClientUtility;
 using RemotingUtility;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -15,26 +16,7 @@ namespace Tests
     /// </summary>
     public class P016Tests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly IRDataAccess da = Session.Start();
-
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>Types value into the cell of field in line row of the form's grid, through the cell's editor.</summary>
-        private static void EnterCell(Form form, int row, string field, object value)
-        {
-            Application.DoEvents();
-            Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
-            all = c => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(all));
-            DataGridView grid = all(form).OfType<DataGridView>().First();
-            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index];
-            Assert.True(grid.BeginEdit(true));
-            ((IDataGridViewEditingControl)grid.EditingControl).EditingControlFormattedValue = value;
-            Assert.True(grid.EndEdit());
-        }
 
         [Fact]
         public void OpeningBalanceSavesTwoLinesAndPostingSendsIt()

@@ -8,6 +8,7 @@ using ClientSys;
 using ClientUtility;
 using RemotingUtility;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -16,23 +17,7 @@ namespace Tests
     /// </summary>
     public class P026Tests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly IRDataAccess da = Session.Start();
-
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        private static void Set(Form form, string control, object value)
-        {
-            ((DevExpress.XtraEditors.BaseEdit)form.GetType().GetField(control, Private).GetValue(form)).EditValue = value;
-        }
-
-        private static IEnumerable<Control> Controls(Control c)
-        {
-            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Controls));
-        }
 
         private static string[] Codes(HX.PublicModule.FormBase form)
         {

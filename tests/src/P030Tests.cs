@@ -8,6 +8,7 @@ using ClientSys;
 using ClientUtility;
 using RemotingUtility;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -17,23 +18,7 @@ namespace Tests
     /// </summary>
     public class P030Tests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly IRDataAccess da = Session.Start();
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Private).GetValue(owner);
-        }
-
-        private static void Set(object owner, string control, object value)
-        {
-            Field<DevExpress.XtraEditors.BaseEdit>(owner, control).EditValue = value;
-        }
-
-        private static void Click(object owner, string handler)
-        {
-            owner.GetType().GetMethod(handler, Private).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
 
         private static void Press(Control owner, string text)
         {

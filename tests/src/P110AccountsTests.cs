@@ -7,6 +7,7 @@ using ClientSys;
 using ClientUtility;
 using RemotingUtility;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -15,12 +16,7 @@ namespace Tests
     /// </summary>
     public class P110AccountsTests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly IRDataAccess da = Session.Start();
-
-        private static object Field(object form, string name) { return form.GetType().GetField(name, Private).GetValue(form); }
-
-        private static object Call(object form, string name, params object[] args) { return form.GetType().GetMethod(name, Private).Invoke(form, args); }
 
         [Fact]
         public void OpeningBalancesTakeTheSubLedgersAndPassTheTrialBalance()

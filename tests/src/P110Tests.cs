@@ -8,6 +8,7 @@ using ClientUtility;
 using HX.PublicModule;
 using RemotingUtility;
 using Xunit;
+using static Tests.Forms;
 
 namespace Tests
 {
@@ -17,7 +18,6 @@ namespace Tests
     /// </summary>
     public class P110Tests
     {
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly IRDataAccess da = Session.Start();
 
         public P110Tests()
@@ -29,24 +29,6 @@ namespace Tests
                 "insert into FAD_AccountingCourse(ID,Code,Name,Type,LocID) values(501,'5101',N'利息收入','收入',1),(502,'6601',N'办公费','费用',1),(503,'1002',N'银行存款','转账',1) " +
                 "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName,LocID,IsEnable) values(501,'B501',N'工行',1,1),(502,'B502',N'农行',1,1),(503,'B503',N'停用',1,0) " +
                 "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(502,'502',N'转入店',1)");
-        }
-
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        /// <summary>Types value into the cell of field in line row of the form's grid, through the cell's editor.</summary>
-        private static void EnterCell(Form form, int row, string field, object value)
-        {
-            Application.DoEvents();
-            Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
-            all = c => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(all));
-            DataGridView grid = all(form).OfType<DataGridView>().First();
-            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == field).Index];
-            Assert.True(grid.BeginEdit(true));
-            ((IDataGridViewEditingControl)grid.EditingControl).EditingControlFormattedValue = value;
-            Assert.True(grid.EndEdit());
         }
 
         /// <summary>An income/expense sheet opened with args, its bank account and its line's subject and amount set.</summary>
