@@ -30,6 +30,7 @@ create table FOT_Storage (
   LocID int not null,
   IsLocked tinyint(1) not null default 0,
   IsClosed tinyint(1) not null default 0,
+  Is3PL tinyint(1) not null default 0,
   IsDeleted tinyint(1) not null default 0
 );
 
@@ -2130,6 +2131,8 @@ create table BDT_SaleSendSheet (
   InvAmount decimal(18,4) not null default 0,
   MakerID int null,
   AuditorID int null,
+  LogisticsStatusID int not null default 0,
+  ConfirmRemark varchar(200) null,
   Remark varchar(200) null
 );
 
@@ -2163,6 +2166,8 @@ create table BDT_SaleReturnSheet (
   InvAmount decimal(18,4) not null default 0,
   MakerID int null,
   AuditorID int null,
+  LogisticsStatusID int not null default 0,
+  ConfirmRemark varchar(200) null,
   Remark varchar(200) null
 );
 
@@ -2479,6 +2484,34 @@ begin
   update BDT_SaleOrderSheet set IsConfirm = 1 where BDT_SaleOrderSheet.SheetID = vSheetID;
 end //
 delimiter ;
+
+-- ---------------------------------------------------------------------------------------------
+-- P035: sales orders 35010 and group orders 35015 (browsers 35011, 35016)
+-- ---------------------------------------------------------------------------------------------
+
+-- ---------------------------------------------------------------------------------------------
+-- P035: sales sheets 35020 (browser 35021, order copy 35022)
+-- ---------------------------------------------------------------------------------------------
+
+-- ---------------------------------------------------------------------------------------------
+-- P035: sales returns 35030 (browser 35031, sales sheet copy 35032)
+-- ---------------------------------------------------------------------------------------------
+
+-- ---------------------------------------------------------------------------------------------
+-- P035: size-matrix sales sheets 35120 and sales returns 35130
+-- ---------------------------------------------------------------------------------------------
+
+-- ---------------------------------------------------------------------------------------------
+-- ParticipateUtil: head office / franchisee messages
+-- ---------------------------------------------------------------------------------------------
+
+-- ---------------------------------------------------------------------------------------------
+-- P095: 95010 inter-company sheet conversion
+-- ---------------------------------------------------------------------------------------------
+
+-- ---------------------------------------------------------------------------------------------
+-- P095: 95020 3PL confirmation, 95025 3PL XML export, 95070 goods, 95081 inventory check, 95100 refunds
+-- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)
