@@ -2563,6 +2563,252 @@ begin
 end //
 delimiter ;
 
+delimiter //
+-- The header and line rows of the sales/group orders in tmpSaleOrderSheets, as the forms 35010 and
+-- 35015 read them (the names of customer, sale type, contract month, property, goods and storage).
+create procedure SaleOrder_Result()
+begin
+  select s.*, m.UserName as MakerName, a.UserName as AuditorName, r.RelCode, r.RelName,
+         t.Code as SaleTypeCode, t.Name as SaleTypeName, c.MonthCode, c.MonthName,
+         p.Code as SheetPropertyCode, p.Name as SheetPropertyName
+    from BDT_SaleOrderSheet s
+    join tmpSaleOrderSheets k on k.SheetID = s.SheetID
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+    left join FOT_RelatedUnit r on r.RelID = s.RelID
+    left join BD_SaleType t on t.ID = s.SaleTypeID
+    left join BCT_ContractMonth c on c.MonthID = s.MonthID
+    left join BD_SheetProperty p on p.ID = s.SheetPropertyID
+   order by s.SheetID;
+  select d.*, gc.GCodeCode, g.GoodsCode, g.GoodsName, g.Unit, z.SizeCode as SizeName, st.StoCode, st.StoName
+    from BDT_SaleOrderDetail d
+    join tmpSaleOrderSheets k on k.SheetID = d.SheetID
+    left join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
+    left join FGT_Goods g on g.GoodsID = gc.GoodsID
+    left join FGR_GoodsGroupSize z on z.SizeID = gc.GSizeID
+    left join FOT_Storage st on st.StoID = d.StoID
+   order by d.SheetID, d.ShowOrder;
+end //
+
+-- Moves the lines staged in ImportTable (sheet type TypeID, location LocID, user UserID) to their
+-- orders: GCodeCode names the goods code, StoCode (when given) a storage of the location, else the
+-- line takes DefaultStoID (the staged StoID when that is null); a DiscPrice given sets the discount,
+-- else the discount gives it. The orders' totals follow, the staged rows (ImportMainTable too) are
+-- deleted and the orders are returned (header rows, then lines). A goods code, storage or order
+-- that does not exist stops it with a message.
+create procedure SaleOrder_ImportLines(in TypeID int, in LocID int, in UserID int, in DefaultStoID int)
+begin
+  declare vTypeID int;
+  declare vLocID int;
+  declare vUserID int;
+  declare vMissing varchar(100);
+  declare vMsg varchar(200);
+  set vTypeID = TypeID;
+  set vLocID = LocID;
+  set vUserID = UserID;
+  drop temporary table if exists tmpSaleOrderSheets;
+  create temporary table tmpSaleOrderSheets as
+    select distinct i.SheetID from ImportTable i where i.SheetTypeID = vTypeID and i.LocID = vLocID and i.UserID = vUserID;
+
+  set vMissing = (select min(k.SheetID) from tmpSaleOrderSheets k
+                   where not exists (select 1 from BDT_SaleOrderSheet s where s.SheetID = k.SheetID and s.StatusID = 0));
+  if vMissing is not null then
+    set vMsg = '单据尚未保存或不是活动状态，请先保存单据';
+    signal sqlstate '45000' set message_text = vMsg;
+  end if;
+  set vMissing = (select min(i.GCodeCode) from ImportTable i
+                   where i.SheetTypeID = vTypeID and i.LocID = vLocID and i.UserID = vUserID
+                     and not exists (select 1 from FGT_GoodsCode g where g.GCodeCode = i.GCodeCode));
+  if vMissing is not null then
+    set vMsg = concat('商品编码[', vMissing, ']不存在');
+    signal sqlstate '45000' set message_text = vMsg;
+  end if;
+  set vMissing = (select min(i.StoCode) from ImportTable i
+                   where i.SheetTypeID = vTypeID and i.LocID = vLocID and i.UserID = vUserID and coalesce(i.StoCode, '') <> ''
+                     and not exists (select 1 from FOT_Storage st where st.StoCode = i.StoCode and st.LocID = vLocID and st.IsDeleted = 0));
+  if vMissing is not null then
+    set vMsg = concat('仓库[', vMissing, ']不存在');
+    signal sqlstate '45000' set message_text = vMsg;
+  end if;
+
+  insert into BDT_SaleOrderDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, DiscPrice, Amount,
+                                   RefCount, RefQuantity, ShowOrder)
+  select x.SheetID, x.DetailID, x.GCodeID, x.StoID, x.Quantity, x.Price, x.Discount, x.DiscPrice,
+         round(x.DiscPrice * x.Quantity, 4), 0, 0, x.ShowOrder
+    from (select i.SheetID, i.DetailID, g.GCodeID,
+                 case when coalesce(i.StoCode, '') <> ''
+                      then (select min(st.StoID) from FOT_Storage st where st.StoCode = i.StoCode and st.LocID = vLocID and st.IsDeleted = 0)
+                      else coalesce(DefaultStoID, i.StoID, -1) end as StoID,
+                 coalesce(i.Quantity, 0) as Quantity, g.Price,
+                 case when coalesce(i.DiscPrice, 0) <> 0 and g.Price <> 0 then round(i.DiscPrice / g.Price * 100, 4)
+                      else coalesce(i.Discount, 100) end as Discount,
+                 case when coalesce(i.DiscPrice, 0) <> 0 then i.DiscPrice
+                      else round(g.Price * coalesce(i.Discount, 100) / 100, 4) end as DiscPrice,
+                 coalesce(i.ShowOrder, i.DetailID) as ShowOrder
+            from ImportTable i
+            join FGT_GoodsCode g on g.GCodeCode = i.GCodeCode
+           where i.SheetTypeID = vTypeID and i.LocID = vLocID and i.UserID = vUserID) x;
+
+  update BDT_SaleOrderSheet
+     set Quantity = coalesce((select sum(d.Quantity) from BDT_SaleOrderDetail d where d.SheetID = BDT_SaleOrderSheet.SheetID), 0),
+         Amount = coalesce((select sum(d.Amount) from BDT_SaleOrderDetail d where d.SheetID = BDT_SaleOrderSheet.SheetID), 0)
+   where SheetID in (select k.SheetID from tmpSaleOrderSheets k);
+  delete from ImportTable where SheetTypeID = vTypeID and ImportTable.LocID = vLocID and ImportTable.UserID = vUserID;
+  delete from ImportMainTable where SheetTypeID = vTypeID and ImportMainTable.LocID = vLocID and ImportMainTable.UserID = vUserID;
+  call SaleOrder_Result();
+  drop temporary table tmpSaleOrderSheets;
+end //
+
+-- Makes the orders staged in ImportMainTable (sheet type TypeID, location SheetLocID, user MakerID;
+-- RelCode the customer, MonthCode the contract month, SaleType the sale type's code or name), then
+-- moves their staged lines to them (SaleOrder_ImportLines, in storage DefaultStoID). A customer or
+-- contract month that does not exist stops it with a message.
+create procedure SaleOrder_BatchImport(in TypeID int, in IsTeam tinyint, in SheetDate datetime, in PeriodDate datetime,
+                                       in MakerID int, in SheetLocID int, in DefaultStoID int)
+begin
+  declare vTypeID int;
+  declare vMissing varchar(100);
+  declare vMsg varchar(200);
+  set vTypeID = TypeID;
+  set vMissing = (select min(m.RelCode) from ImportMainTable m
+                   where m.SheetTypeID = vTypeID and m.LocID = SheetLocID and m.UserID = MakerID
+                     and not exists (select 1 from FOT_RelatedUnit r where r.RelCode = m.RelCode and r.IsDeleted = 0));
+  if vMissing is not null then
+    set vMsg = concat('客户编号[', vMissing, ']不存在');
+    signal sqlstate '45000' set message_text = vMsg;
+  end if;
+  set vMissing = (select min(m.MonthCode) from ImportMainTable m
+                   where m.SheetTypeID = vTypeID and m.LocID = SheetLocID and m.UserID = MakerID and coalesce(m.MonthCode, '') <> ''
+                     and not exists (select 1 from BCT_ContractMonth c where c.MonthCode = m.MonthCode and c.IsDeleted = 0));
+  if vMissing is not null then
+    set vMsg = concat('合同月[', vMissing, ']不存在');
+    signal sqlstate '45000' set message_text = vMsg;
+  end if;
+
+  insert into BDT_SaleOrderSheet (SheetID, SheetCode, SheetDate, PeriodDate, SheetLocID, RelID, SaleTypeID, MonthID,
+                                  FlagTypeID, Discount, StatusID, IsConfirm, IsComplete, IsTeam, PrintCount,
+                                  Quantity, Amount, MakerID, AuditorID, Remark)
+  select m.SheetID, m.SheetCode, SheetDate, PeriodDate, SheetLocID,
+         (select min(r.RelID) from FOT_RelatedUnit r where r.RelCode = m.RelCode and r.IsDeleted = 0),
+         coalesce((select min(t.ID) from BD_SaleType t where (t.Code = m.SaleType or t.Name = m.SaleType) and t.IsDeleted = 0), -1),
+         coalesce((select min(c.MonthID) from BCT_ContractMonth c where c.MonthCode = m.MonthCode and c.IsDeleted = 0), -1),
+         0, 100, 0, 0, 0, IsTeam, 0, 0, 0, MakerID, -1, m.Remark
+    from ImportMainTable m
+   where m.SheetTypeID = vTypeID and m.LocID = SheetLocID and m.UserID = MakerID;
+  call SaleOrder_ImportLines(vTypeID, SheetLocID, MakerID, DefaultStoID);
+end //
+
+-- 35010 单据明细传送 and 批量传送; 35015 the same for group orders.
+create procedure BDT_SaleOrderDetail_Import(in SheetDate datetime, in PeriodDate datetime, in MakerID int, in SheetLocID int)
+begin
+  call SaleOrder_ImportLines(35010, SheetLocID, MakerID, null);
+end //
+
+create procedure BDT_SaleOrderDetail_BatchImport(in SheetDate datetime, in PeriodDate datetime, in MakerID int, in SheetLocID int,
+                                                 in DefaultStoID int)
+begin
+  call SaleOrder_BatchImport(35010, 0, SheetDate, PeriodDate, MakerID, SheetLocID, DefaultStoID);
+end //
+
+create procedure BDT_TeamOrderDetail_Import(in SheetDate datetime, in PeriodDate datetime, in MakerID int, in SheetLocID int)
+begin
+  call SaleOrder_ImportLines(35015, SheetLocID, MakerID, null);
+end //
+
+create procedure BDT_TeamOrderDetail_BatchImport(in SheetDate datetime, in PeriodDate datetime, in MakerID int, in SheetLocID int,
+                                                 in DefaultStoID int)
+begin
+  call SaleOrder_BatchImport(35015, 1, SheetDate, PeriodDate, MakerID, SheetLocID, DefaultStoID);
+end //
+
+-- The order browsers 35011 (IsTeam 0) and 35016 (IsTeam 1): the orders of location LocationID whose
+-- code contains SheetID, of status Status, IsConfirm, sale type SaleTypeName, customer name
+-- containing RelName, dated from StartDate to EndDate (whole days; any of them '' for all).
+create procedure SaleOrder_Search(in IsTeam tinyint, in SheetID varchar(50), in Status varchar(10), in IsConfirm varchar(10),
+                                  in SaleTypeName varchar(50), in RelName varchar(100), in StartDate varchar(30),
+                                  in EndDate varchar(30), in LocationID int)
+begin
+  declare vCode varchar(50);
+  declare vStatus varchar(10);
+  declare vConfirm varchar(10);
+  declare vSaleType varchar(50);
+  declare vRel varchar(100);
+  declare vStart datetime;
+  declare vEnd datetime;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vConfirm = trim(coalesce(IsConfirm, ''));
+  set vSaleType = trim(coalesce(SaleTypeName, ''));
+  set vRel = trim(coalesce(RelName, ''));
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+  drop temporary table if exists tmpSaleOrderSheets;
+  create temporary table tmpSaleOrderSheets as
+    select s.SheetID from BDT_SaleOrderSheet s
+      left join FOT_RelatedUnit r on r.RelID = s.RelID
+      left join BD_SaleType t on t.ID = s.SaleTypeID
+     where s.SheetLocID = LocationID and s.IsTeam = IsTeam
+       and (vCode = '' or s.SheetCode like concat('%', vCode, '%'))
+       and (vStatus = '' or s.StatusID = vStatus)
+       and (vConfirm = '' or s.IsConfirm = vConfirm)
+       and (vSaleType = '' or t.Name = vSaleType)
+       and (vRel = '' or r.RelName like concat('%', vRel, '%'))
+       and (vStart is null or s.SheetDate >= vStart)
+       and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day));
+  select 'BDT_SaleOrderSheet,BDT_SaleOrderDetail' as TableNames;
+  call SaleOrder_Result();
+  drop temporary table tmpSaleOrderSheets;
+end //
+
+create procedure Search_35011(in SheetID varchar(50), in Status varchar(10), in IsConfirm varchar(10), in SaleTypeName varchar(50),
+                              in RelName varchar(100), in StartDate varchar(30), in EndDate varchar(30), in LocationID int)
+begin
+  call SaleOrder_Search(0, SheetID, Status, IsConfirm, SaleTypeName, RelName, StartDate, EndDate, LocationID);
+end //
+
+create procedure Search_35016(in SheetID varchar(50), in Status varchar(10), in IsConfirm varchar(10), in SaleTypeName varchar(50),
+                              in RelName varchar(100), in StartDate varchar(30), in EndDate varchar(30), in LocationID int)
+begin
+  call SaleOrder_Search(1, SheetID, Status, IsConfirm, SaleTypeName, RelName, StartDate, EndDate, LocationID);
+end //
+delimiter ;
+
+delimiter //
+-- Sales/group order SheetID with its lines, as the forms 35010 and 35015 open it.
+create procedure BDT_SaleOrderSheet_Load(in SheetID int)
+begin
+  drop temporary table if exists tmpSaleOrderSheets;
+  create temporary table tmpSaleOrderSheets as select s.SheetID from BDT_SaleOrderSheet s where s.SheetID = SheetID;
+  select 'BDT_SaleOrderSheet,BDT_SaleOrderDetail' as TableNames;
+  call SaleOrder_Result();
+  drop temporary table tmpSaleOrderSheets;
+end //
+
+-- The contacts of customer RelID, the default one first.
+create procedure GetRelContact(in RelID int)
+begin
+  select c.ContactCode, c.ContactName, c.Tel from FOT_RelatedUnitContact c
+   where c.RelID = RelID order by c.IsDefault desc, c.ContactCode;
+end //
+delimiter ;
+
+-- What the order jobs need: a customer with its contact, sale types, a contract month, a sheet
+-- property, two goods (sizes S and M) and the import template the batch import reads.
+insert into FOT_RelatedUnit (RelID, RelCode, RelName, HelpCode, CSTypeID, LocID) values (35001, 'C35001', N'华东百货', 'HDBH', 1, 1);
+insert into FOT_RelatedUnitContact (RelID, ContactCode, ContactName, Tel, IsDefault) values (35001, '01', N'王经理', '021-5550101', 1);
+insert into BD_SaleType (ID, Code, Name) values (1, '01', N'合同销售'), (2, '02', N'现货销售');
+insert into BCT_ContractMonth (MonthID, MonthCode, MonthName) values (35001, '2026-12', N'2026年12月');
+insert into BD_SheetProperty (ID, Code, Name) values (1, '01', N'正常'), (2, '02', N'补货');
+insert into FGT_Goods (GoodsID, GoodsCode, GoodsName, Unit) values (35001, 'T350', N'针织衫', N'件'), (35002, 'K350', N'休闲裤', N'条');
+insert into FGR_GoodsGroupSize (GroupID, SizeID, SizeCode, SizeName, ShowOrder) values (35001, 35001, 'S', N'小码', 1), (35001, 35002, 'M', N'中码', 2);
+insert into FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price) values
+  (35001, 'T350-S', 35001, 35001, '6935001', 120), (35002, 'T350-M', 35001, 35002, '6935002', 120),
+  (35003, 'K350-S', 35002, 35001, '6935003', 200), (35004, 'K350-M', 35002, 35002, '6935004', 200);
+
 
 -- ---------------------------------------------------------------------------------------------
 -- P035: sales sheets 35020 (browser 35021, order copy 35022)

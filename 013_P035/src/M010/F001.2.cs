@@ -209,6 +209,7 @@ namespace P035.M010
                                 newDetail["LocID"] = ClientSys.User.LocationID;
                                 newDetail["UserID"] = ClientSys.User.UserID;
                                 dsImport.Tables[ImportDetailTableName].Rows.Add(newDetail);
+                                rows++;
                             }
                             detailId = 0;
                             showOrder = 0;

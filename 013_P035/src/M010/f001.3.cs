@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Common;
 using RemotingUtility;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -12,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using System.Collections.Generic;
-using HXBus;
 using P001;
 
 namespace P035.M010

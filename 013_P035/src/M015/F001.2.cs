@@ -373,6 +373,7 @@ namespace P035.M015
                                 newRow["LocID"] = ClientSys.User.LocationID;
                                 newRow["UserID"] = ClientSys.User.UserID;
                                 dsImport.Tables[ImportDetailTableName].Rows.Add(newRow);
+                                Rows++;
                             }
                             detailid = 0;
                             showorder = 0;
@@ -413,8 +414,8 @@ namespace P035.M015
             }
             catch
             {
-                // Rows is never incremented, so this always reports line 1 whatever row actually
-                // failed. BatchRollBacks also clears the whole screen dataset.
+                // Rows counts the lines staged before the error (a failure before any is row 1).
+                // BatchRollBacks also clears the whole screen dataset.
                 this.BatchRollBacks(Rows == 0 ? Rows + 1 : Rows);
             }
             finally

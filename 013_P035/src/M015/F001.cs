@@ -79,13 +79,12 @@ namespace P035.M015
                         base.AddEvent("35015", "团购订单", drCurrent["SheetID"].ToString(), drCurrent["SheetCode"].ToString(), 8);
                         drCurrent["IsComplete"] = 1;
                         drCurrent["StatusID"] = 3;
-                        // The same success message is shown whether or not the save returned 2. On
-                        // 2 the local header edits are rejected first.
+                        // A failed save (2) rejects the local header edits first.
                         int i = Save(false);
                         if (i == 2)
                         {
                             ds.Tables[MainTableName].RejectChanges();
-                            MessageBox.Show("操作成功！");
+                            MessageBox.Show("操作失败！");
                         }
                         else
                         {
@@ -380,8 +379,7 @@ namespace P035.M015
                         newRow["GCodeID"] = dt.Rows[i]["GCodeID"];
                         newRow["GCodeCode"] = dt.Rows[i]["GCodeCode"];
                         newRow["GoodsName"] = dt.Rows[i]["GoodsName"];
-                        // GoodsCode is filled from the GoodsName column of the search result.
-                        newRow["GoodsCode"] = dt.Rows[i]["GoodsName"];
+                        newRow["GoodsCode"] = dt.Rows[i]["GoodsCode"];
                         newRow["SizeName"] = dt.Rows[i]["GSName"];
                         newRow["Unit"] = dt.Rows[i]["Unit"];
                         newRow["Price"] = dt.Rows[i]["Price"];
