@@ -411,17 +411,25 @@ namespace P035.M010
 
         /// <summary>
         /// A line added by a pull, the size view or an import gets its discounted price and amount as an
-        /// edited one does; the order's quantity and amount are the sums of its lines.
+        /// edited one does, a line whose quantity the size view changes its amount; the order's quantity
+        /// and amount are the sums of its lines.
         /// </summary>
         private void DetailRowChangedDeleted(object sender, DataRowChangeEventArgs e)
         {
-            if (e.Action == DataRowAction.Add && !flag)
+            if ((e.Action == DataRowAction.Add || e.Action == DataRowAction.Change) && !flag)
             {
                 try
                 {
                     flag = true;
-                    e.Row["DiscPrice"] = Math.Round(ToDecimal(e.Row["Price"]) * ToDecimal(e.Row["Discount"]) / 100m, 4);
-                    e.Row["Amount"] = Math.Round(ToDecimal(e.Row["DiscPrice"]) * ToDecimal(e.Row["Quantity"]), 4);
+                    if (e.Action == DataRowAction.Add)
+                    {
+                        e.Row["DiscPrice"] = Math.Round(ToDecimal(e.Row["Price"]) * ToDecimal(e.Row["Discount"]) / 100m, 4);
+                    }
+                    decimal amount = Math.Round(ToDecimal(e.Row["DiscPrice"]) * ToDecimal(e.Row["Quantity"]), 4);
+                    if (ToDecimal(e.Row["Amount"]) != amount)
+                    {
+                        e.Row["Amount"] = amount;
+                    }
                 }
                 catch { }
                 finally
@@ -782,6 +790,10 @@ namespace P035.M010
                     drM["AuditorName"] = "";
                     drM["Remark"] = "";
                     ds.Tables[this.MainTableName].Rows.Add(drM);
+                    // The lines are bound again: after the orders were cleared the position need not move,
+                    // and the lines would still follow the cleared order.
+                    bsDetail.DataMember = "";
+                    bsDetail.DataMember = "BDT_SaleOrderSheet_BDT_SaleOrderDetail";
 
                     this.AddNewDetail();
                 }

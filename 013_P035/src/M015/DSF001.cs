@@ -81,7 +81,8 @@ namespace P035.M015
             detail.Columns.Add("RefSheetCode", typeof(string));
             detail.PrimaryKey = new[] { detail.Columns["SheetID"], detail.Columns["DetailID"] };
 
-            Relations.Add("BDT_SaleOrderSheet_BDT_SaleOrderDetail", sheet.Columns["SheetID"], detail.Columns["SheetID"]);
+            // No constraint: discarding a new order rejects its header and its lines table by table.
+            Relations.Add("BDT_SaleOrderSheet_BDT_SaleOrderDetail", sheet.Columns["SheetID"], detail.Columns["SheetID"], false);
 
             HX.PublicModule.FormBase.AddSheetEventTable(this);
         }
