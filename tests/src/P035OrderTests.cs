@@ -101,6 +101,29 @@ namespace Tests
         }
 
         [Fact]
+        public void BatchImportMakesAGroupOrderPerCustomerThatThenPosts()
+        {
+            HX.PublicModule.FormBase form = Open("P035.M015.F001");
+            DataTable file = new DataTable();
+            foreach (string c in new[] { "款号", "尺码", "数量", "客户编号", "备注", "合同月", "类型", "净价格", "折扣" }) file.Columns.Add(c);
+            file.Rows.Add("K350", "S", "6", "C35001", "批量35", "2026-12", "现货销售", "170", "");
+            file.Rows.Add("T350", "M", "1", "C35001", "批量35", "2026-12", "现货销售", "", "");
+
+            // 批量传送 (the blank order is not kept) opens the batch window; what it reads goes to
+            // BatchImportEvent: 导入成功
+            Session.Answering(DialogResult.No, () => Click(form, "btn_Batch_Click"));
+            Assert.Single(Session.Answering(DialogResult.OK, () => Call(Field<Form>(form, "frmBatch"), "Send", file)));
+            DataRow sheet = form.ds.Tables["BDT_SaleOrderSheet"].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { true, 2, 1140m }, new[] { sheet["IsTeam"], sheet["SaleTypeID"], sheet["Amount"] });
+
+            sheet["Address"] = "静安路8号";
+            Assert.Equal(new[] { "系统提示" }, Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click")));
+            Assert.Equal(4, da.GetFieldValue(User.HostName, "select StatusID from BDT_SaleOrderSheet where Remark='批量35'"));
+            Assert.NotNull(Field<BindingSource>(form, "bsMain").Current);
+            form.Dispose();
+        }
+
+        [Fact]
         public void GroupOrderBrowserFindsTheOrderAndOpensIt()
         {
             da.ExecuteSQL(User.HostName,

@@ -336,9 +336,13 @@ namespace P035.M010
             SetControl();
         }
 
-        /// <summary>Loads the lines of each order moved to, and sets the controls to its status.</summary>
+        /// <summary>
+        /// Loads the lines of each order moved to, and sets the controls to its status. The imports add
+        /// this handler again themselves, so it also hears the unset position of a reload and then waits.
+        /// </summary>
         private void bsMain_PositionChanged(object sender, EventArgs e)
         {
+            if (CurrentSheet() == null) return;
             ReadDetail();
             LoadContacts();
             SetControl();
@@ -490,9 +494,9 @@ namespace P035.M010
         {
             int index = -1;
             bool confirmed = false;
-            if (bsMain.Current != null)
+            DataRowView drv = CurrentSheet();
+            if (drv != null)
             {
-                DataRowView drv = (DataRowView)bsMain.Current;
                 if (drv["StatusID"] != DBNull.Value) index = Convert.ToInt32(drv["StatusID"]);
                 confirmed = drv["IsConfirm"].ToString() == "True";
             }
@@ -537,14 +541,20 @@ namespace P035.M010
             SetPermission();
         }
 
+        /// <summary>
+        /// The current order; null when there is none, or while the position still points past the rows
+        /// of a reload (the controls then follow once the status shown changes).
+        /// </summary>
+        private DataRowView CurrentSheet()
+        {
+            return bsMain.Position >= 0 && bsMain.Position < bsMain.Count ? bsMain.Current as DataRowView : null;
+        }
+
         public override void SetBarTool()
         {
             int index = -1;
-            if (bsMain.Current != null)
-            {
-                DataRowView drv = (DataRowView)bsMain.Current;
-                if (drv["StatusID"] != DBNull.Value) index = Convert.ToInt32(drv["StatusID"]);
-            }
+            DataRowView drv = CurrentSheet();
+            if (drv != null && drv["StatusID"] != DBNull.Value) index = Convert.ToInt32(drv["StatusID"]);
             SetToolButton(GetEdit(index, "35010999"));
         }
 
