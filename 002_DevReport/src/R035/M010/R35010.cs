@@ -44,6 +44,7 @@ namespace DevReport.R035.M010
             string quantity = SysOptionManage.GetSumFormat("1001");
             string price = SysOptionManage.GetSumFormat("1002");
             string amount = SysOptionManage.GetSumFormat("1003");
+            string discount = SysOptionManage.GetSumFormat("1004");
             return new SheetSection("", "BDT_SaleOrderDetail",
                 new SheetColumn("序号", "ShowOrder", 40),
                 new SheetColumn("商品编码", "GCodeCode", 90),
@@ -51,7 +52,7 @@ namespace DevReport.R035.M010
                 new SheetColumn("尺码", "SizeName", 45),
                 new SheetColumn("单位", "Unit", 40),
                 new SheetColumn("单价", "Price", 65, price),
-                new SheetColumn("折扣", "Discount", 50),
+                new SheetColumn("折扣", "Discount", 50, discount),
                 new SheetColumn("折后价", "DiscPrice", 65, price),
                 new SheetColumn("数量", "Quantity", 60, quantity, true),
                 new SheetColumn("金额", "Amount", 82, amount, true),
