@@ -16,22 +16,33 @@ namespace ClientUtility
         /// <summary>
         /// Creates typeName from the assembly file dll with the constructor that fits args. When
         /// there is no such file (the forms name the framework's "HX.PublicModule.dll", built as
-        /// PublicModule.dll), the type is taken from the assemblies already loaded.
+        /// PublicModule.dll), the type is taken from the assemblies already loaded. A form whose
+        /// assembly or class is not there, or whose class takes no such arguments, is reported as
+        /// not installed and gives null.
         /// </summary>
         public static Form CreateInstance(string dll, string typeName, params object[] args)
         {
             string file = AssemblyFile(dll);
+            Type type = null;
             if (!File.Exists(file))
             {
                 foreach (Assembly loaded in AppDomain.CurrentDomain.GetAssemblies())
                 {
-                    Type found = loaded.GetType(typeName, false, true);
-                    if (found != null) return (Form)Activator.CreateInstance(found, args);
+                    type = loaded.GetType(typeName, false, true);
+                    if (type != null) break;
                 }
             }
-            Assembly assembly = Assembly.LoadFrom(file);
-            Type type = assembly.GetType(typeName, true, true);
-            return (Form)Activator.CreateInstance(type, args);
+            else
+            {
+                type = Assembly.LoadFrom(file).GetType(typeName, false, true);
+            }
+            if (type != null)
+            {
+                try { return (Form)Activator.CreateInstance(type, args); }
+                catch (MissingMethodException) { }
+            }
+            MessageBox.Show(typeName + " 未安装。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return null;
         }
 
         /// <summary>
