@@ -2508,6 +2508,89 @@ delimiter ;
 -- ---------------------------------------------------------------------------------------------
 -- P095: 95010 inter-company sheet conversion
 -- ---------------------------------------------------------------------------------------------
+-- Conversion rules of a location (SendLocID): the partner location ReceiveLocID, the customer and
+-- the supplier that stand for it, and whether its sheets are received automatically.
+create table BP_SheetlTransRule (
+  ID int not null primary key,
+  SendLocID int not null,
+  ReceiveLocID int not null default -1,
+  CustomerID int not null default -1,
+  SupplierID int not null default -1,
+  BuyOrderTransform tinyint(1) not null default 0,
+  BuyReturnTransform tinyint(1) not null default 0,
+  SaleSendTransform tinyint(1) not null default 0
+);
+
+-- A sheet that location SouLocID sent to location PurLocID (purchase order 40010, purchase return
+-- 40040, sales sheet 35020) and the sheet PurLocID made of it on receiving (35010, 35030, 40020);
+-- PurSheetID -1 until it is received.
+create table BP_SheetlTrans (
+  ID int not null primary key,
+  SouLocID int not null,
+  PurLocID int not null,
+  SouSheetTypeID varchar(20) not null,
+  SouSheetID int not null,
+  SouSheetCode varchar(50) null,
+  SouUserID int null,
+  SouDate datetime null,
+  PurSheetTypeID varchar(20) null,
+  PurSheetID int not null default -1,
+  PurSheetCode varchar(50) null,
+  PurUserID int null,
+  PurDate datetime null
+);
+
+-- Purchase orders 40010 (the partner's side of a received order).
+create table BBT_BuyOrderSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  SheetLocID int not null,
+  RelID int not null,
+  StatusID int not null default 0,
+  Quantity decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  MakerID int null,
+  Remark varchar(200) null
+);
+
+delimiter //
+-- Receiving a sheet (PurSheetID set from -1) makes the receiver's sheet under that number at the
+-- receiver's location and first storage, for the customer or supplier of its rule for the sender:
+-- a purchase order 40010 gives a sales order 35010, a purchase return 40040 a sales return 35030
+-- (with its lines), a sales sheet 35020 a purchase receipt 40020 (with its lines).
+create trigger BP_SheetlTrans_Receive after update on BP_SheetlTrans for each row
+begin
+  declare vRelID int;
+  declare vStoID int;
+  if old.PurSheetID = -1 and new.PurSheetID <> -1 then
+    select case when new.PurSheetTypeID = '40020' then SupplierID else CustomerID end into vRelID
+      from BP_SheetlTransRule where SendLocID = new.PurLocID and ReceiveLocID = new.SouLocID
+      order by ID limit 1;
+    select min(StoID) into vStoID from FOT_Storage where LocID = new.PurLocID and IsDeleted = 0;
+    if new.PurSheetTypeID = '35010' then
+      insert into BDT_SaleOrderSheet (SheetID, SheetCode, SheetDate, SheetLocID, RelID, StatusID, Quantity, Amount, MakerID, Remark)
+        select new.PurSheetID, new.PurSheetCode, new.PurDate, new.PurLocID, vRelID, 0, Quantity, Amount, new.PurUserID, new.SouSheetCode
+          from BBT_BuyOrderSheet where SheetID = new.SouSheetID;
+    elseif new.PurSheetTypeID = '35030' then
+      insert into BDT_SaleReturnSheet (SheetID, SheetCode, SheetDate, SheetLocID, RelID, StoID, StatusID, Quantity, Amount, MakerID, Remark)
+        select new.PurSheetID, new.PurSheetCode, new.PurDate, new.PurLocID, vRelID, vStoID, 0, Quantity, Amount, new.PurUserID, new.SouSheetCode
+          from BBT_BuyReturnSheet where SheetID = new.SouSheetID;
+      insert into BDT_SaleReturnDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, ShowOrder)
+        select new.PurSheetID, DetailID, GCodeID, vStoID, Quantity, Price, Discount, ShowOrder
+          from BBT_BuyReturnDetail where SheetID = new.SouSheetID;
+    elseif new.PurSheetTypeID = '40020' then
+      insert into BBT_BuyReceiveSheet (SheetID, SheetCode, SheetDate, SheetLocID, RelID, StoID, StatusID, Quantity, Amount, MakerID, Remark)
+        select new.PurSheetID, new.PurSheetCode, new.PurDate, new.PurLocID, vRelID, vStoID, 0, Quantity, Amount, new.PurUserID, new.SouSheetCode
+          from BDT_SaleSendSheet where SheetID = new.SouSheetID;
+      insert into BBT_BuyReceiveDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, ShowOrder)
+        select new.PurSheetID, DetailID, GCodeID, vStoID, Quantity, Price, Discount, ShowOrder
+          from BDT_SaleSendDetail where SheetID = new.SouSheetID;
+    end if;
+  end if;
+end //
+delimiter ;
+
 
 -- ---------------------------------------------------------------------------------------------
 -- P095: 95020 3PL confirmation, 95025 3PL XML export, 95070 goods, 95081 inventory check, 95100 refunds
