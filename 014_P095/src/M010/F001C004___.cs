@@ -291,7 +291,7 @@ namespace P095.M010
                 {
                     // This is shown once for each unmatched row, so "receive all" can repeat it
                     // many times.
-                    MessageBox.Show("未设置该地点对应的客户");
+                    MessageBox.Show("未设置该地点对应的供应商");
                 }
             }
         }
