@@ -14,6 +14,7 @@ namespace SqlServer
         SqlServerConnection _connection;
         DbTransaction _transaction;
         string _text = "";
+        readonly System.Collections.Generic.HashSet<string> _bitColumns = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         public SqlServerCommand() { }
         public SqlServerCommand(string commandText, SqlServerConnection connection = null)
@@ -68,15 +69,21 @@ namespace SqlServer
                 _inner.CommandType = CommandType;
                 var connection = _connection;
                 var transaction = _inner.Transaction;
+                _bitColumns.Clear();
                 _inner.CommandText = CommandType == CommandType.Text
-                    ? TSql.Rewrite(_text, connection == null ? null : new Func<string, bool?>(c => connection.IsCharColumn(c, transaction)))
+                    ? TSql.Rewrite(_text, connection == null ? null : new Func<string, bool?>(c => connection.IsCharColumn(c, transaction)), _bitColumns)
                     : _text;
             }
         }
 
         public override int ExecuteNonQuery() { Ready(); return _inner.ExecuteNonQuery(); }
         public override object ExecuteScalar() { Ready(); return _inner.ExecuteScalar(); }
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { Ready(); return _inner.ExecuteReader(behavior); }
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+        {
+            Ready();
+            DbDataReader reader = _inner.ExecuteReader(behavior);
+            return _bitColumns.Count == 0 ? reader : new BitDataReader(reader, _bitColumns);
+        }
 
         protected override void Dispose(bool disposing)
         {

@@ -42,6 +42,24 @@ namespace SqlServer
         /// </summary>
         public static string Rewrite(string sql, Func<string, bool?> isCharColumn = null)
         {
+            return Rewrite(sql, isCharColumn, null);
+        }
+
+        /// <summary>
+        /// Rewrites a T-SQL batch and adds to <paramref name="bitColumns"/> the result columns that it
+        /// converts to bit (`CONVERT(bit, x) AS name`, `CAST(x AS bit) name`): T-SQL reads them as bool.
+        /// </summary>
+        public static string Rewrite(string sql, Func<string, bool?> isCharColumn, ICollection<string> bitColumns)
+        {
+            bits = bitColumns;
+            try { return RewriteBatch(sql, isCharColumn); }
+            finally { bits = null; }
+        }
+
+        [ThreadStatic] static ICollection<string> bits;
+
+        static string RewriteBatch(string sql, Func<string, bool?> isCharColumn)
+        {
             if (string.IsNullOrWhiteSpace(sql)) return sql;
             var tokens = Parse(sql);
             // a procedure, function or trigger is MariaDB's own language: as it is
@@ -267,6 +285,13 @@ namespace SqlServer
                 {
                     var with = Function(x.Text.ToLowerInvariant(), next);
                     if (with == null) continue;
+                    if (bits != null && (x.Is("convert") && next.Kids.Count > 0 && next.Kids[0].Is("bit") || x.Is("cast") && next.Kids.Count > 0 && next.Kids[next.Kids.Count - 1].Is("bit")))
+                    {
+                        // the alias after the call: AS name, or a bare name
+                        var alias = i + 2 < list.Count && list[i + 2].Is("as") ? (i + 3 < list.Count ? list[i + 3] : null) : i + 2 < list.Count ? list[i + 2] : null;
+                        if (alias != null && (alias.Kind == K.Bracket || alias.Kind == K.Quoted || alias.Kind == K.Word && !Keywords.Contains(alias.Text)))
+                            bits.Add(alias.Text.Trim('[', ']', '"', '\''));
+                    }
                     with[0].Pre = x.Pre;
                     Replace(list, i, 2, with);
                     i += with.Count - 1;
