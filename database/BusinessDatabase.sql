@@ -2523,11 +2523,14 @@ create table BP_SheetlTransRule (
 
 -- A sheet that location SouLocID sent to location PurLocID (purchase order 40010, purchase return
 -- 40040, sales sheet 35020) and the sheet PurLocID made of it on receiving (35010, 35030, 40020);
--- PurSheetID -1 until it is received.
+-- PurSheetID -1 until it is received. The location names are kept with the row (the tabs filter
+-- on them).
 create table BP_SheetlTrans (
   ID int not null primary key,
   SouLocID int not null,
+  SouLocName varchar(50) null,
   PurLocID int not null,
+  PurLocName varchar(50) null,
   SouSheetTypeID varchar(20) not null,
   SouSheetID int not null,
   SouSheetCode varchar(50) null,
