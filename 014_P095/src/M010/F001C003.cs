@@ -21,6 +21,7 @@ namespace P095.M010
         private DevExpress.XtraGrid.Views.Grid.GridView gv;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit btn_Easy;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit btn_newEasy;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit rice_Choose;
         private DevExpress.XtraEditors.PanelControl panelControl1;
         private DevExpress.XtraEditors.SimpleButton btn_Select;
         private DevExpress.XtraEditors.SimpleButton btn_All;
@@ -220,22 +221,24 @@ namespace P095.M010
             this.gv = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.btn_Easy = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.btn_newEasy = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.rice_Choose = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.btn_Select = new DevExpress.XtraEditors.SimpleButton();
             this.btn_All = new DevExpress.XtraEditors.SimpleButton();
             this.IsAutomatic = new DevExpress.XtraEditors.CheckEdit();
             this.gc.Dock = DockStyle.Fill;
             this.gc.MainView = this.gv;
-            this.gc.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.btn_Easy, this.btn_newEasy });
+            this.gc.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.btn_Easy, this.btn_newEasy, this.rice_Choose });
             this.gc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gv });
             this.gv.GridControl = this.gc;
             this.gv.OptionsView.ShowGroupPanel = false;
+            this.gv.OptionsView.ShowIndicator = false;
             this.btn_newEasy.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Glyph) });
             this.btn_newEasy.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.btn_Easy.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Glyph) });
             this.btn_Easy.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.gv.Columns.AddRange(new GridColumn[] {
-                Column("选择", "IsSelect", null, true),
+                Column("选择", "IsSelect", this.rice_Choose, true),
                 Column("客户地点", "SouLocName", null, false),
                 Column("采购退货单编号", "SouSheetCode", null, false),
                 Column("采购员", "SouUserName", null, false),

@@ -129,6 +129,7 @@ namespace P095.M010
             this.gc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gv });
             this.gv.GridControl = this.gc;
             this.gv.OptionsView.ShowGroupPanel = false;
+            this.gv.OptionsView.ShowIndicator = false;
             this.btn_newEasy.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Glyph) });
             this.btn_newEasy.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.btn_Easy.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Glyph) });
