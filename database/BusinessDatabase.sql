@@ -2601,11 +2601,22 @@ create table BBT_BuyOrderSheet (
   Remark varchar(200) null
 );
 
+create table BBT_BuyOrderDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
 delimiter //
 -- Receiving a sheet (PurSheetID set from -1) makes the receiver's sheet under that number at the
 -- receiver's location and first storage, for the customer or supplier of its rule for the sender:
--- a purchase order 40010 gives a sales order 35010, a purchase return 40040 a sales return 35030
--- (with its lines), a sales sheet 35020 a purchase receipt 40020 (with its lines).
+-- a purchase order 40010 gives a sales order 35010, a purchase return 40040 a sales return 35030,
+-- a sales sheet 35020 a purchase receipt 40020, each with the sender's lines.
 create trigger BP_SheetlTrans_Receive after update on BP_SheetlTrans for each row
 begin
   declare vRelID int;
@@ -2619,6 +2630,9 @@ begin
       insert into BDT_SaleOrderSheet (SheetID, SheetCode, SheetDate, SheetLocID, RelID, StatusID, Quantity, Amount, MakerID, Remark)
         select new.PurSheetID, new.PurSheetCode, new.PurDate, new.PurLocID, vRelID, 0, Quantity, Amount, new.PurUserID, new.SouSheetCode
           from BBT_BuyOrderSheet where SheetID = new.SouSheetID;
+      insert into BDT_SaleOrderDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, DiscPrice, Amount, ShowOrder)
+        select new.PurSheetID, DetailID, GCodeID, vStoID, Quantity, Price, Discount, Price * Discount / 100, Price * Discount / 100 * Quantity, ShowOrder
+          from BBT_BuyOrderDetail where SheetID = new.SouSheetID;
     elseif new.PurSheetTypeID = '35030' then
       insert into BDT_SaleReturnSheet (SheetID, SheetCode, SheetDate, SheetLocID, RelID, StoID, StatusID, Quantity, Amount, MakerID, Remark)
         select new.PurSheetID, new.PurSheetCode, new.PurDate, new.PurLocID, vRelID, vStoID, 0, Quantity, Amount, new.PurUserID, new.SouSheetCode

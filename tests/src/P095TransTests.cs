@@ -30,6 +30,7 @@ namespace Tests
                 "insert into BP_SheetlTransRule(ID,SendLocID,ReceiveLocID,CustomerID,SupplierID) values(" + id + ",1," + id + "," + id + "," + (id + 1) + ") " +
                 "insert into BBT_BuyOrderSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StatusID,Quantity,Amount) values" +
                 "(" + id + ",'PO" + id + "',curdate()," + id + ",1,1,10,1000),(" + (id + 1) + ",'PO" + (id + 1) + "',curdate()," + (id + 1) + ",1,1,5,500) " +
+                "insert into BBT_BuyOrderDetail(SheetID,DetailID,GCodeID,Quantity,Price,Discount,ShowOrder) values(" + id + ",1,1,10,125,80,1) " +
                 "insert into BP_SheetlTrans(ID,SouLocID,SouLocName,PurLocID,PurLocName,SouSheetTypeID,SouSheetID,SouSheetCode,SouUserID,SouDate) values" +
                 "(" + id + "," + id + ",N'甲" + id + "',1,N'总店','40010'," + id + ",'PO" + id + "',1,curdate()),(" + (id + 1) + "," + (id + 1) + ",N'乙" + (id + 1) + "',1,N'总店','40010'," + (id + 1) + ",'PO" + (id + 1) + "',1,curdate())");
         }
@@ -63,6 +64,7 @@ namespace Tests
             Assert.Equal(trans["PurSheetCode"], order["SheetCode"]);
             Assert.Equal(95100, order["RelID"]);
             Assert.Equal(1000m, order["Amount"]);
+            Assert.Equal(1000m, da.GetFieldValue(User.HostName, "select Amount from BDT_SaleOrderDetail where SheetID=" + trans["PurSheetID"]));
             // the tab lists what is not received yet: the order is gone from it
             Assert.Equal(new[] { "PO95101" }, Field<BindingSource>(tab, "bsSheetlTrans").Cast<DataRowView>().Select(r => r["SouSheetCode"].ToString()).Where(c => c.StartsWith("PO951")).ToArray());
             form.Dispose();
