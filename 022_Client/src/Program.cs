@@ -33,6 +33,7 @@ namespace Client
 
             if (new LoginForm().ShowDialog() != DialogResult.OK) return;
             ClientUtility.SysOptionManage.LoadSysOption();
+            ClientUtility.XML3PL.LoadSetting();
             User.DSReportTemplate = LoadReportTemplate();
 
             User.SheetDataSet = LoadSheets();
