@@ -279,6 +279,7 @@ create table FOT_RelatedUnit (
   CSTypeID int not null default 1,
   UnitTypeID int not null default 0,
   LocID int null,
+  RegionID int null,
   IsShare tinyint(1) not null default 0,
   IsDeleted tinyint(1) not null default 0
 );
@@ -715,6 +716,13 @@ create table FGT_Goods (
   GoodsID int not null primary key,
   GoodsCode varchar(30) not null,
   GoodsName varchar(100) not null,
+  GoodsStatusID int not null default 0,
+  Price decimal(18,4) null,
+  CostPrice decimal(18,4) null,
+  Discount decimal(18,4) null,
+  DiscPrice decimal(18,4) null,
+  AddDate datetime null,
+  ImportData datetime null,
   Unit varchar(10) null,
   Color varchar(30) null,
   BrandID int null,
@@ -842,7 +850,8 @@ create table BMT_MoveSendSheet (
   RefSheetTypeID int null,
   RefSheetCode varchar(50) null,
   AuditorID int null,
-  Remark varchar(200) null
+  Remark varchar(200) null,
+  ConfirmRemark varchar(200) null
 );
 
 create table BMT_MoveSendDetail (
@@ -1127,6 +1136,7 @@ create table FOT_RelatedUnitContact (
   ContactName varchar(50) not null,
   Tel varchar(30) null,
   IsDefault tinyint(1) not null default 0,
+  Remark varchar(200) null,
   primary key (RelID, ContactCode)
 );
 
@@ -1454,6 +1464,8 @@ create table BBT_BuyReceiveSheet (
   InvAmount decimal(18,4) not null default 0,
   MakerID int null,
   AuditorID int null,
+  LogisticsStatusID int not null default 0,
+  ConfirmRemark varchar(200) null,
   Remark varchar(200) null
 );
 
@@ -1485,6 +1497,8 @@ create table BBT_BuyReturnSheet (
   InvAmount decimal(18,4) not null default 0,
   MakerID int null,
   AuditorID int null,
+  LogisticsStatusID int not null default 0,
+  ConfirmRemark varchar(200) null,
   Remark varchar(200) null
 );
 
@@ -2512,6 +2526,350 @@ delimiter ;
 -- ---------------------------------------------------------------------------------------------
 -- P095: 95020 3PL confirmation, 95025 3PL XML export, 95070 goods, 95081 inventory check, 95100 refunds
 -- ---------------------------------------------------------------------------------------------
+-- Sheets go to the 3PL (outside logistics) warehouse through FOD_3PLXMLSheet/FOD_3PLXMLDetail: the
+-- 35020/35030 editors queue a sheet (BDT_SaleSendSheet_3PL / BDT_SaleReturnSheet_3PL, IsExport 0),
+-- 95025 writes the queued sheets as XML files (IsExport 1, XmlFile/HostName/XmlCreateDate, a row of
+-- FOD_3PLXMLLog a file) and moves the sheet to LogisticsStatusID 3; 95020 confirms what the 3PL did
+-- (4 change asked, 5 shipment difference, 6 shipped/received). A detail line keeps the SheetID of
+-- its sheet; XMLSheetID is the queue row (FOD_3PLXMLSheet.ID) it belongs to. PrefixText and
+-- BusinessType make the 3PL's sheet number (VBELN) and order type.
+create table BMT_OtherOutSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  SheetLocID int not null,
+  OutStoID int not null,
+  StatusID int not null default 0,
+  LogisticsStatusID int not null default 0,
+  ConfirmRemark varchar(200) null,
+  Remark varchar(200) null
+);
+
+create table BMT_OtherInSheet (
+  SheetID int not null primary key,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  SheetLocID int not null,
+  InStoID int not null,
+  StatusID int not null default 0,
+  LogisticsStatusID int not null default 0,
+  ConfirmRemark varchar(200) null,
+  Remark varchar(200) null
+);
+
+create table if not exists FOD_Region (
+  ID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null
+);
+
+create table if not exists FOT_RelatedUnitAddress (
+  RelID int not null,
+  AddressCode varchar(20) not null,
+  AddressName varchar(200) not null,
+  Phone varchar(30) null,
+  IsDefault tinyint(1) not null default 0,
+  primary key (RelID, AddressCode)
+);
+
+create table FOD_3PLXMLSheet (
+  ID int not null auto_increment primary key,
+  SheetID int not null,
+  SheetTypeID int not null,
+  SheetCode varchar(50) not null,
+  SheetDate datetime null,
+  SheetLocID int not null,
+  LocID int not null,
+  StoID int null,
+  RelID int null,
+  PrefixText varchar(20) null,
+  BusinessType varchar(20) null,
+  IsExport tinyint(1) not null default 0,
+  CreateDate datetime not null,
+  XmlFile varchar(260) null,
+  HostName varchar(100) null,
+  XmlCreateDate datetime null
+);
+
+create table FOD_3PLXMLDetail (
+  ID int not null auto_increment primary key,
+  XMLSheetID int not null,
+  SheetID int not null,
+  SheetTypeID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  Quantity decimal(18,4) not null default 0,
+  NetPrice decimal(18,4) not null default 0,
+  NetPriceBrow decimal(18,4) not null default 0
+);
+
+create table FOD_3PLXMLLog (
+  ID int not null auto_increment primary key,
+  XMLSheetID int not null,
+  LocID int not null,
+  SheetTypeID int not null,
+  SheetCode varchar(50) not null,
+  XmlFile varchar(260) not null,
+  HostName varchar(100) null,
+  CreateDate datetime not null
+);
+
+-- The ledger's stock of a goods code in a storage (BalPrice the cost price; AdjBalQuantity the
+-- quantity free to sell, the rest reserved) and the real-time stock the sales counters keep
+-- beside it; 95081 lists where they differ and rebuilds the real-time stock from the ledger.
+create table if not exists BP_JXC_New (
+  StoID int not null,
+  GCodeID int not null,
+  BalQuantity decimal(18,4) not null default 0,
+  AdjBalQuantity decimal(18,4) null,
+  BalPrice decimal(18,4) not null default 0,
+  BalAmount decimal(18,4) not null default 0,
+  primary key (StoID, GCodeID)
+);
+
+create table BP_RealTimeInventory (
+  StoID int not null,
+  GCodeID int not null,
+  BalQuantity decimal(18,4) not null default 0,
+  BalPrice decimal(18,4) not null default 0,
+  BalAmount decimal(18,4) not null default 0,
+  YLQuantity decimal(18,4) not null default 0,
+  ZTQuantity decimal(18,4) not null default 0,
+  primary key (StoID, GCodeID)
+);
+
+-- Online-shop orders and their refunds (95100); the codes are named in BD_Dict by TypeCode:
+-- 95091001 order state, 95091002 order type (by ID), 95091003 pay way, 95091004 express flag,
+-- 95091005 delivery way, 95091008 refund state (10 asked … 15 failed).
+create table BD_Dict (
+  ID int not null auto_increment primary key,
+  TypeID int null,
+  TypeCode varchar(20) null,
+  Code varchar(30) not null,
+  Name varchar(50) not null,
+  HelpCode varchar(20) null
+);
+
+create table ITF_OnlineOrderSheet (
+  OrderNo varchar(50) not null primary key,
+  LocID int not null,
+  OrderType int null,
+  OrderState varchar(10) null,
+  CreateDate datetime null,
+  CreateUser varchar(50) null,
+  BusinessId varchar(50) null,
+  MemberId varchar(50) null,
+  Remark varchar(200) null,
+  GoodsTotalPrice decimal(18,4) not null default 0,
+  Carriage decimal(18,4) not null default 0,
+  DiscountType varchar(20) null,
+  DiscountPrice decimal(18,4) not null default 0,
+  OrderTotalPrice decimal(18,4) not null default 0,
+  PayWay varchar(10) null,
+  PayDate datetime null,
+  OrderAbstract varchar(200) null,
+  DeliveryTime datetime null,
+  DeliveryWay varchar(10) null,
+  PickUser varchar(50) null,
+  PickPhone varchar(30) null,
+  PickNo varchar(30) null,
+  ExpressFlag varchar(10) null,
+  Address varchar(200) null,
+  Person varchar(50) null,
+  phone varchar(30) null,
+  ExpressCompany varchar(50) null,
+  ExpressNumber varchar(50) null,
+  GuideCode varchar(20) null,
+  GuideName varchar(50) null,
+  ComplateTime datetime null,
+  ApplyRefundTime datetime null,
+  RefundStatic varchar(10) null
+);
+
+delimiter //
+-- Queues sales sheet SheetID (35020) for the 3PL export with its lines, in place of a queued row
+-- of it not yet exported; returns the queue row.
+create procedure BDT_SaleSendSheet_3PL(in SheetID int)
+begin
+  declare vSheetID int;
+  declare vID int;
+  set vSheetID = SheetID;
+  delete from FOD_3PLXMLDetail where XMLSheetID in
+    (select x.ID from FOD_3PLXMLSheet x where x.SheetTypeID = 35020 and x.SheetID = vSheetID and x.IsExport = 0);
+  delete from FOD_3PLXMLSheet where SheetTypeID = 35020 and FOD_3PLXMLSheet.SheetID = vSheetID and IsExport = 0;
+  insert into FOD_3PLXMLSheet (SheetID, SheetTypeID, SheetCode, SheetDate, SheetLocID, LocID, StoID, RelID,
+                               PrefixText, BusinessType, IsExport, CreateDate)
+  select s.SheetID, 35020, s.SheetCode, s.SheetDate, s.SheetLocID, s.SheetLocID, s.StoID, s.RelID, 'SO', 'ZOR', 0, now()
+    from BDT_SaleSendSheet s where s.SheetID = vSheetID;
+  if row_count() > 0 then
+    set vID = last_insert_id();
+    insert into FOD_3PLXMLDetail (XMLSheetID, SheetID, SheetTypeID, DetailID, GCodeID, Quantity, NetPrice, NetPriceBrow)
+    select vID, d.SheetID, 35020, d.DetailID, d.GCodeID, d.Quantity, d.Price * d.Discount / 100,
+           d.Quantity * d.Price * d.Discount / 100
+      from BDT_SaleSendDetail d where d.SheetID = vSheetID order by d.ShowOrder, d.DetailID;
+  end if;
+  select * from FOD_3PLXMLSheet where ID = vID;
+end //
+
+-- The same for sales return SheetID (35030).
+create procedure BDT_SaleReturnSheet_3PL(in SheetID int)
+begin
+  declare vSheetID int;
+  declare vID int;
+  set vSheetID = SheetID;
+  delete from FOD_3PLXMLDetail where XMLSheetID in
+    (select x.ID from FOD_3PLXMLSheet x where x.SheetTypeID = 35030 and x.SheetID = vSheetID and x.IsExport = 0);
+  delete from FOD_3PLXMLSheet where SheetTypeID = 35030 and FOD_3PLXMLSheet.SheetID = vSheetID and IsExport = 0;
+  insert into FOD_3PLXMLSheet (SheetID, SheetTypeID, SheetCode, SheetDate, SheetLocID, LocID, StoID, RelID,
+                               PrefixText, BusinessType, IsExport, CreateDate)
+  select s.SheetID, 35030, s.SheetCode, s.SheetDate, s.SheetLocID, s.SheetLocID, s.StoID, s.RelID, 'SR', 'ZRE', 0, now()
+    from BDT_SaleReturnSheet s where s.SheetID = vSheetID;
+  if row_count() > 0 then
+    set vID = last_insert_id();
+    insert into FOD_3PLXMLDetail (XMLSheetID, SheetID, SheetTypeID, DetailID, GCodeID, Quantity, NetPrice, NetPriceBrow)
+    select vID, d.SheetID, 35030, d.DetailID, d.GCodeID, d.Quantity, d.Price * d.Discount / 100,
+           d.Quantity * d.Price * d.Discount / 100
+      from BDT_SaleReturnDetail d where d.SheetID = vSheetID order by d.ShowOrder, d.DetailID;
+  end if;
+  select * from FOD_3PLXMLSheet where ID = vID;
+end //
+
+-- 95025: the lines of the queue rows whose IDs are listed in SheetID ("5,8").
+create procedure Search_95025002(in SheetID varchar(4000))
+begin
+  declare vIDs varchar(4000);
+  set vIDs = SheetID;
+  select 'FOD_3PLXMLDetail' as TableNames;
+  select d.ID, d.XMLSheetID, d.SheetID, d.SheetTypeID, d.DetailID, gc.GCodeCode, g.GoodsCode, g.GoodsName,
+         z.SizeCode, z.SizeName, d.Quantity, d.NetPrice, d.NetPriceBrow
+    from FOD_3PLXMLDetail d
+    join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
+    join FGT_Goods g on g.GoodsID = gc.GoodsID
+    left join FGR_GoodsGroupSize z on z.SizeID = gc.GSizeID
+   where find_in_set(d.XMLSheetID, vIDs) > 0
+   order by d.XMLSheetID, d.DetailID;
+end //
+
+-- XML3PL's timed export: the queued sheets of location LocID not yet exported, with the names
+-- the 95025 lists join to them.
+create procedure FOD_3PLXMLSheet_Queued(in LocID int)
+begin
+  declare vLocID int;
+  set vLocID = LocID;
+  select 'FOD_3PLXMLSheet' as TableNames;
+  select x.*, r.RelCode, r.RelName, s.StoCode, s.StoName, rg.Name as RegionName, o.OrgCode,
+         concat(a.AddressCode, '#', a.AddressName) as AddressName, a.Phone,
+         concat(x.PrefixText, l.LocCode, x.SheetCode) as VBELN, c.Remark as ContactRemark
+    from FOD_3PLXMLSheet x
+    left join FOT_Storage s on s.StoID = x.StoID
+    left join FOT_RelatedUnit r on r.RelID = x.RelID
+    left join FOT_Location l on l.LocID = x.SheetLocID
+    left join FOT_Organization o on o.OrgID = l.OrgID
+    left join FOD_Region rg on rg.ID = r.RegionID
+    left join FOT_RelatedUnitAddress a on a.RelID = r.RelID and a.IsDefault = 1
+    left join FOT_RelatedUnitContact c on c.RelID = r.RelID and c.IsDefault = 1
+   where x.IsExport = 0 and x.LocID = vLocID
+   order by x.ID;
+end //
+
+-- XML3PL: queue row ID was written to file XmlFile on HostName; the log keeps one row a file.
+create procedure FOD_3PLXMLSheet_Export(in ID int, in XmlFile varchar(260), in HostName varchar(100))
+begin
+  declare vID int;
+  declare vFile varchar(260);
+  declare vHost varchar(100);
+  set vID = ID;
+  set vFile = XmlFile;
+  set vHost = HostName;
+  update FOD_3PLXMLSheet set IsExport = 1, XmlFile = vFile, HostName = vHost, XmlCreateDate = now()
+   where FOD_3PLXMLSheet.ID = vID;
+  insert into FOD_3PLXMLLog (XMLSheetID, LocID, SheetTypeID, SheetCode, XmlFile, HostName, CreateDate)
+  select x.ID, x.LocID, x.SheetTypeID, x.SheetCode, vFile, vHost, now() from FOD_3PLXMLSheet x where x.ID = vID;
+end //
+
+-- 95025 导出日志: the files written for location LocID, newest first.
+create procedure Search_95025004(in LocID int)
+begin
+  declare vLocID int;
+  set vLocID = LocID;
+  select 'FOD_3PLXMLLog' as TableNames;
+  select g.ID, g.XMLSheetID, g.LocID, g.SheetTypeID, g.SheetCode, g.XmlFile, g.HostName, g.CreateDate
+    from FOD_3PLXMLLog g where g.LocID = vLocID order by g.CreateDate desc, g.ID desc;
+end //
+
+-- XML3PL's timed export: the sheet of queue row ID now waits for the 3PL (LogisticsStatusID 3).
+create procedure FOD_3PLXMLSheet_Sent(in ID int)
+begin
+  declare vSheetID int;
+  declare vType int;
+  select x.SheetID, x.SheetTypeID into vSheetID, vType from FOD_3PLXMLSheet x where x.ID = ID;
+  if vType = 35020 then update BDT_SaleSendSheet set LogisticsStatusID = 3 where SheetID = vSheetID;
+  elseif vType = 35030 then update BDT_SaleReturnSheet set LogisticsStatusID = 3 where SheetID = vSheetID;
+  elseif vType = 40020 then update BBT_BuyReceiveSheet set LogisticsStatusID = 3 where SheetID = vSheetID;
+  elseif vType = 40040 then update BBT_BuyReturnSheet set LogisticsStatusID = 3 where SheetID = vSheetID;
+  elseif vType = 25010 then update BMT_OtherOutSheet set LogisticsStatusID = 3 where SheetID = vSheetID;
+  elseif vType = 25020 then update BMT_OtherInSheet set LogisticsStatusID = 3 where SheetID = vSheetID;
+  elseif vType = 25040 then update BMT_MoveSendSheet set LogisticsStatusID = 3 where SheetID = vSheetID;
+  elseif vType = 25050 then update BMT_MoveReceiveSheet set LogisticsStatusID = 3 where SheetID = vSheetID;
+  end if;
+end //
+
+-- 95070: deletes the goods listed in GoodsID ("3,7") from the goods master (they stay on the
+-- sheets that name them).
+create procedure FGT_Goods_DELSECOND(in GoodsID varchar(4000))
+begin
+  declare vIDs varchar(4000);
+  set vIDs = GoodsID;
+  update FGT_Goods set IsDeleted = 1 where find_in_set(FGT_Goods.GoodsID, vIDs) > 0;
+end //
+
+-- 95081: the goods codes of storage StoID (-1 every storage) whose ledger stock and real-time
+-- stock differ in quantity, price, amount or reserved quantity (the ledger keeps no in-transit
+-- quantity).
+create procedure RefreshRealTime_JXC_Diff(in StoID int)
+begin
+  declare vStoID int;
+  set vStoID = StoID;
+  select s.StoCode, s.StoName, g.GoodsCode, g.GoodsName, gc.GCodeCode, z.SizeCode,
+         j.BalPrice, j.BalQuantity, j.BalAmount, j.BalQuantity - coalesce(j.AdjBalQuantity, j.BalQuantity) as YLQuantity,
+         null as ZTQuantity, r.BalPrice as RealBalPrice, r.BalQuantity as RealBalQuantity,
+         r.BalAmount as RealBalAmount, r.YLQuantity as RealYLQuantity, r.ZTQuantity as RealZTQuantity
+    from (select k1.StoID, k1.GCodeID from BP_JXC_New k1 union select k2.StoID, k2.GCodeID from BP_RealTimeInventory k2) k
+    left join BP_JXC_New j on j.StoID = k.StoID and j.GCodeID = k.GCodeID
+    left join BP_RealTimeInventory r on r.StoID = k.StoID and r.GCodeID = k.GCodeID
+    left join FOT_Storage s on s.StoID = k.StoID
+    left join FGT_GoodsCode gc on gc.GCodeID = k.GCodeID
+    left join FGT_Goods g on g.GoodsID = gc.GoodsID
+    left join FGR_GoodsGroupSize z on z.SizeID = gc.GSizeID
+   where (vStoID = -1 or k.StoID = vStoID)
+     and (j.GCodeID is null or r.GCodeID is null or j.BalQuantity <> r.BalQuantity or j.BalPrice <> r.BalPrice
+          or j.BalAmount <> r.BalAmount or j.BalQuantity - coalesce(j.AdjBalQuantity, j.BalQuantity) <> r.YLQuantity)
+   order by s.StoCode, gc.GCodeCode;
+end //
+
+-- 95081: rebuilds the real-time stock of storage StoID (-1 every storage) from the ledger.
+create procedure RefreshRealTimeInventory(in StoID int)
+begin
+  declare vStoID int;
+  set vStoID = StoID;
+  delete from BP_RealTimeInventory where vStoID = -1 or BP_RealTimeInventory.StoID = vStoID;
+  insert into BP_RealTimeInventory (StoID, GCodeID, BalQuantity, BalPrice, BalAmount, YLQuantity, ZTQuantity)
+  select j.StoID, j.GCodeID, j.BalQuantity, j.BalPrice, j.BalAmount, j.BalQuantity - coalesce(j.AdjBalQuantity, j.BalQuantity), 0
+    from BP_JXC_New j where vStoID = -1 or j.StoID = vStoID;
+end //
+delimiter ;
+
+-- The timed 3PL export's interval in minutes (95025 settings); the names of the online-order codes.
+insert into FOD_Parameter (LocID, ParaCode, ParaDescribe, IsUse, DefaultValue) values (1, '1008', N'3PL定时导出间隔(分钟)', 1, '10');
+insert into BD_Dict (ID, TypeCode, Code, Name) values
+  (95091001, '95091001', '1', N'待付款'), (95091002, '95091001', '2', N'已付款'), (95091003, '95091001', '3', N'已完成'),
+  (95091011, '95091002', '1', N'普通订单'), (95091012, '95091002', '2', N'预售订单'),
+  (95091021, '95091003', '1', N'微信支付'), (95091022, '95091003', '2', N'支付宝'),
+  (95091031, '95091004', '0', N'未发货'), (95091032, '95091004', '1', N'已发货'),
+  (95091041, '95091005', '1', N'快递'), (95091042, '95091005', '2', N'门店自提'),
+  (95091081, '95091008', '10', N'买家申请退款'), (95091082, '95091008', '11', N'买家取消退款'),
+  (95091083, '95091008', '12', N'商家同意退款'), (95091084, '95091008', '13', N'商家拒绝退款'),
+  (95091085, '95091008', '14', N'退款成功'), (95091086, '95091008', '15', N'退款失败');
 
 -- ---------------------------------------------------------------------------------------------
 -- Seed: what a first start needs (log in as admin, password admin)

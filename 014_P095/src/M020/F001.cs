@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using RemotingUtility;
 using HX.PublicModule;
-using ClientSys.User;
+using ClientSys;
 
 namespace P095.M020
 {
@@ -58,7 +58,7 @@ namespace P095.M020
                 tbl_BMT_OtherOutSheet
             };
 
-            da = RemotingFactory.CreatePDataAccess();
+            da = User.RemotingFactory.CreatePDataAccess();
             ds = new DSF001();
 
         }

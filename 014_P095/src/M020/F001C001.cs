@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using HX.PublicModule;
-using ClientSys.User;
+using ClientSys;
 using RemotingUtility;
 using P001.M010;
 

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Views.Base;
-using HXDataOper = ERPInterface.Model.HXDataOper;
 namespace P095.M020
 {
     public partial class F001C002 : HX.PublicModule.ModuleControl
@@ -321,6 +320,8 @@ namespace P095.M020
             }
             catch
             {
+                // the database refused the update: the rows show the status they still have
+                this.ds.Tables["Sale"].RejectChanges();
             }
 
         }

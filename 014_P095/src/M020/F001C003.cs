@@ -272,11 +272,11 @@ namespace P095.M020
                     }
                 }
 
-                // The edits made to the rows above are accepted here whether or not the update
-                // ran.
+                // The edits made to the rows above are accepted here once the update ran (or there
+                // was none to run); a refused update throws and they are rejected.
                 ds.AcceptChanges();
             }
-            catch { }
+            catch { ds.Tables["Order"].RejectChanges(); }
         }
 
         private void btnModifyRemark_Click(object sender, EventArgs e)

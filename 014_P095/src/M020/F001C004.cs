@@ -408,6 +408,8 @@ namespace P095.M020
 			}
 			catch
 			{
+				// the database refused the update: the rows show the status they still have
+				this.ds.Tables["Out/In"].RejectChanges();
 			}
 		}
 

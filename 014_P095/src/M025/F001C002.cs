@@ -302,15 +302,15 @@ namespace P095.M025
                         if (ClientUtility.XML3PL.Create3PLXML(dataSet))
                         {
                             MessageBox.Show("导出成功", "系统提示");
-                            // After a successful export, every header and detail row is set to
-                            // true, whether or not it was exported.
+                            // After a successful export, every header and detail row is cleared,
+                            // whether or not it was exported.
                             for (int i = 0; i < this.ds.Tables["FOD_3PLXMLSheet"].Rows.Count; i++)
                             {
-                                this.ds.Tables["FOD_3PLXMLSheet"].Rows[i]["IsSelected"] =true;
+                                this.ds.Tables["FOD_3PLXMLSheet"].Rows[i]["IsSelected"] =false;
                             }
                             for (int i = 0; i < this.ds.Tables["FOD_3PLXMLDetail"].Rows.Count; i++)
                             {
-                                this.ds.Tables["FOD_3PLXMLDetail"].Rows[i]["IsSelected"] = true;
+                                this.ds.Tables["FOD_3PLXMLDetail"].Rows[i]["IsSelected"] = false;
                             }
                         }
                         else

@@ -7,8 +7,6 @@ using HX.PublicModule;
 using P001.M080;
 using RemotingUtility;
 using System.Text;
-using P001.M140;
-using P001.M210;
 
 namespace P095.M070
 {

@@ -50,8 +50,8 @@ namespace P095.M080
     private void gv_Goods_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
     {
       // Each of the four pairs (ledger vs real-time quantity, price, amount, reserved) is checked
-      // in turn. A differing pair paints only its "Real" column yellow. An equal pair paints the
-      // cell being drawn white, whatever its column.
+      // in turn. A differing pair paints only its "Real" column yellow, an equal pair paints it
+      // white.
       try
       {
         object aa = gv_Goods.GetDataRow(e.RowHandle)["BalQuantity"];
@@ -69,7 +69,7 @@ namespace P095.M080
             }
 
           }
-          else
+          else if (e.Column.FieldName == "RealBalQuantity")
           {
             e.Appearance.BackColor = Color.White;
             e.Appearance.ForeColor = Color.Black;
@@ -90,7 +90,7 @@ namespace P095.M080
             }
 
           }
-          else
+          else if (e.Column.FieldName == "RealBalPrice")
           {
             e.Appearance.BackColor = Color.White;
             e.Appearance.ForeColor = Color.Black;
@@ -111,7 +111,7 @@ namespace P095.M080
             }
 
           }
-          else
+          else if (e.Column.FieldName == "RealBalAmount")
           {
             e.Appearance.BackColor = Color.White;
             e.Appearance.ForeColor = Color.Black;
@@ -132,7 +132,7 @@ namespace P095.M080
             }
 
           }
-          else
+          else if (e.Column.FieldName == "RealYLQuantity")
           {
             e.Appearance.BackColor = Color.White;
             e.Appearance.ForeColor = Color.Black;

@@ -164,9 +164,8 @@ namespace P095.M100
                         strSQL = strSQL + @" ITF_OnlineOrderSheet.RefundStatic = "+requestState+" and ";
                         break;
                     case -1://-1为查询全部
-                        // "All" (-1) matches codes 10 through 13 only. Rows in state 14 or 15
-                        // appear only when that state is picked on its own.
-                        strSQL = strSQL + " (ITF_OnlineOrderSheet.RefundStatic ='10' or ITF_OnlineOrderSheet.RefundStatic ='11' or ITF_OnlineOrderSheet.RefundStatic ='12' or  ITF_OnlineOrderSheet.RefundStatic ='13' ) and ";
+                        // "All" (-1) matches codes 10 through 15.
+                        strSQL = strSQL + " (ITF_OnlineOrderSheet.RefundStatic ='10' or ITF_OnlineOrderSheet.RefundStatic ='11' or ITF_OnlineOrderSheet.RefundStatic ='12' or  ITF_OnlineOrderSheet.RefundStatic ='13' or ITF_OnlineOrderSheet.RefundStatic ='14' or ITF_OnlineOrderSheet.RefundStatic ='15' ) and ";
                         break;
                     default:
                         break;
