@@ -130,6 +130,8 @@ namespace DevExpress.XtraGrid
             if (view != null) view.RebuildColumns();
             Surface.DataMember = dataMember ?? "";
             Surface.DataSource = dataSource;
+            // Mono's DataGridView drops the member when the source is set: set it again
+            if (Surface.DataMember != (dataMember ?? "")) Surface.DataMember = dataMember ?? "";
             if (mainView != null) mainView.OnBound();
             LayoutBars();
             InvalidateAll();
