@@ -62,12 +62,13 @@ namespace P001.M080
             if (view == null) return;
             int focused = Math.Max(0, view.FocusedRowHandle);
             int target;
-            if (button == Buttons.First) target = 0;
-            else if (button == Buttons.Prev) target = focused - 1;
-            else if (button == Buttons.PrevPage) target = focused - Math.Max(1, MaxRow);
-            else if (button == Buttons.Next) target = focused + 1;
-            else if (button == Buttons.NextPage) target = focused + Math.Max(1, MaxRow);
-            else if (button == Buttons.Last) target = int.MaxValue;
+            // a custom button (95070's) moves as the built-in button of its image does
+            if (button.ImageIndex == Buttons.First.ImageIndex) target = 0;
+            else if (button.ImageIndex == Buttons.Prev.ImageIndex) target = focused - 1;
+            else if (button.ImageIndex == Buttons.PrevPage.ImageIndex) target = focused - Math.Max(1, MaxRow);
+            else if (button.ImageIndex == Buttons.Next.ImageIndex) target = focused + 1;
+            else if (button.ImageIndex == Buttons.NextPage.ImageIndex) target = focused + Math.Max(1, MaxRow);
+            else if (button.ImageIndex == Buttons.Last.ImageIndex) target = int.MaxValue;
             else return;
             while (target >= view.RowCount && view.RowCount < TotalRows && LoadPage(view)) { }
             if (target >= view.RowCount) target = view.RowCount - 1;
