@@ -279,8 +279,8 @@ create table FOT_RelatedUnit (
   CSTypeID int not null default 1,
   UnitTypeID int not null default 0,
   LocID int null,
-  RegionID int null,
   IsShare tinyint(1) not null default 0,
+  RegionID int null,
   IsDeleted tinyint(1) not null default 0
 );
 
