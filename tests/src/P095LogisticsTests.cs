@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -50,10 +51,10 @@ namespace Tests
         public void ConfirmationSetsTheStatusOfTheTickedSheetsAndNeedsThePermission()
         {
             da.ExecuteSQL(User.HostName,
-                "insert into FOT_RelatedUnit(RelID,RelCode,RelName) values(95201,'C95201',N'物流客户') " +
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName) values(95291,'C95291',N'物流客户') " +
                 "insert into BDT_SaleSendSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StatusID,LogisticsStatusID) values" +
-                "(95201,'XS95201','2026-09-01',1,95201,1,3),(95202,'XS95202','2026-09-01',1,95201,1,3) " +
-                "insert into BDT_SaleReturnSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StatusID,LogisticsStatusID) values(95201,'XT95201','2026-09-01',1,95201,1,3)");
+                "(95201,'XS95201','2026-09-01',1,95291,1,3),(95202,'XS95202','2026-09-01',1,95291,1,3) " +
+                "insert into BDT_SaleReturnSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StatusID,LogisticsStatusID) values(95201,'XT95201','2026-09-01',1,95291,1,3)");
             HX.PublicModule.FormBase form = Open("95020");
             HX.PublicModule.ModuleControl sales = Tab(form, "PF001C002", "c2");
             Set(sales, "de_StartDate", new DateTime(2026, 9, 1));
@@ -90,7 +91,7 @@ namespace Tests
         {
             Goods(95251, "2026-09-02");
             da.ExecuteSQL(User.HostName,
-                "insert into BDT_SaleSendSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StoID,StatusID,LogisticsStatusID) values(95251,'XS95251','2026-09-02',1,95201,1,0,1) " +
+                "insert into BDT_SaleSendSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StoID,StatusID,LogisticsStatusID) values(95251,'XS95251','2026-09-02',1,95291,1,0,1) " +
                 "insert into BDT_SaleSendDetail(SheetID,DetailID,GCodeID,Quantity,Price,Discount) values(95251,1,95251,3,100,80)");
             DataTable sheet = new DataTable();
             sheet.Columns.Add("SheetID", typeof(int));
@@ -138,12 +139,15 @@ namespace Tests
             Assert.Equal(2, goods.Rows.Count);
             foreach (DataRow r in goods.Rows) r["IsSelect"] = true;
 
+            // one timer answers both the dialog and the message after it, so neither is closed unfilled
+            List<string> captions = new List<string>();
             using (Timer fill = new Timer { Interval = 100 })
             {
                 fill.Tick += (s, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is P095.M070.F002);
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
                     if (dialog == null) return;
+                    if (!(dialog is P095.M070.F002)) { captions.Add(dialog.Text); dialog.DialogResult = DialogResult.OK; return; }
                     Field<CheckBox>(dialog, "cePrice").Checked = true;
                     Field<NumericUpDown>(dialog, "nePrice").Value = 88.5m;
                     Field<CheckBox>(dialog, "ceStatus").Checked = true;
@@ -151,8 +155,9 @@ namespace Tests
                     dialog.DialogResult = DialogResult.Yes;
                 };
                 fill.Start();
-                Assert.Equal(new[] { "系统提示" }, Session.Answering(DialogResult.OK, () => Click(form, "btnOk_Click")));
+                Click(form, "btnOk_Click");
             }
+            Assert.Equal(new[] { "系统提示" }, captions);
             Assert.Equal(88.5m, Value("select Price from FGT_Goods where GoodsID=95702"));
             Assert.Equal(1, Convert.ToInt32(Value("select GoodsStatusID from FGT_Goods where GoodsID=95701")));
 
