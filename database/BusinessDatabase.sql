@@ -227,7 +227,8 @@ create table BRT_PromotionGifts (
 
 -- ---------------------------------------------------------------------------------------------
 -- Goods groups and their pictures (ImageUtil): up to five picture names and hashes a group; empty
--- slots hold the text 'null'.
+-- slots hold the text 'null'. A group's prices: Price the retail (tag) price, BuyPrice/BuyDiscount
+-- the purchase price, PresetPrice1-5, VIPPrice and SpecialPrice the price types of the sales sheets.
 -- ---------------------------------------------------------------------------------------------
 create table FGT_GoodsGroup (
   GoodsGroupID int not null primary key,
@@ -240,6 +241,17 @@ create table FGT_GoodsGroup (
   RelID int null,
   GoodsStatusID int null,
   Price decimal(18,4) null,
+  BuyPrice decimal(18,4) null,
+  BuyDiscount decimal(18,4) null,
+  PresetPrice1 decimal(18,4) null,
+  PresetPrice2 decimal(18,4) null,
+  PresetPrice3 decimal(18,4) null,
+  PresetPrice4 decimal(18,4) null,
+  PresetPrice5 decimal(18,4) null,
+  VIPPrice decimal(18,4) null,
+  SpecialPrice decimal(18,4) null,
+  FactoryCode varchar(50) null,
+  OnLineDate datetime null,
   IsUse tinyint(1) not null default 0
 );
 
@@ -280,6 +292,11 @@ create table FOT_RelatedUnit (
   UnitTypeID int not null default 0,
   LocID int null,
   IsShare tinyint(1) not null default 0,
+  UnitSubTypeID int not null default 0,
+  RegionID int null,
+  Credit_Limit decimal(18,4) not null default 0,
+  DBConn varchar(500) null,
+  IsLocked tinyint(1) not null default 0,
   IsDeleted tinyint(1) not null default 0
 );
 
@@ -473,27 +490,76 @@ create table BLT_RecPayCancelTargetDetail (
   primary key (SheetID, DetailID)
 );
 
--- Sales sheets (35020): the columns the 16041 picker reads and those the size-matrix print
--- R35020_H reads (see R35020 below, with their lines BDT_SaleSendSizeDetail).
--- RefSheetTypeID/RefSheetCode: the sheet it was made from (35010 a sales order, else a group order).
+-- Size-matrix sales sheets (35120, BDT_SaleSendSizeSheet; the 16041 picker and the size-matrix print
+-- R35020_H read them too). Every size sheet (sales 35120, sales returns 35130, sales orders,
+-- purchase receipts 40020/40120, purchase returns 40140) has this one header shape (the others are
+-- made "like" it); its lines have the one shape of BDT_SaleSendSizeDetail (see R35020 below).
+-- RelID the customer/supplier (RelTypeID its FOD_UnitType), StoID the storage, PriceTypeID the
+-- price type (BD_Dict), Quantity/Amount the lines' totals, ThisRecMoney/ReduMoney/OtherCost the
+-- money taken, the discount on the whole and other costs. IsParticipate: a franchisee customer
+-- was sent a message about it (BDT_MessageBox). FromTop*: the head-office sheet and message a
+-- franchisee's sheet was fetched from; FromPart*/FromRelID: the franchisee sheet and message a
+-- head-office sheet was fetched from. RefSheetTypeID/RefSheetCode: the sheet it was made from
+-- (35010 a sales order, else a group order).
 create table BDT_SaleSendSizeSheet (
   SheetID int not null primary key,
   SheetCode varchar(50) not null,
   SheetDate datetime null,
   AccDate datetime null,
+  PeriodDate datetime null,
   SheetLocID int not null,
-  RelID int null,
-  SaleTypeID int null,
-  Address varchar(200) null,
-  StatusID int not null default 0,
-  PrintCount int not null default 0,
-  RefSheetTypeID int null,
-  RefSheetCode varchar(50) null,
   MakerID int null,
   AuditorID int null,
+  StatusID int not null default 0,
+  LogisticsStatusID int not null default 0,
+  SaleTypeID int null,
+  MonthID int null,
+  RelID int null,
+  RelTypeID int null,
+  RelAccTypeID int null,
+  StoID int null,
+  PriceTypeID int null,
+  GuideUserID int null,
+  SheetPropertyID int null,
+  AccCourseID int null,
+  Address varchar(200) null,
+  AddressName varchar(200) null,
+  ContactName varchar(50) null,
+  ContactPerson varchar(50) null,
+  Description varchar(200) null,
   Remark varchar(200) null,
+  ConfirmRemark varchar(200) null,
+  YourRef varchar(50) null,
+  MyRef varchar(50) null,
+  IsConfirm tinyint(1) not null default 0,
+  IsComplete tinyint(1) not null default 0,
+  IsParticipate tinyint(1) not null default 0,
+  TransLocID int null,
+  TransSheetTypeID int null,
+  TransSheetID int null,
+  RefSheetTypeID int null,
+  RefSheetCode varchar(50) null,
+  SAPSheetCode varchar(50) null,
+  Quantity decimal(18,4) null default 0,
   Amount decimal(18,4) null default 0,
-  CancelAmount decimal(18,4) null default 0
+  InvAmount decimal(18,4) null default 0,
+  CancelAmount decimal(18,4) null default 0,
+  ThisRecMoney decimal(18,4) null default 0,
+  ReduMoney decimal(18,4) null default 0,
+  OtherCost decimal(18,4) null default 0,
+  RemoveCoin decimal(18,4) null default 0,
+  BankAccName varchar(100) null,
+  BeforRecAmount decimal(18,4) null,
+  AfterRecAmount decimal(18,4) null,
+  PrintCount int not null default 0,
+  GradeName varchar(50) null,
+  FromTopSheetID int null,
+  FromTopSheetCode varchar(50) null,
+  FromTopTriggerMsgID int null,
+  FromPartSheetID int null,
+  FromPartSheetCode varchar(50) null,
+  FromPartTriggerMsgID int null,
+  FromRelID int null
 );
 
 -- Every posted P016 entry, in the books of the location that made the sheet (LocID = SheetLocID)
@@ -710,11 +776,17 @@ create table FOD_UnitType (
   IsDeleted tinyint(1) not null default 0
 );
 
--- Goods (styles), their goods codes (one a size) and the sizes of the size groups.
+-- Goods (styles), their goods codes (one a size) and the sizes of the size groups. A goods is a
+-- goods group (FGT_GoodsGroup) in one colour (ColorID, FGD_GoodsColor; Color its name); Price its
+-- own retail price (the group's when null). A size's ShowOrder (1-20) is its column F1..F20 in the
+-- lines of the size-matrix sheets.
 create table FGT_Goods (
   GoodsID int not null primary key,
   GoodsCode varchar(30) not null,
   GoodsName varchar(100) not null,
+  GoodsGroupID int null,
+  ColorID int null,
+  Price decimal(18,4) null,
   Unit varchar(10) null,
   Color varchar(30) null,
   BrandID int null,
@@ -908,36 +980,90 @@ delimiter ;
 
 -- ---------------------------------------------------------------------------------------------
 -- R35020: sales sheets
--- The lines of the sales sheets 35020 (BDT_SaleSendSizeSheet, above with the P016 part): one goods
--- code (a goods in one colour and one size) from storage StoID. Price is the retail price,
--- DiscPrice the net price after Discount (percent); Amount = Quantity * DiscPrice, RetailAmount =
--- Quantity * Price. The size-matrix print R35020_H loads a sheet through Rpt_Horizontal_35020;
+-- The lines of the size-matrix sheets (the one shape of every size sheet's lines, see
+-- BDT_SaleSendSizeSheet above with the P016 part): one line a goods group (GoodsGroupID) in one
+-- colour (ColorID), its sizes those of SizeGroupID, the quantity of the size whose ShowOrder is n
+-- in Fn (F1..F20) and Quantity their sum. Price is the retail price, Discount the percent paid,
+-- Amount = Quantity * Price * Discount / 100 (DiscPrice the net price); purchase lines price with
+-- BuyPrice/BuyDiscount. BalPrice/BalQuantity and the BalCost* columns are the storage's cost and
+-- stock when the line was made; StoID the line's own storage (the sheet's when null). The
+-- size-matrix print R35020_H loads a sheet through Rpt_Horizontal_35020, one row a size of a line;
 -- the categories of the goods are those of R25040.
 -- ---------------------------------------------------------------------------------------------
 create table BDT_SaleSendSizeDetail (
   SheetID int not null,
   DetailID int not null,
-  GCodeID int not null,
-  StoID int null,
+  GoodsGroupID int not null,
+  ColorID int not null,
+  SizeGroupID int null,
+  F1 decimal(18,4) null,
+  F2 decimal(18,4) null,
+  F3 decimal(18,4) null,
+  F4 decimal(18,4) null,
+  F5 decimal(18,4) null,
+  F6 decimal(18,4) null,
+  F7 decimal(18,4) null,
+  F8 decimal(18,4) null,
+  F9 decimal(18,4) null,
+  F10 decimal(18,4) null,
+  F11 decimal(18,4) null,
+  F12 decimal(18,4) null,
+  F13 decimal(18,4) null,
+  F14 decimal(18,4) null,
+  F15 decimal(18,4) null,
+  F16 decimal(18,4) null,
+  F17 decimal(18,4) null,
+  F18 decimal(18,4) null,
+  F19 decimal(18,4) null,
+  F20 decimal(18,4) null,
   Quantity decimal(18,4) not null default 0,
   Price decimal(18,4) not null default 0,
   Discount decimal(18,4) not null default 100,
-  DiscPrice decimal(18,4) not null default 0,
+  DiscPrice decimal(18,4) null,
   Amount decimal(18,4) not null default 0,
-  RetailAmount decimal(18,4) not null default 0,
+  CostPrice decimal(18,4) null,
+  BuyPrice decimal(18,4) null,
+  BuyDiscount decimal(18,4) null,
+  AdvisePrice decimal(18,4) null,
+  BalPrice decimal(18,4) null,
+  BalQuantity decimal(18,4) null,
+  BalCostPrice decimal(18,4) null,
+  BalCostQuantity decimal(18,4) null,
+  BalCostAmount decimal(18,4) null,
+  StoID int null,
+  RelID int null,
+  DoMainID int null,
+  ShowOrder int null,
+  RefSheetID int null,
+  RefDetailID int null,
+  RefSheetTypeID int null,
+  RefSheetCode varchar(50) null,
+  RefCount int null,
+  RefQuantity decimal(18,4) null,
+  InvQuantity decimal(18,4) null,
+  UseQuantity decimal(18,4) null,
+  Remark varchar(200) null,
   primary key (SheetID, DetailID)
 );
 
+-- A size of a size-matrix line: the goods code of the line's goods and colour in the size whose
+-- ShowOrder is n, with Fn as its quantity (R35020, R40020, R40140).
+create view View_SizeMatrixLineCode as
+select g.GoodsGroupID, g.ColorID, z.GroupID as SizeGroupID, z.ShowOrder, gc.GCodeID
+  from FGT_Goods g
+  join FGT_GoodsCode gc on gc.GoodsID = g.GoodsID
+  join FGR_GoodsGroupSize z on z.SizeID = gc.GSizeID;
+
 delimiter //
 -- The print of sales sheet SheetID: Master (one row, its header and totals), Sheet (one row, the
--- totals) and Detail (one row a line: goods, colour, size, storage and its categories).
--- GroupClass is the block of the print (major type, minor type, brand, size group);
--- GroupClassSizeCode the printed line within it (a goods in one colour).
+-- totals) and Detail (one row a size of a line: goods, colour, size, storage and its categories,
+-- Quantity the size's Fn). GroupClass is the block of the print (major type, minor type, brand,
+-- size group); GroupClassSizeCode the printed line within it (a goods in one colour).
 create procedure Rpt_Horizontal_35020(in SheetID int)
 begin
   select 'Master,Sheet,Detail' as TableNames;
-  select r.RelCode, s.SheetCode, r.RelName, s.SheetDate, s.Address, mu.UserName as MakerName,
-         st.Name as SaleTypeName, s.PrintCount, s.StatusID, s.Remark,
+  select r.RelCode, s.SheetCode, r.RelName, s.SheetDate, coalesce(s.Address, s.AddressName) as Address,
+         mu.UserName as MakerName, st.Name as SaleTypeName, s.PrintCount, s.StatusID, s.Remark,
          (select sum(d.Quantity) from BDT_SaleSendSizeDetail d where d.SheetID = s.SheetID) as Quantity,
          (select sum(d.Amount) from BDT_SaleSendSizeDetail d where d.SheetID = s.SheetID) as Amount,
          au.UserName as AuditorName
@@ -955,68 +1081,48 @@ begin
          v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
          v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
          v.GroupClass, v.GroupClassSizeCode,
-         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
-         v.SizeCode, d.DiscPrice, d.Discount, d.RetailAmount, sto.StoCode, sto.StoName
-    from BDT_SaleSendSizeDetail d
+         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.SizeQuantity as Quantity,
+         d.SizeQuantity * d.Price * d.Discount / 100 as Amount, d.Price,
+         v.SizeCode, d.Price * d.Discount / 100 as DiscPrice, d.Discount,
+         d.SizeQuantity * d.Price as RetailAmount, sto.StoCode, sto.StoName
+    from (select d.*, c.GCodeID, cast(elt(c.ShowOrder, d.F1, d.F2, d.F3, d.F4, d.F5, d.F6, d.F7, d.F8, d.F9, d.F10,
+                 d.F11, d.F12, d.F13, d.F14, d.F15, d.F16, d.F17, d.F18, d.F19, d.F20) as decimal(18,4)) as SizeQuantity
+            from BDT_SaleSendSizeDetail d
+            join View_SizeMatrixLineCode c on c.GoodsGroupID = d.GoodsGroupID and c.ColorID = d.ColorID
+                 and c.SizeGroupID = d.SizeGroupID
+           where d.SheetID = SheetID) d
     join BDT_SaleSendSizeSheet s on s.SheetID = d.SheetID
     join View_SizeMatrixGoods v on v.GCodeID = d.GCodeID
-    left join FOT_Storage sto on sto.StoID = d.StoID
-   where d.SheetID = SheetID
+    left join FOT_Storage sto on sto.StoID = coalesce(d.StoID, s.StoID)
+   where d.SizeQuantity <> 0
    order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
 end //
 delimiter ;
 
 -- ---------------------------------------------------------------------------------------------
 -- R40020: purchase receipts
--- Sheets 40020 (采购入库单, BBT_BuyReceiveSizeSheet as 015_ParticipateUtil names it) receive goods
--- from the supplier RelID (FOT_RelatedUnit); SAPSheetCode is the sheet's number in SAP. A line of
--- BBT_BuyReceiveSizeDetail is one goods code (a goods in one colour and one size) into storage
--- StoID: Price the list price, DiscPrice the net price after Discount (percent), Amount =
--- Quantity * DiscPrice. The size-matrix print R40020_H loads a sheet through Rpt_Horizontal_40020;
--- the categories of the goods are those of R25040.
+-- Sheets 40020 (采购入库单, BBT_BuyReceiveSizeSheet as 015_ParticipateUtil names it; 40120 when
+-- fetched from the head office's sales sheet) receive goods from the supplier RelID
+-- (FOT_RelatedUnit); SAPSheetCode is the sheet's number in SAP. Header and lines have the one shape
+-- of the size sheets (BDT_SaleSendSizeSheet/Detail): a line is a goods in one colour with its sizes
+-- in F1..F20, into storage StoID (the sheet's when null), priced BuyPrice at BuyDiscount (percent;
+-- Price/Discount when BuyPrice is null). The size-matrix print R40020_H loads a sheet through
+-- Rpt_Horizontal_40020; the categories of the goods are those of R25040.
 -- ---------------------------------------------------------------------------------------------
-create table BBT_BuyReceiveSizeSheet (
-  SheetID int not null primary key,
-  SheetCode varchar(50) not null,
-  SheetDate datetime null,
-  AccDate datetime null,
-  SheetLocID int not null,
-  RelID int null,
-  SaleTypeID int null,
-  Address varchar(200) null,
-  StatusID int not null default 0,
-  PrintCount int not null default 0,
-  RefSheetTypeID int null,
-  RefSheetCode varchar(50) null,
-  SAPSheetCode varchar(50) null,
-  MakerID int null,
-  AuditorID int null,
-  Remark varchar(200) null
-);
+create table BBT_BuyReceiveSizeSheet like BDT_SaleSendSizeSheet;
 
-create table BBT_BuyReceiveSizeDetail (
-  SheetID int not null,
-  DetailID int not null,
-  GCodeID int not null,
-  StoID int null,
-  Quantity decimal(18,4) not null default 0,
-  Price decimal(18,4) not null default 0,
-  Discount decimal(18,4) not null default 100,
-  DiscPrice decimal(18,4) not null default 0,
-  Amount decimal(18,4) not null default 0,
-  primary key (SheetID, DetailID)
-);
+create table BBT_BuyReceiveSizeDetail like BDT_SaleSendSizeDetail;
 
 delimiter //
 -- The print of purchase receipt SheetID: Master (one row, its header and totals), Sheet (one row,
--- the totals) and Detail (one row a line: goods, colour, size, storage and its categories).
--- GroupClass is the block of the print (major type, minor type, brand, size group);
+-- the totals) and Detail (one row a size of a line: goods, colour, size, storage and its
+-- categories). GroupClass is the block of the print (major type, minor type, brand, size group);
 -- GroupClassSizeCode the printed line within it (a goods in one colour).
 create procedure Rpt_Horizontal_40020(in SheetID int)
 begin
   select 'Master,Sheet,Detail' as TableNames;
-  select r.RelCode, s.SheetCode, r.RelName, s.SheetDate, s.Address, mu.UserName as MakerName,
-         st.Name as SaleTypeName, s.PrintCount, s.StatusID, s.Remark,
+  select r.RelCode, s.SheetCode, r.RelName, s.SheetDate, coalesce(s.Address, s.AddressName) as Address,
+         mu.UserName as MakerName, st.Name as SaleTypeName, s.PrintCount, s.StatusID, s.Remark,
          (select sum(d.Quantity) from BBT_BuyReceiveSizeDetail d where d.SheetID = s.SheetID) as Quantity,
          (select sum(d.Amount) from BBT_BuyReceiveSizeDetail d where d.SheetID = s.SheetID) as Amount,
          au.UserName as AuditorName, s.SAPSheetCode
@@ -1034,13 +1140,21 @@ begin
          v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
          v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
          v.GroupClass, v.GroupClassSizeCode,
-         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
-         v.SizeCode, d.DiscPrice, d.Discount, sto.StoCode, sto.StoName
-    from BBT_BuyReceiveSizeDetail d
+         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.SizeQuantity as Quantity,
+         d.SizeQuantity * d.NetListPrice * d.NetDiscount / 100 as Amount, d.NetListPrice as Price,
+         v.SizeCode, d.NetListPrice * d.NetDiscount / 100 as DiscPrice, d.NetDiscount as Discount,
+         sto.StoCode, sto.StoName
+    from (select d.*, c.GCodeID, cast(elt(c.ShowOrder, d.F1, d.F2, d.F3, d.F4, d.F5, d.F6, d.F7, d.F8, d.F9, d.F10,
+                 d.F11, d.F12, d.F13, d.F14, d.F15, d.F16, d.F17, d.F18, d.F19, d.F20) as decimal(18,4)) as SizeQuantity,
+                 coalesce(d.BuyPrice, d.Price) as NetListPrice, coalesce(d.BuyDiscount, d.Discount) as NetDiscount
+            from BBT_BuyReceiveSizeDetail d
+            join View_SizeMatrixLineCode c on c.GoodsGroupID = d.GoodsGroupID and c.ColorID = d.ColorID
+                 and c.SizeGroupID = d.SizeGroupID
+           where d.SheetID = SheetID) d
     join BBT_BuyReceiveSizeSheet s on s.SheetID = d.SheetID
     join View_SizeMatrixGoods v on v.GCodeID = d.GCodeID
-    left join FOT_Storage sto on sto.StoID = d.StoID
-   where d.SheetID = SheetID
+    left join FOT_Storage sto on sto.StoID = coalesce(d.StoID, s.StoID)
+   where d.SizeQuantity <> 0
    order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
 end //
 delimiter ;
@@ -1118,8 +1232,9 @@ delimiter ;
 -- R40140: purchase returns
 -- Sheets 40140 (采购退货单, BBT_BuyReturnSizeSheet as 015_ParticipateUtil names it) return goods
 -- from storage StoID to the supplier RelID; the supplier's default contact is in
--- FOT_RelatedUnitContact. A line of BBT_BuyReturnSizeDetail is one goods code, priced as the lines of
--- a purchase receipt. The size-matrix print R40140_H loads a sheet through Rpt_Horizontal_40140.
+-- FOT_RelatedUnitContact. Header and lines have the one shape of the size sheets, priced as the
+-- lines of a purchase receipt. The size-matrix print R40140_H loads a sheet through
+-- Rpt_Horizontal_40140.
 -- ---------------------------------------------------------------------------------------------
 create table FOT_RelatedUnitContact (
   RelID int not null,
@@ -1130,44 +1245,20 @@ create table FOT_RelatedUnitContact (
   primary key (RelID, ContactCode)
 );
 
-create table BBT_BuyReturnSizeSheet (
-  SheetID int not null primary key,
-  SheetCode varchar(50) not null,
-  SheetDate datetime null,
-  SheetLocID int not null,
-  RelID int null,
-  StoID int null,
-  Address varchar(200) null,
-  StatusID int not null default 0,
-  PrintCount int not null default 0,
-  RefSheetTypeID int null,
-  RefSheetCode varchar(50) null,
-  MakerID int null,
-  AuditorID int null,
-  Remark varchar(200) null
-);
+create table BBT_BuyReturnSizeSheet like BDT_SaleSendSizeSheet;
 
-create table BBT_BuyReturnSizeDetail (
-  SheetID int not null,
-  DetailID int not null,
-  GCodeID int not null,
-  Quantity decimal(18,4) not null default 0,
-  Price decimal(18,4) not null default 0,
-  Discount decimal(18,4) not null default 100,
-  DiscPrice decimal(18,4) not null default 0,
-  Amount decimal(18,4) not null default 0,
-  primary key (SheetID, DetailID)
-);
+create table BBT_BuyReturnSizeDetail like BDT_SaleSendSizeDetail;
 
 delimiter //
 -- The print of purchase return SheetID: Master (one row, its header, supplier contact and totals),
--- Sheet (one row, the totals) and Detail (one row a line: goods, colour, size and its categories,
--- from the sheet's storage).
+-- Sheet (one row, the totals) and Detail (one row a size of a line: goods, colour, size and its
+-- categories, from the sheet's storage).
 create procedure Rpt_Horizontal_40140(in SheetID int)
 begin
   select 'Master,Sheet,Detail' as TableNames;
-  select r.RelCode, s.SheetCode, r.RelName, s.SheetDate, s.Address, mu.UserName as MakerName,
-         s.StatusID, c.Tel as RelTel, sto.StoName, c.ContactName as RelContactName, c.Tel as RelContactTel,
+  select r.RelCode, s.SheetCode, r.RelName, s.SheetDate, coalesce(s.Address, s.AddressName) as Address,
+         mu.UserName as MakerName, s.StatusID, c.Tel as RelTel, sto.StoName, c.ContactName as RelContactName,
+         c.Tel as RelContactTel,
          (select sum(d.Quantity) from BBT_BuyReturnSizeDetail d where d.SheetID = s.SheetID) as Quantity,
          au.UserName as AuditorName
     from BBT_BuyReturnSizeSheet s
@@ -1185,13 +1276,21 @@ begin
          v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
          v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
          v.GroupClass, v.GroupClassSizeCode,
-         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.Quantity, d.Amount, d.Price,
-         v.SizeCode, d.DiscPrice, d.Discount, sto.StoCode, sto.StoName
-    from BBT_BuyReturnSizeDetail d
+         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.SizeQuantity as Quantity,
+         d.SizeQuantity * d.NetListPrice * d.NetDiscount / 100 as Amount, d.NetListPrice as Price,
+         v.SizeCode, d.NetListPrice * d.NetDiscount / 100 as DiscPrice, d.NetDiscount as Discount,
+         sto.StoCode, sto.StoName
+    from (select d.*, c.GCodeID, cast(elt(c.ShowOrder, d.F1, d.F2, d.F3, d.F4, d.F5, d.F6, d.F7, d.F8, d.F9, d.F10,
+                 d.F11, d.F12, d.F13, d.F14, d.F15, d.F16, d.F17, d.F18, d.F19, d.F20) as decimal(18,4)) as SizeQuantity,
+                 coalesce(d.BuyPrice, d.Price) as NetListPrice, coalesce(d.BuyDiscount, d.Discount) as NetDiscount
+            from BBT_BuyReturnSizeDetail d
+            join View_SizeMatrixLineCode c on c.GoodsGroupID = d.GoodsGroupID and c.ColorID = d.ColorID
+                 and c.SizeGroupID = d.SizeGroupID
+           where d.SheetID = SheetID) d
     join BBT_BuyReturnSizeSheet s on s.SheetID = d.SheetID
     join View_SizeMatrixGoods v on v.GCodeID = d.GCodeID
     left join FOT_Storage sto on sto.StoID = s.StoID
-   where d.SheetID = SheetID
+   where d.SizeQuantity <> 0
    order by v.GoodsCode, v.Color, v.ShowOrder, d.DetailID;
 end //
 delimiter ;
@@ -2500,6 +2599,351 @@ delimiter ;
 -- ---------------------------------------------------------------------------------------------
 -- P035: size-matrix sales sheets 35120 and sales returns 35130
 -- ---------------------------------------------------------------------------------------------
+-- Sales returns 35130, sales orders (the orders 35120 links, TransSheetID) and their lines: the one
+-- shape of the size sheets (BDT_SaleSendSizeSheet, BDT_SaleSendSizeDetail).
+create table BDT_SaleReturnSizeSheet like BDT_SaleSendSizeSheet;
+create table BDT_SaleReturnSizeDetail like BDT_SaleSendSizeDetail;
+create table BDT_SaleOrderSizeSheet like BDT_SaleSendSizeSheet;
+create table BDT_SaleOrderSizeDetail like BDT_SaleSendSizeDetail;
+
+-- The payments taken with a 35120 sheet (one row a payment method of FOT_PosPayment).
+create table BDT_SaleSendSizeSheet_Pay (
+  SheetID int not null,
+  DetailID int not null,
+  PaymentID int not null,
+  PayAmount decimal(18,4) not null default 0,
+  ChangeAmount decimal(18,4) null default 0,
+  NoChangeAmount decimal(18,4) null default 0,
+  CurrencyAmount decimal(18,4) null default 0,
+  Points decimal(18,4) null default 0,
+  ShowOrder int null,
+  Remark varchar(200) null,
+  VCSerialNum varchar(50) null,
+  CardNum varchar(50) null,
+  PaymentType varchar(20) null,
+  Param1 varchar(100) null,
+  Param2 varchar(100) null,
+  primary key (SheetID, DetailID)
+);
+
+-- Sales price-difference sheets: a posted line gives a customer a new price (NewPrice at
+-- NewDiscount) for a goods and colour; 35120 takes the latest posted one as the line's price.
+create table BDT_SalePriceDiffSheet like BDT_SaleSendSizeSheet;
+create table BDT_SalePriceDiffDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GoodsGroupID int not null,
+  ColorID int not null,
+  SizeGroupID int null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  NewPrice decimal(18,4) not null default 0,
+  NewDiscount decimal(18,4) not null default 100,
+  BalPrice decimal(18,4) null,
+  OldAmount decimal(18,4) null,
+  NewAmount decimal(18,4) null,
+  Amount decimal(18,4) null,
+  ShowOrder int null,
+  Remark varchar(200) null,
+  primary key (SheetID, DetailID)
+);
+
+-- The franchise messages. The head office's outbox BDT_MessageBox_Out: one row a sheet sent to a
+-- franchisee RelID (MessageType 发货通知 a sales sheet, 退货通知 a return), MessageState 已发出,
+-- 已提取 (fetched), 已过账, 已撤销. A database's inbox BDT_MessageBox: a message from FromRelID (1: the
+-- head office) about its sheet FromSheetId; FetchTime/SheetCode when it was fetched into a local
+-- sheet, FinishTime when it was done with (FinishUserID -1: withdrawn by the sender).
+create table BDT_MessageBox (
+  ID int not null primary key,
+  FromRelID int null,
+  FromSheetId int null,
+  FromSheetCode varchar(50) null,
+  MessageType varchar(20) not null,
+  CreateTime datetime null,
+  Remark varchar(200) null,
+  FetchTime datetime null,
+  FetchUserID int null,
+  SheetCode varchar(50) null,
+  FinishTime datetime null,
+  FinishUserID int null
+);
+
+create table BDT_MessageBox_Out (
+  ID int not null primary key,
+  RelID int null,
+  SheetID int null,
+  SheetCode varchar(50) null,
+  MessageType varchar(20) not null,
+  MessageState varchar(20) null,
+  MessageStateTime datetime null,
+  CreateTime datetime null,
+  CreateUserID int null,
+  Remark varchar(200) null,
+  FinishTime datetime null
+);
+
+delimiter //
+-- The next free value of column FieldName of table TableName (exec __proc_generateid "T","ID").
+create procedure __proc_generateid(in TableName varchar(100), in FieldName varchar(100))
+begin
+  set @generateid_sql = concat('select coalesce(max(`', replace(FieldName, '`', ''), '`), 0) + 1 as ID from `',
+                               replace(TableName, '`', ''), '`');
+  prepare generateid_stmt from @generateid_sql;
+  execute generateid_stmt;
+  deallocate prepare generateid_stmt;
+end //
+delimiter ;
+
+-- Colours, their groups and which colours a group holds (a goods group offers the colours of its
+-- ColorGroupID).
+create table FGD_GoodsColorGroup (
+  ColorGroupID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table FGD_GoodsColor (
+  ID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  HelpCode varchar(20) null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table FGD_GoodsColorGroupMap (
+  ID int not null primary key,
+  ColorGroupID int not null,
+  ColorID int not null
+);
+
+-- Stock of a goods code in a storage: quantity, cost price and amount (AdjBalQuantity the quantity
+-- free to sell).
+create table BP_JXC_New (
+  StoID int not null,
+  GCodeID int not null,
+  BalQuantity decimal(18,4) not null default 0,
+  AdjBalQuantity decimal(18,4) null,
+  BalPrice decimal(18,4) not null default 0,
+  BalAmount decimal(18,4) not null default 0,
+  primary key (StoID, GCodeID)
+);
+
+-- A storage's own sale price of a goods code (the barcode labels print it before the code's).
+create table FGT_GoodsCode_StoPrice (
+  StoID int not null,
+  GCodeID int not null,
+  Price decimal(18,4) not null,
+  primary key (StoID, GCodeID)
+);
+
+-- The size names of a size group by column: Nn the name of the size whose ShowOrder is n.
+create view View_ArchiveGoodsSizeGroup as
+select z.GroupID,
+         max(case when z.ShowOrder = 1 then z.SizeName end) as N1,
+         max(case when z.ShowOrder = 2 then z.SizeName end) as N2,
+         max(case when z.ShowOrder = 3 then z.SizeName end) as N3,
+         max(case when z.ShowOrder = 4 then z.SizeName end) as N4,
+         max(case when z.ShowOrder = 5 then z.SizeName end) as N5,
+         max(case when z.ShowOrder = 6 then z.SizeName end) as N6,
+         max(case when z.ShowOrder = 7 then z.SizeName end) as N7,
+         max(case when z.ShowOrder = 8 then z.SizeName end) as N8,
+         max(case when z.ShowOrder = 9 then z.SizeName end) as N9,
+         max(case when z.ShowOrder = 10 then z.SizeName end) as N10,
+         max(case when z.ShowOrder = 11 then z.SizeName end) as N11,
+         max(case when z.ShowOrder = 12 then z.SizeName end) as N12,
+         max(case when z.ShowOrder = 13 then z.SizeName end) as N13,
+         max(case when z.ShowOrder = 14 then z.SizeName end) as N14,
+         max(case when z.ShowOrder = 15 then z.SizeName end) as N15,
+         max(case when z.ShowOrder = 16 then z.SizeName end) as N16,
+         max(case when z.ShowOrder = 17 then z.SizeName end) as N17,
+         max(case when z.ShowOrder = 18 then z.SizeName end) as N18,
+         max(case when z.ShowOrder = 19 then z.SizeName end) as N19,
+         max(case when z.ShowOrder = 20 then z.SizeName end) as N20
+  from FGR_GoodsGroupSize z
+ group by z.GroupID;
+
+-- A goods (goods group in one colour) with its group, colour and categories.
+create view View_ArchiveGoods as
+select g.GoodsID, g.GoodsCode, g.GoodsName, gg.GoodsGroupID, gg.GoodsGroupCode, gg.GoodsGroupName,
+       gg.HelpCode, gg.Unit, gg.FactoryCode, gg.OnLineDate, gg.GSizeGID as SizeGroupID,
+       c.ID as ColorID, c.Code as ColorCode, c.Name as ColorName, c.HelpCode as ColorHelpCode,
+       g.BrandID, b.Code as BrandCode, b.Name as BrandName, g.BBTypeID, bb.Code as BBTypeCode, bb.Name as BBTypeName,
+       g.BMTypeID, bm.Code as BMTypeCode, bm.Name as BMTypeName, g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
+       g.IsDeleted
+  from FGT_Goods g
+  join FGT_GoodsGroup gg on gg.GoodsGroupID = g.GoodsGroupID
+  left join FGD_GoodsColor c on c.ID = g.ColorID
+  left join FGD_Brand b on b.ID = g.BrandID
+  left join FGD_BrandBigType bb on bb.ID = g.BBTypeID
+  left join FGD_BrandMidType bm on bm.ID = g.BMTypeID
+  left join FGD_BrandSmallType bs on bs.ID = g.BSTypeID;
+
+-- A goods in a storage: its stock (BP_JXC_New over its codes; BalPrice the cost price), the
+-- prices of its group (Price its own retail price, else the group's) and its posted purchase
+-- receipts into the storage (first, last, count).
+create view View_GoodsColorInfo as
+select sto.StoID, g.GoodsGroupID, g.ColorID, g.GoodsID,
+       coalesce(j.BalQuantity, 0) as BalQuantity, coalesce(j.AdjBalQuantity, j.BalQuantity, 0) as AdjBalQuantity,
+       coalesce(j.BalPrice, 0) as BalPrice, gg.BuyPrice, coalesce(gg.BuyDiscount, 100) as BuyDiscount,
+       coalesce(g.Price, gg.Price) as Price, gg.PresetPrice1, gg.PresetPrice2, gg.PresetPrice3,
+       gg.PresetPrice4, gg.PresetPrice5, gg.VIPPrice, gg.SpecialPrice,
+       (select min(coalesce(s.AccDate, s.SheetDate)) from BBT_BuyReceiveSizeDetail d join BBT_BuyReceiveSizeSheet s on s.SheetID = d.SheetID
+         where s.StatusID in (1, 3) and coalesce(d.StoID, s.StoID) = sto.StoID and d.GoodsGroupID = g.GoodsGroupID and d.ColorID = g.ColorID) as FristBuyDate,
+       cast(null as decimal(18,4)) as FristBuyQuantity, cast(null as decimal(18,4)) as FristBuyPrice,
+       (select max(coalesce(s.AccDate, s.SheetDate)) from BBT_BuyReceiveSizeDetail d join BBT_BuyReceiveSizeSheet s on s.SheetID = d.SheetID
+         where s.StatusID in (1, 3) and coalesce(d.StoID, s.StoID) = sto.StoID and d.GoodsGroupID = g.GoodsGroupID and d.ColorID = g.ColorID) as LastBuyDate,
+       cast(null as decimal(18,4)) as LastBuyQuantity, cast(null as decimal(18,4)) as LastBuyPrice,
+       (select count(*) from BBT_BuyReceiveSizeDetail d join BBT_BuyReceiveSizeSheet s on s.SheetID = d.SheetID
+         where s.StatusID in (1, 3) and coalesce(d.StoID, s.StoID) = sto.StoID and d.GoodsGroupID = g.GoodsGroupID and d.ColorID = g.ColorID) as BuyCount
+  from FOT_Storage sto
+  cross join FGT_Goods g
+  join FGT_GoodsGroup gg on gg.GoodsGroupID = g.GoodsGroupID
+  left join (select jx.StoID, gc.GoodsID, sum(jx.BalQuantity) as BalQuantity, sum(jx.AdjBalQuantity) as AdjBalQuantity,
+                    cast(case when sum(jx.BalQuantity) <> 0 then sum(jx.BalAmount) / sum(jx.BalQuantity) else max(jx.BalPrice) end
+                         as decimal(18,4)) as BalPrice
+               from BP_JXC_New jx join FGT_GoodsCode gc on gc.GCodeID = jx.GCodeID
+              group by jx.StoID, gc.GoodsID) j on j.StoID = sto.StoID and j.GoodsID = g.GoodsID;
+
+-- The price a goods last sold at from a storage (SalePrice, the latest posted 35120 line).
+create view View_GoodsLastPrice as
+select i.StoID, i.GoodsGroupID, i.ColorID, i.BalPrice,
+       (select d.Price from BDT_SaleSendSizeDetail d join BDT_SaleSendSizeSheet s on s.SheetID = d.SheetID
+         where s.StatusID in (1, 3) and s.StoID = i.StoID and d.GoodsGroupID = i.GoodsGroupID and d.ColorID = i.ColorID
+         order by coalesce(s.AccDate, s.SheetDate) desc, s.SheetID desc limit 1) as SalePrice
+  from View_GoodsColorInfo i;
+
+-- Shops (a POS sells from DefaultStoID), their payment methods and shop guides.
+create table FOT_Pos (
+  PosID int not null primary key,
+  PosCode varchar(20) not null,
+  PosName varchar(50) not null,
+  DefaultStoID int null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+create table FOT_PosPayment (
+  PosID int not null,
+  PaymentID int not null,
+  PaymentCode varchar(20) not null,
+  PaymentName varchar(50) not null,
+  PaymentType varchar(20) null,
+  IsUse tinyint(1) not null default 1,
+  IsDeleted tinyint(1) not null default 0,
+  primary key (PosID, PaymentID)
+);
+
+create table FOT_PosGuide (
+  ID int not null primary key,
+  PosID int not null default 0,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
+-- Addresses of a related unit (IsDefault the one a sheet takes).
+create table FOT_RelatedUnitAddress (
+  RelID int not null,
+  AddressCode varchar(20) not null,
+  AddressName varchar(200) not null,
+  Phone varchar(30) null,
+  IsDefault tinyint(1) not null default 0,
+  primary key (RelID, AddressCode)
+);
+
+-- Price types of the sales sheets (TypeID = PriceTypeID; Code the View_GoodsColorInfo column).
+create table BD_Dict (
+  TypeID int not null primary key,
+  Code varchar(30) not null,
+  Name varchar(50) not null,
+  HelpCode varchar(20) null
+);
+
+create table FOD_Region (
+  ID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null
+);
+
+-- What customer RelID owes location SheetLocID: the posted receivables entries and the posted
+-- size-matrix sales sheets (debit) and returns (credit).
+create view View_RecAcc as
+select e.SheetLocID, e.RelID, sum(e.Amount) as Amount
+  from (select LocID as SheetLocID, RelID, DebitAmount - CreditAmount as Amount from View_RecCurtAccDetail
+        union all
+        select SheetLocID, RelID, coalesce(Amount, 0) from BDT_SaleSendSizeSheet where StatusID in (1, 3)
+        union all
+        select SheetLocID, RelID, -coalesce(Amount, 0) from BDT_SaleReturnSizeSheet where StatusID in (1, 3)) e
+ group by e.SheetLocID, e.RelID;
+
+delimiter //
+-- The goods of barcode BarCode (FGT_GoodsCode.BarCode, or its code GCodeCode) for a line of a
+-- size-matrix sheet: goods group and colour, SizeIndex its size's column (ShowOrder), the fields a
+-- line shows, and the prices and stock in storage StoID.
+create procedure GetGoodsByBarCode(in BarCode varchar(40), in StoID int)
+begin
+  select gg.GoodsGroupID, gg.GoodsGroupCode, gg.GoodsGroupName, gg.HelpCode, gg.Unit, gg.ColorGroupID,
+         gg.GSizeGID as SizeGroupID, z.ShowOrder as SizeIndex, z.SizeName,
+         c.ID as ColorID, c.Code as ColorCode, c.Name as ColorName, c.HelpCode as ColorHelpCode,
+         coalesce(i.Price, g.Price, gg.Price) as Price, i.PresetPrice1, i.PresetPrice2, i.PresetPrice3,
+         i.PresetPrice4, i.PresetPrice5, i.VIPPrice, i.SpecialPrice,
+         i.BalPrice, i.BalQuantity, coalesce(i.BuyPrice, gg.BuyPrice) as BuyPrice
+    from FGT_GoodsCode gc
+    join FGT_Goods g on g.GoodsID = gc.GoodsID
+    join FGT_GoodsGroup gg on gg.GoodsGroupID = g.GoodsGroupID
+    left join FGR_GoodsGroupSize z on z.SizeID = gc.GSizeID
+    left join FGD_GoodsColor c on c.ID = g.ColorID
+    left join View_GoodsColorInfo i on i.GoodsID = g.GoodsID and i.StoID = StoID
+   where gc.BarCode = BarCode or gc.GCodeCode = BarCode
+   order by gc.BarCode = BarCode desc
+   limit 1;
+end //
+delimiter ;
+
+-- Seed of 35120/35130: unit type 分销, sale type 现货 and the price types the new sheet takes; the
+-- franchisee customer JM001 (its database: DBConn, which database/db.sh sets to the franchisee
+-- database it creates) and customer KH001 with a credit limit; a goods group in two colours and
+-- three sizes with barcodes and stock in storage 001; the shop of storage 001 with its payment
+-- methods and guide. Options 1022 (franchise messages) and 1024 (credit warning) are on.
+insert into FOD_UnitType (ID, Code, Name, CSTypeID, UnitTypeID) values (1, 'FX', N'分销', 1, 1);
+insert into BD_SaleType (ID, Code, Name) values (2, 'XH', N'现货');
+insert into BD_Dict (TypeID, Code, Name, HelpCode) values
+  (42, 'Price', N'零售价', 'LSJ'), (43, 'PresetPrice1', N'预设售价1', 'YSSJ1'), (44, 'PresetPrice2', N'预设售价2', 'YSSJ2'),
+  (45, 'PresetPrice3', N'预设售价3', 'YSSJ3'), (46, 'PresetPrice4', N'预设售价4', 'YSSJ4'), (47, 'PresetPrice5', N'预设售价5', 'YSSJ5'),
+  (48, 'VIPPrice', N'会员价', 'HYJ'), (49, 'SpecialPrice', N'特价', 'TJ');
+insert into FOT_RelatedUnit (RelID, RelCode, RelName, HelpCode, CSTypeID, UnitTypeID, UnitSubTypeID, LocID, Credit_Limit, DBConn) values
+  (35120, 'JM001', N'加盟一店', 'JMYD', 1, 1, 5, 1, 0, '@FranchiseeDB'),
+  (35121, 'KH001', N'华东商贸', 'HDSM', 1, 1, 0, 1, 1000, null);
+insert into FOT_RelatedUnitAddress (RelID, AddressCode, AddressName, Phone, IsDefault) values
+  (35120, '01', N'加盟路1号', '0571-35120000', 1), (35121, '01', N'华东路8号', '021-35121000', 1);
+insert into FOT_RelatedUnitContact (RelID, ContactCode, ContactName, Tel, IsDefault) values
+  (35120, '01', N'王店长', '0571-35120001', 1), (35121, '01', N'赵经理', '021-35121001', 1);
+insert into FGD_GoodsColorGroup (ColorGroupID, Code, Name) values (35120, 'JB', N'基本色');
+insert into FGD_GoodsColor (ID, Code, Name, HelpCode) values (351201, '01', N'黑色', 'HS'), (351202, '02', N'白色', 'BS');
+insert into FGD_GoodsColorGroupMap (ID, ColorGroupID, ColorID) values (351201, 35120, 351201), (351202, 35120, 351202);
+insert into FGD_GoodsSizeGroup (ID, Code, Name) values (35120, 'SML', N'上衣码');
+insert into FGR_GoodsGroupSize (GroupID, SizeID, SizeCode, SizeName, ShowOrder) values
+  (35120, 351201, 'S', 'S', 1), (35120, 351202, 'M', 'M', 2), (35120, 351203, 'L', 'L', 3);
+insert into FGT_GoodsGroup (GoodsGroupID, GoodsGroupCode, GoodsGroupName, HelpCode, Unit, GSizeGID, ColorGroupID, GoodsStatusID,
+  Price, BuyPrice, BuyDiscount, PresetPrice1, PresetPrice2, PresetPrice3, PresetPrice4, PresetPrice5, VIPPrice, SpecialPrice, OnLineDate) values
+  (35120, 'T35120', N'圆领T恤', 'YLTX', N'件', 35120, 35120, 0, 100, 40, 100, 90, 85, 80, 75, 70, 88, 60, '2026-01-01');
+insert into FGT_Goods (GoodsID, GoodsCode, GoodsName, GoodsGroupID, ColorID, Unit, Color) values
+  (351201, 'T35120', N'圆领T恤', 35120, 351201, N'件', N'黑色'), (351202, 'T35120', N'圆领T恤', 35120, 351202, N'件', N'白色');
+insert into FGT_GoodsCode (GCodeID, GCodeCode, GoodsID, GSizeID, BarCode, Price) values
+  (3512011, 'T35120-01-S', 351201, 351201, '6935120011', 100), (3512012, 'T35120-01-M', 351201, 351202, '6935120012', 100),
+  (3512013, 'T35120-01-L', 351201, 351203, '6935120013', 100), (3512021, 'T35120-02-S', 351202, 351201, '6935120021', 100),
+  (3512022, 'T35120-02-M', 351202, 351202, '6935120022', 100), (3512023, 'T35120-02-L', 351202, 351203, '6935120023', 100);
+insert into BP_JXC_New (StoID, GCodeID, BalQuantity, BalPrice, BalAmount) values
+  (1, 3512011, 20, 38, 760), (1, 3512012, 20, 38, 760), (1, 3512013, 20, 38, 760),
+  (1, 3512021, 20, 38, 760), (1, 3512022, 20, 38, 760), (1, 3512023, 20, 38, 760);
+insert into FOT_Pos (PosID, PosCode, PosName, DefaultStoID) values (35120, '001', N'总店门店', 1);
+insert into FOT_PosPayment (PosID, PaymentID, PaymentCode, PaymentName, PaymentType) values
+  (35120, 1, '01', N'现金', '0'), (35120, 2, '02', N'银行卡', '1');
+insert into FOT_PosGuide (ID, PosID, Code, Name) values (35120, 35120, 'G01', N'李导购');
+insert into FOD_Parameter (LocID, ParaCode, ParaDescribe, DefaultValue) values
+  (1, '1022', N'加盟商消息', 'Y'), (1, '1024', N'客户超额提醒', 'Y');
+
 
 -- ---------------------------------------------------------------------------------------------
 -- ParticipateUtil: head office / franchisee messages

@@ -29,8 +29,18 @@ if ! mariadb-admin --no-defaults -S "$sock" -u root ping >/dev/null 2>&1; then
   sql -e "create user if not exists '$user'@'127.0.0.1' identified by '$password'; grant all on *.* to '$user'@'127.0.0.1'"
 fi
 
-if [ "${2:-}" = "--fresh" ]; then sql -e "drop database if exists \`$db\`"; fi
+# The franchisee database: a second database on the same server, loaded from the same file, that
+# the seed's franchisee customer names in FOT_RelatedUnit.DBConn (written as '@FranchiseeDB').
+fdb="${db}_Franchisee"
+fconn=$(echo "$conn" | sed "s/Database=[^;]*/Database=$fdb/")
+if [ "${2:-}" = "--fresh" ]; then sql -e "drop database if exists \`$db\`; drop database if exists \`$fdb\`"; fi
+if [ -z "$(sql -N -e "show databases like '$fdb'")" ]; then
+  sql -e "create database \`$fdb\`"
+  sql "$fdb" < "$here/BusinessDatabase.sql"
+  sql "$fdb" -e "update FOT_RelatedUnit set DBConn = null where DBConn = '@FranchiseeDB'"
+fi
 if [ -z "$(sql -N -e "show databases like '$db'")" ]; then
   sql -e "create database \`$db\`"
   sql "$db" < "$here/BusinessDatabase.sql"
+  sql "$db" -e "update FOT_RelatedUnit set DBConn = '$fconn' where DBConn = '@FranchiseeDB'"
 fi

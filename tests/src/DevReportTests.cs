@@ -158,17 +158,16 @@ namespace Tests
                 "insert into FGD_Brand(ID,Code,Name) values(3502,'BR2',N'秋牌')",
                 "insert into FGD_GoodsSizeGroup(ID,Code,Name) values(3502,'SG2',N'裤码')",
                 "insert into FGR_GoodsGroupSize(GroupID,SizeID,SizeCode,SizeName,ShowOrder) values(3502,35021,'S','S',1),(3502,35022,'M','M',2),(3502,35023,'L','L',3)",
-                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
-                    + "(35021,'X3502',N'休闲长裤',N'条',N'黑',3502,3502,3502),(35022,'X3502',N'休闲长裤',N'条',N'白',3502,3502,3502)",
+                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,GoodsGroupID,ColorID,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
+                    + "(35021,'X3502',N'休闲长裤',3502,35021,N'条',N'黑',3502,3502,3502),(35022,'X3502',N'休闲长裤',3502,35022,N'条',N'白',3502,3502,3502)",
                 "insert into FGT_GoodsCode(GCodeID,GCodeCode,GoodsID,GSizeID,Price) values"
                     + "(350211,'X3502KS',35021,35021,100),(350212,'X3502KM',35021,35022,100),(350213,'X3502KL',35021,35023,100),"
                     + "(350221,'X3502WS',35022,35021,100),(350222,'X3502WM',35022,35022,100),(350223,'X3502WL',35022,35023,100)",
-                "insert into BDT_SaleSendSizeSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,SaleTypeID,Address,StatusID,PrintCount,RefSheetTypeID,RefSheetCode,MakerID,AuditorID,Remark) values"
-                    + "(3502,'001-35020-0001','2026-04-06',1,3502,3502,N'南街2号',1,0,35010,'001-35010-0009',1,1,N'月底结')",
+                "insert into BDT_SaleSendSizeSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,SaleTypeID,StoID,Address,StatusID,PrintCount,RefSheetTypeID,RefSheetCode,MakerID,AuditorID,Remark) values"
+                    + "(3502,'001-35020-0001','2026-04-06',1,3502,3502,3502,N'南街2号',1,0,35010,'001-35010-0009',1,1,N'月底结')",
                 // retail 100, 80% off: black S 1, M 2, L 3; white S 4, L 6 (no M)
-                "insert into BDT_SaleSendSizeDetail(SheetID,DetailID,GCodeID,StoID,Quantity,Price,Discount,DiscPrice,Amount,RetailAmount) values"
-                    + "(3502,1,350211,3502,1,100,80,80,80,100),(3502,2,350212,3502,2,100,80,80,160,200),(3502,3,350213,3502,3,100,80,80,240,300),"
-                    + "(3502,4,350221,3502,4,100,80,80,320,400),(3502,5,350223,3502,6,100,80,80,480,600)",
+                "insert into BDT_SaleSendSizeDetail(SheetID,DetailID,GoodsGroupID,ColorID,SizeGroupID,F1,F2,F3,Quantity,Price,Discount,DiscPrice,Amount) values"
+                    + "(3502,1,3502,35021,3502,1,2,3,6,100,80,80,480),(3502,2,3502,35022,3502,4,null,6,10,100,80,80,800)",
             };
             foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
 
@@ -234,8 +233,8 @@ namespace Tests
                 "insert into FGD_Brand(ID,Code,Name) values(4002,'BR3',N'冬牌')",
                 "insert into FGD_GoodsSizeGroup(ID,Code,Name) values(4002,'SG3',N'外套码')",
                 "insert into FGR_GoodsGroupSize(GroupID,SizeID,SizeCode,SizeName,ShowOrder) values(4002,40021,'S','S',1),(4002,40022,'M','M',2),(4002,40023,'L','L',3)",
-                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
-                    + "(40021,'Y4002',N'防风夹克',N'件',N'红',4002,4002,4002),(40022,'Y4002',N'防风夹克',N'件',N'蓝',4002,4002,4002)",
+                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,GoodsGroupID,ColorID,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
+                    + "(40021,'Y4002',N'防风夹克',4002,40021,N'件',N'红',4002,4002,4002),(40022,'Y4002',N'防风夹克',4002,40022,N'件',N'蓝',4002,4002,4002)",
                 "insert into FGT_GoodsCode(GCodeID,GCodeCode,GoodsID,GSizeID,Price) values"
                     + "(400211,'Y4002RS',40021,40021,100),(400212,'Y4002RM',40021,40022,100),(400213,'Y4002RL',40021,40023,100),"
                     + "(400221,'Y4002BS',40022,40021,100),(400222,'Y4002BM',40022,40022,100),(400223,'Y4002BL',40022,40023,100)",
@@ -243,9 +242,8 @@ namespace Tests
                     + "(4002,'001-40020-0001','2026-05-07',1,4002,4002,N'北街3号',1,0,-1,'',N'SAP-4500012',1,1,N'到货验收')",
                 // list 100, 80% off: red M 2, L 3 (no S); blue S 4, L 6 (no M). Whichever colour comes
                 // first, its sizes first appear out of size order.
-                "insert into BBT_BuyReceiveSizeDetail(SheetID,DetailID,GCodeID,StoID,Quantity,Price,Discount,DiscPrice,Amount) values"
-                    + "(4002,1,400212,4002,2,100,80,80,160),(4002,2,400213,4002,3,100,80,80,240),"
-                    + "(4002,3,400221,4002,4,100,80,80,320),(4002,4,400223,4002,6,100,80,80,480)",
+                "insert into BBT_BuyReceiveSizeDetail(SheetID,DetailID,GoodsGroupID,ColorID,SizeGroupID,F1,F2,F3,StoID,Quantity,Price,Discount,Amount) values"
+                    + "(4002,1,4002,40021,4002,null,2,3,4002,5,100,80,400),(4002,2,4002,40022,4002,4,null,6,4002,10,100,80,800)",
             };
             foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
 
@@ -302,12 +300,12 @@ namespace Tests
                 "insert into FGD_BrandBigType(ID,Code,Name) values(40031,'B31',N'帽子'),(40032,'B32',N'手套')",
                 "insert into FGD_GoodsSizeGroup(ID,Code,Name) values(4003,'SG6',N'均码')",
                 "insert into FGR_GoodsGroupSize(GroupID,SizeID,SizeCode,SizeName,ShowOrder) values(4003,40031,'F','F',1)",
-                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,Unit,Color,BBTypeID) values"
-                    + "(40031,'H4003',N'毛线帽',N'顶',N'灰',40031),(40032,'G4003',N'皮手套',N'副',N'黑',40032)",
+                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,GoodsGroupID,ColorID,Unit,Color,BBTypeID) values"
+                    + "(40031,'H4003',N'毛线帽',40031,40031,N'顶',N'灰',40031),(40032,'G4003',N'皮手套',40032,40032,N'副',N'黑',40032)",
                 "insert into FGT_GoodsCode(GCodeID,GCodeCode,GoodsID,GSizeID,Price) values(400311,'H4003F',40031,40031,30),(400321,'G4003F',40032,40031,60)",
                 "insert into BBT_BuyReceiveSizeSheet(SheetID,SheetCode,SheetDate,SheetLocID,StatusID) values(4003,'001-40020-0003','2026-05-08',1,0)",
-                "insert into BBT_BuyReceiveSizeDetail(SheetID,DetailID,GCodeID,StoID,Quantity,Price,DiscPrice,Amount) values"
-                    + "(4003,1,400311,40031,1,30,30,30),(4003,2,400321,40032,2,60,60,120)",
+                "insert into BBT_BuyReceiveSizeDetail(SheetID,DetailID,GoodsGroupID,ColorID,SizeGroupID,F1,StoID,Quantity,Price,Amount) values"
+                    + "(4003,1,40031,40031,4003,1,40031,1,30,30),(4003,2,40032,40032,4003,2,40032,2,60,120)",
             };
             foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
 
@@ -333,17 +331,17 @@ namespace Tests
                 "insert into FGD_Brand(ID,Code,Name) values(4014,'BR5',N'雪牌')",
                 "insert into FGD_GoodsSizeGroup(ID,Code,Name) values(4014,'SG5',N'均码组')",
                 "insert into FGR_GoodsGroupSize(GroupID,SizeID,SizeCode,SizeName,ShowOrder) values(4014,40141,'S','S',1),(4014,40142,'M','M',2),(4014,40143,'L','L',3)",
-                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
-                    + "(40141,'Z4014',N'羊毛围巾',N'条',N'红',4014,4014,4014),(40142,'Z4014',N'羊毛围巾',N'条',N'蓝',4014,4014,4014)",
+                "insert into FGT_Goods(GoodsID,GoodsCode,GoodsName,GoodsGroupID,ColorID,Unit,Color,BrandID,BBTypeID,BSTypeID) values"
+                    + "(40141,'Z4014',N'羊毛围巾',4014,40141,N'条',N'红',4014,4014,4014),(40142,'Z4014',N'羊毛围巾',4014,40142,N'条',N'蓝',4014,4014,4014)",
                 "insert into FGT_GoodsCode(GCodeID,GCodeCode,GoodsID,GSizeID,Price) values"
                     + "(401411,'Z4014RS',40141,40141,50),(401412,'Z4014RM',40141,40142,50),(401413,'Z4014RL',40141,40143,50),"
                     + "(401421,'Z4014BS',40142,40141,50)",
                 "insert into BBT_BuyReceiveSizeSheet(SheetID,SheetCode,SheetLocID,StatusID) values(4014,'001-40020-4014',1,1)",
                 "insert into BBT_BuyReturnSizeSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StoID,Address,StatusID,PrintCount,RefSheetTypeID,RefSheetCode,MakerID,AuditorID,Remark) values"
                     + "(4014,'001-40140-0001','2026-06-08',1,4014,4014,N'西街4号',0,0,40020,'001-40020-0003',1,-1,N'质量问题')",
-                // net price 40: red M 2 and again M 1, L 3; blue S 4
-                "insert into BBT_BuyReturnSizeDetail(SheetID,DetailID,GCodeID,Quantity,Price,Discount,DiscPrice,Amount) values"
-                    + "(4014,1,401412,2,50,80,40,80),(4014,2,401413,3,50,80,40,120),(4014,3,401412,1,50,80,40,40),(4014,4,401421,4,50,80,40,160)",
+                // net price 40: red M 2, L 3 and again M 1; blue S 4
+                "insert into BBT_BuyReturnSizeDetail(SheetID,DetailID,GoodsGroupID,ColorID,SizeGroupID,F1,F2,F3,Quantity,BuyPrice,BuyDiscount,Amount) values"
+                    + "(4014,1,4014,40141,4014,null,2,3,5,50,80,200),(4014,2,4014,40141,4014,null,1,null,1,50,80,40),(4014,3,4014,40142,4014,4,null,null,4,50,80,160)",
             };
             foreach (string sql in inserts) Assert.True(da.ExecuteSQL(User.HostName, sql));
 
