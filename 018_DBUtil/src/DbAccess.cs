@@ -21,9 +21,14 @@ namespace DBUtil
 
         public bool IsKeepConnect { get; set; }
 
+        DbConnection IDbAccess.conn
+        {
+            get { return conn; }
+        }
+
         private void EnsureOpen()
         {
-            if (conn != null) return;
+            if (conn != null && conn.State != ConnectionState.Closed) return;
             conn = factory.CreateConnection();
             conn.ConnectionString = connectionString;
             conn.Open();

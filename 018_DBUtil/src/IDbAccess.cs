@@ -40,5 +40,8 @@ namespace DBUtil
         bool UpdateOrAdd(string tableName, Hashtable row, string extraWhere);
 
         void Close();
+
+        /// <summary>The open connection (null before the first call and after Close); closing it ends the access's connection.</summary>
+        System.Data.Common.DbConnection conn { get; }
     }
 }
