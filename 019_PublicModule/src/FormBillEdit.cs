@@ -42,6 +42,7 @@ namespace HX.PublicModule
         private SimpleButton btn_ImportLines;
 
         private bool detailHooked;
+        private string detailRelation;
         private bool picking;
         private int sumSuspended;
         private readonly Dictionary<string, DataRow> sizeGroups = new Dictionary<string, DataRow>();
@@ -68,9 +69,10 @@ namespace HX.PublicModule
         {
             base.InitData();
             // The derived form names the relation first; it is taken again once the source is set.
-            string relation = bsDetail.DataMember;
+            detailRelation = bsDetail.DataMember;
+            bsDetail.DataMember = "";
             bsDetail.DataSource = bsMain;
-            bsDetail.DataMember = relation;
+            ResolveDetail();
             if (gc_DetailControl != null) gc_DetailControl.DataSource = bsDetail;
             BindingSourceObjs = new object[] { bsMain, bsDetail };
             if (gv_DetailControl != null) GridViewObjs = new object[] { gv_DetailControl };
@@ -94,15 +96,27 @@ namespace HX.PublicModule
         }
 
         /// <summary>
-        /// Binds bsDetail to the lines of the current header again when its relation was taken
-        /// while there was no header (it then lists nothing).
+        /// Binds bsDetail to the lines of the current header (bsMain through the relation the
+        /// derived form named) once there is one, again when the relation was taken while there was
+        /// no header (it then lists nothing).
         /// </summary>
         private void ResolveDetail()
         {
-            if (bsMain.Current == null || bsDetail.List is DataView || string.IsNullOrEmpty(bsDetail.DataMember)) return;
-            string relation = bsDetail.DataMember;
+            if (string.IsNullOrEmpty(detailRelation)) return;
+            if (bsMain.Current == null)
+            {
+                // Without a header the relation lists nothing whose fields a binding on the lines
+                // (a line's own relation) could take: an empty view of the lines stands in.
+                DataRelation relation = ds != null && ds.Relations.Contains(detailRelation) ? ds.Relations[detailRelation] : null;
+                if (relation == null || bsDetail.DataSource is DataView) return;
+                bsDetail.DataMember = "";
+                bsDetail.DataSource = new DataView(relation.ChildTable, "1 = 0", "", DataViewRowState.CurrentRows);
+                return;
+            }
+            if (bsDetail.DataSource == bsMain && bsDetail.List is DataView) return;
             bsDetail.DataMember = "";
-            bsDetail.DataMember = relation;
+            bsDetail.DataSource = bsMain;
+            bsDetail.DataMember = detailRelation;
         }
 
         internal override void OnSheetChanged()
