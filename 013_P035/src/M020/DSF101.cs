@@ -503,8 +503,6 @@ namespace P035.M020 {
         /// <summary>
         ///Represents the strongly named DataTable class.
         ///</summary>
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class BDT_SaleSendSizeDetailDataTable : global::System.Data.TypedTableBase<BDT_SaleSendSizeDetailRow> {
             
             /// <summary>
