@@ -11,6 +11,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace HX.PublicModule
@@ -43,6 +44,7 @@ namespace HX.PublicModule
 
         private bool detailHooked;
         private string detailRelation;
+        private DataView detailView;
         private bool picking;
         private int sumSuspended;
         private readonly Dictionary<string, DataRow> sizeGroups = new Dictionary<string, DataRow>();
@@ -68,11 +70,11 @@ namespace HX.PublicModule
         public override void InitData()
         {
             base.InitData();
-            // The derived form names the relation first; it is taken again once the source is set.
+            // The derived form names the relation first; the lines are bound once the source is set.
             detailRelation = bsDetail.DataMember;
-            bsDetail.DataMember = "";
-            bsDetail.DataSource = bsMain;
+            detailView = null;
             ResolveDetail();
+            AddSizeBand();
             if (gc_DetailControl != null) gc_DetailControl.DataSource = bsDetail;
             BindingSourceObjs = new object[] { bsMain, bsDetail };
             if (gv_DetailControl != null) GridViewObjs = new object[] { gv_DetailControl };
@@ -96,27 +98,32 @@ namespace HX.PublicModule
         }
 
         /// <summary>
-        /// Binds bsDetail to the lines of the current header (bsMain through the relation the
-        /// derived form named) once there is one, again when the relation was taken while there was
-        /// no header (it then lists nothing).
+        /// Shows in bsDetail the lines of the current header: a view of the line table (the child
+        /// table of the relation the derived form named) filtered on the relation's columns. One
+        /// view serves every header, so that bindings on the lines (a line's own relation, such as
+        /// its history) keep following them, with or without a header.
         /// </summary>
         private void ResolveDetail()
         {
-            if (string.IsNullOrEmpty(detailRelation)) return;
-            if (bsMain.Current == null)
+            if (string.IsNullOrEmpty(detailRelation) || ds == null || !ds.Relations.Contains(detailRelation)) return;
+            DataRelation relation = ds.Relations[detailRelation];
+            if (detailView == null || detailView.Table != relation.ChildTable)
             {
-                // Without a header the relation lists nothing whose fields a binding on the lines
-                // (a line's own relation) could take: an empty view of the lines stands in.
-                DataRelation relation = ds != null && ds.Relations.Contains(detailRelation) ? ds.Relations[detailRelation] : null;
-                if (relation == null || bsDetail.DataSource is DataView) return;
+                detailView = new DataView(relation.ChildTable, "1 = 0", "", DataViewRowState.CurrentRows);
                 bsDetail.DataMember = "";
-                bsDetail.DataSource = new DataView(relation.ChildTable, "1 = 0", "", DataViewRowState.CurrentRows);
-                return;
+                bsDetail.DataSource = detailView;
             }
-            if (bsDetail.DataSource == bsMain && bsDetail.List is DataView) return;
-            bsDetail.DataMember = "";
-            bsDetail.DataSource = bsMain;
-            bsDetail.DataMember = detailRelation;
+            DataRowView header = bsMain.Current as DataRowView;
+            List<string> parts = new List<string>();
+            for (int i = 0; header != null && i < relation.ParentColumns.Length; i++)
+            {
+                object value = header.Row.RowState == DataRowState.Detached || header.Row.RowState == DataRowState.Deleted
+                    ? DBNull.Value : header[relation.ParentColumns[i].ColumnName];
+                if (value == DBNull.Value) { parts.Clear(); break; }
+                parts.Add(relation.ChildColumns[i].ColumnName + " = " + SelectModulesMgr.Literal(value));
+            }
+            string filter = parts.Count > 0 ? string.Join(" and ", parts.ToArray()) : "1 = 0";
+            if (detailView.RowFilter != filter) detailView.RowFilter = filter;
         }
 
         internal override void OnSheetChanged()
@@ -392,6 +399,8 @@ namespace HX.PublicModule
             {
                 if (AddBarCode(code, 1, null)) txt_BarCodeControl.Text = "";
                 else txt_BarCodeControl.SelectAll();
+                // The next barcode is scanned into the same edit.
+                txt_BarCodeControl.Focus();
             }
             catch (Exception ex)
             {
@@ -422,30 +431,31 @@ namespace HX.PublicModule
                 SqlText(drv["SheetID"].ToString()), SqlText(goods["GoodsGroupID"].ToString()), SqlText(goods["ColorID"].ToString()));
             DataRow line = detail.Select(filter).Length > 0 ? detail.Select(filter)[0] : null;
             bool added = line == null;
-            if (added)
-            {
-                line = detail.NewRow();
-                InitDataRow(line);
-                line["SheetID"] = drv["SheetID"];
-                Set(line, "DetailID", NextNumber("DetailID"));
-                Set(line, "ShowOrder", NextNumber("ShowOrder"));
-                foreach (DataColumn c in goods.Table.Columns)
-                {
-                    if (detail.Columns.Contains(c.ColumnName) && c.ColumnName != "SheetID" && c.ColumnName != "DetailID" && c.ColumnName != "ShowOrder")
-                        SelectModulesMgr.SetValue(line, c.ColumnName, goods[c]);
-                }
-                if (imported != null)
-                {
-                    foreach (string f in new string[] { "Price", "Discount", "Remark" })
-                    {
-                        if (imported.Table.Columns.Contains(f) && detail.Columns.Contains(f) && Convert.ToString(imported[f]) != "")
-                            SelectModulesMgr.SetValue(line, f, imported[f]);
-                    }
-                }
-            }
+            // The fields the goods give the line are not typed in: their pick lists stay closed.
             picking = true;
             try
             {
+                if (added)
+                {
+                    line = detail.NewRow();
+                    InitDataRow(line);
+                    line["SheetID"] = drv["SheetID"];
+                    Set(line, "DetailID", NextNumber("DetailID"));
+                    Set(line, "ShowOrder", NextNumber("ShowOrder"));
+                    foreach (DataColumn c in goods.Table.Columns)
+                    {
+                        if (detail.Columns.Contains(c.ColumnName) && c.ColumnName != "SheetID" && c.ColumnName != "DetailID" && c.ColumnName != "ShowOrder")
+                            SelectModulesMgr.SetValue(line, c.ColumnName, goods[c]);
+                    }
+                    if (imported != null)
+                    {
+                        foreach (string f in new string[] { "Price", "Discount", "Remark" })
+                        {
+                            if (imported.Table.Columns.Contains(f) && detail.Columns.Contains(f) && Convert.ToString(imported[f]) != "")
+                                SelectModulesMgr.SetValue(line, f, imported[f]);
+                        }
+                    }
+                }
                 int index = goods.Table.Columns.Contains("SizeIndex") && goods["SizeIndex"] != DBNull.Value ? Convert.ToInt32(goods["SizeIndex"]) : 0;
                 string size = index >= 1 && index <= 20 ? "F" + index : "Quantity";
                 if (detail.Columns.Contains(size) && detail.Columns[size].Expression == "")
@@ -567,6 +577,26 @@ namespace HX.PublicModule
         #endregion
 
         #region 尺码
+        /// <summary>
+        /// Adds the size columns F1–F20 of the lines to a banded line view, in a band of their own at
+        /// SizeBandShowIndex; ShowSizeNames names them and shows those of the current line's sizes.
+        /// </summary>
+        private void AddSizeBand()
+        {
+            BandedGridView view = gv_DetailControl as BandedGridView;
+            if (SizeBandShowIndex < 0 || view == null || view.Columns.ColumnByFieldName("F1") != null) return;
+            if (ds == null || !ds.Tables.Contains(DetailTableName) || !ds.Tables[DetailTableName].Columns.Contains("F1")) return;
+            GridBand band = new GridBand { Name = "gridBandSize", Caption = "尺码" };
+            for (int i = 1; i <= 20; i++)
+            {
+                BandedGridColumn c = new BandedGridColumn { Name = "colF" + i, FieldName = "F" + i, Caption = "F" + i, Width = 45, Visible = false };
+                view.Columns.Add(c);
+                band.Columns.Add(c);
+            }
+            IList bands = view.Bands;
+            bands.Insert(Math.Min(SizeBandShowIndex, bands.Count), band);
+        }
+
         /// <summary>Shows the size names of the current line's size group on the size columns F1–F20.</summary>
         private void ShowSizeNames()
         {

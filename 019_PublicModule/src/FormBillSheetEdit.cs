@@ -145,7 +145,28 @@ namespace HX.PublicModule
                 if (icbe_StatusControl != null) icbe_StatusControl.EditValueChanged += delegate { SetEditStatus(); };
             }
             if (ds != null && ds.Tables.Contains(MainTableName))
+            {
                 ds.Tables[MainTableName].ColumnChanged += GridColumnChanged;
+                ds.Tables[MainTableName].ColumnChanged += delegate { ShowHeader(); };
+            }
+        }
+
+        private bool showingHeader;
+
+        /// <summary>
+        /// Shows the header's values in its controls again once a change of the header is over:
+        /// values the form sets itself (sums, payments, picked fields) reach the controls bound to
+        /// them, which otherwise keep their old text.
+        /// </summary>
+        private void ShowHeader()
+        {
+            if (showingHeader || !IsHandleCreated) return;
+            showingHeader = true;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                showingHeader = false;
+                if (!IsDisposed) bsMain.ResetBindings(false);
+            });
         }
 
         public override void LoadForm()
