@@ -32,7 +32,7 @@ namespace HX.PublicModule
         RelAddress = 7,
         /// <summary>Contacts of the chosen RelID (FOT_RelatedUnitContact) → ContactName.</summary>
         RelContact = 8,
-        /// <summary>Price types → PriceCode, PriceName.</summary>
+        /// <summary>Price types (BD_Dict) → PriceTypeID, PriceHelpCode, PriceCode, PriceName.</summary>
         DictPrice = 9,
         /// <summary>Sale types (BD_SaleType) → SaleTypeID, SaleTypeCode, SaleTypeName.</summary>
         SaleTypeInfo = 10,
@@ -160,15 +160,11 @@ namespace HX.PublicModule
                         new string[] { "ContactCode:代码", "ContactName:联系人", "Tel:电话" },
                         new string[] { "ContactName:ContactName" });
                 case SelectPopupType.DictPrice:
-                    return new SelectModulesInfo("选择价格类型", "Price",
-                        "select * from (select 'LSJ' PriceHelpCode, 'Price' PriceCode, '零售价' PriceName"
-                        + " union all select 'YSSJ1', 'PresetPrice1', '预设售价1' union all select 'YSSJ2', 'PresetPrice2', '预设售价2'"
-                        + " union all select 'YSSJ3', 'PresetPrice3', '预设售价3' union all select 'YSSJ4', 'PresetPrice4', '预设售价4'"
-                        + " union all select 'YSSJ5', 'PresetPrice5', '预设售价5' union all select 'HYJ', 'VIPPrice', '会员价'"
-                        + " union all select 'TJ', 'SpecialPrice', '特价') p",
-                        "where (PriceHelpCode like '%##%' or PriceName like '%##%')", "",
-                        new string[] { "PriceHelpCode:助记码", "PriceName:价格类型" },
-                        new string[] { "PriceHelpCode:PriceHelpCode", "PriceCode:PriceCode", "PriceName:PriceName" });
+                    return new SelectModulesInfo("选择价格类型", "BD_Dict",
+                        "select TypeID, Code, Name, HelpCode from BD_Dict",
+                        "where (HelpCode like '%##%' or Name like '%##%')", "order by TypeID",
+                        new string[] { "HelpCode:助记码", "Name:价格类型" },
+                        new string[] { "TypeID:PriceTypeID", "HelpCode:PriceHelpCode", "Code:PriceCode", "Name:PriceName" });
                 case SelectPopupType.SaleTypeInfo:
                     return new SelectModulesInfo("选择销售类型", "BD_SaleType",
                         "select ID, Code, Name from BD_SaleType",
