@@ -986,9 +986,10 @@ delimiter ;
 -- in Fn (F1..F20) and Quantity their sum. Price is the retail price, Discount the percent paid,
 -- Amount = Quantity * Price * Discount / 100 (DiscPrice the net price); purchase lines price with
 -- BuyPrice/BuyDiscount. BalPrice/BalQuantity and the BalCost* columns are the storage's cost and
--- stock when the line was made; StoID the line's own storage (the sheet's when null). The
--- size-matrix print R35020_H loads a sheet through Rpt_Horizontal_35020, one row a size of a line;
--- the categories of the goods are those of R25040.
+-- stock when the line was made; StoID the line's own storage (the sheet's when null); ShowOrder
+-- and RefCount are smallint as the editors' data sets hold them. The size-matrix print R35020_H
+-- loads a sheet through Rpt_Horizontal_35020, one row a size of a line; the categories of the
+-- goods are those of R25040.
 -- ---------------------------------------------------------------------------------------------
 create table BDT_SaleSendSizeDetail (
   SheetID int not null,
@@ -1033,12 +1034,12 @@ create table BDT_SaleSendSizeDetail (
   StoID int null,
   RelID int null,
   DoMainID int null,
-  ShowOrder int null,
+  ShowOrder smallint null,
   RefSheetID int null,
   RefDetailID int null,
   RefSheetTypeID int null,
   RefSheetCode varchar(50) null,
-  RefCount int null,
+  RefCount smallint null,
   RefQuantity decimal(18,4) null,
   InvQuantity decimal(18,4) null,
   UseQuantity decimal(18,4) null,
@@ -2660,7 +2661,7 @@ create table BDT_SaleSendSizeSheet_Pay (
   NoChangeAmount decimal(18,4) null default 0,
   CurrencyAmount decimal(18,4) null default 0,
   Points decimal(18,4) null default 0,
-  ShowOrder int null,
+  ShowOrder smallint null,
   Remark varchar(200) null,
   VCSerialNum varchar(50) null,
   CardNum varchar(50) null,
@@ -2688,7 +2689,7 @@ create table BDT_SalePriceDiffDetail (
   OldAmount decimal(18,4) null,
   NewAmount decimal(18,4) null,
   Amount decimal(18,4) null,
-  ShowOrder int null,
+  ShowOrder smallint null,
   Remark varchar(200) null,
   primary key (SheetID, DetailID)
 );

@@ -332,7 +332,7 @@ namespace HX.PublicModule
             string tools = "Help,Table,Exit,First,Previous,Next,Last";
             if (GetEdit(CurrentStatus, SheetCode + "999")) tools += ",Save,Add,Delete";
             if (PermissionManage.Permission(SheetCode + "005", false)) tools += ",Print";
-            if (PermissionManage.Permission(SheetCode + "999", false)) tools += ",Refresh";
+            if (PermissionManage.Permission(SheetCode + "999", false)) tools += ",Refresh,Search";
             SetButton(tools);
         }
 
