@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Reflection;
@@ -51,7 +52,7 @@ namespace HX.PublicModule
 
         public FormBillEdit()
         {
-            bsDetail = new BindingSource();
+            bsDetail = new LineBindingSource();
             panelHead = new PanelControl { Name = "panelHead", Dock = DockStyle.Top, Height = 102 };
             pop_Send = new PopupContainerControl { Name = "pop_Send", Size = new Size(120, 34) };
             btn_ImportLines = new SimpleButton { Name = "btn_ImportLines", Text = "单据明细传送", Dock = DockStyle.Top, Height = 28 };
@@ -63,6 +64,36 @@ namespace HX.PublicModule
             };
             Controls.Add(pop_Send);
             Controls.Add(panelHead);
+        }
+
+        /// <summary>
+        /// The binding source of the lines: it also tells CurrentChanged when the current line
+        /// changes through a change of the list (the first line added, the last removed), which
+        /// Mono's BindingSource leaves untold.
+        /// </summary>
+        private class LineBindingSource : BindingSource
+        {
+            private object shown;
+            private readonly bool built;
+
+            public LineBindingSource()
+            {
+                built = true;
+            }
+
+            protected override void OnListChanged(ListChangedEventArgs e)
+            {
+                base.OnListChanged(e);
+                if (!built) return;
+                object current = Position >= 0 && Position < Count ? this[Position] : null;
+                if (!ReferenceEquals(current, shown)) OnCurrentChanged(EventArgs.Empty);
+            }
+
+            protected override void OnCurrentChanged(EventArgs e)
+            {
+                if (built) shown = Position >= 0 && Position < Count ? this[Position] : null;
+                base.OnCurrentChanged(e);
+            }
         }
 
         #region 初始化
