@@ -228,7 +228,8 @@ create table BRT_PromotionGifts (
 -- ---------------------------------------------------------------------------------------------
 -- Goods groups and their pictures (ImageUtil): up to five picture names and hashes a group; empty
 -- slots hold the text 'null'. A group's prices: Price the retail (tag) price, BuyPrice/BuyDiscount
--- the purchase price, PresetPrice1-5, VIPPrice and SpecialPrice the price types of the sales sheets.
+-- the purchase price, PresetPrice1-5, VIPPrice and SpecialPrice the price types of the sales sheets;
+-- the attributes the goods archive (View_ArchiveGoods) shows.
 -- ---------------------------------------------------------------------------------------------
 create table FGT_GoodsGroup (
   GoodsGroupID int not null primary key,
@@ -252,6 +253,17 @@ create table FGT_GoodsGroup (
   SpecialPrice decimal(18,4) null,
   FactoryCode varchar(50) null,
   OnLineDate datetime null,
+  CostType varchar(20) null,
+  IsNoGoods tinyint(1) not null default 0,
+  GoodsProperty1 varchar(50) null,
+  GoodsProperty2 varchar(50) null,
+  GoodsProperty3 varchar(50) null,
+  Remark1 varchar(100) null,
+  Remark2 varchar(100) null,
+  Remark3 varchar(100) null,
+  AddDate datetime null,
+  ImportDate datetime null,
+  BackCycle int null,
   IsUse tinyint(1) not null default 0
 );
 
@@ -2384,7 +2396,7 @@ select s.SheetLocID, s.RelID, null, 35030, '销售退货单', s.SheetID, 0, s.Sh
 -- The 10060 ledger: one row a posted entry of View_RecCurtAccDetail, kept so that the reconcile
 -- mark StatusID (0/1) that 10060 saves back by ID stays with its entry. Search_10060 adds new
 -- entries, refreshes changed ones and drops entries no longer posted; IDs rise in the order
--- entries first come in.
+-- entries first come in. RelAccAmount: the sub-account balance a sales sheet's print shows.
 create table BVT_RecCurtAccDetail (
   ID int not null auto_increment primary key,
   LocID int not null,
@@ -2403,6 +2415,7 @@ create table BVT_RecCurtAccDetail (
   SheetRemark varchar(200) null,
   Remark varchar(200) null,
   StatusID int not null default 0,
+  RelAccAmount decimal(18,4) null,
   unique key (SheetTypeID, SheetID, DetailID),
   key (LocID, RelID)
 );
@@ -2809,10 +2822,18 @@ select z.GroupID,
   from FGR_GoodsGroupSize z
  group by z.GroupID;
 
--- A goods (goods group in one colour) with its group, colour and categories.
+-- A goods (goods group in one colour) with its group, colour, attributes and categories. The
+-- series, POS season, decade, season and gender categories are not kept in this database (null).
 create view View_ArchiveGoods as
 select g.GoodsID, g.GoodsCode, g.GoodsName, gg.GoodsGroupID, gg.GoodsGroupCode, gg.GoodsGroupName,
        gg.HelpCode, gg.Unit, gg.FactoryCode, gg.OnLineDate, gg.GSizeGID as SizeGroupID,
+       gg.CostType, gg.IsNoGoods, gg.GoodsProperty1, gg.GoodsProperty2, gg.GoodsProperty3,
+       gg.Remark1, gg.Remark2, gg.Remark3, gg.AddDate, gg.ImportDate, gg.BackCycle,
+       cast(null as char(20)) as SeriesCode, cast(null as char(50)) as SeriesName,
+       cast(null as char(20)) as PosSeasonCode, cast(null as char(50)) as PosSeasonName,
+       cast(null as char(20)) as DecadeCode, cast(null as char(50)) as DecadeName,
+       cast(null as char(20)) as SeasonCode, cast(null as char(50)) as SeasonName,
+       cast(null as char(20)) as GenderCode, cast(null as char(50)) as GenderName,
        c.ID as ColorID, c.Code as ColorCode, c.Name as ColorName, c.HelpCode as ColorHelpCode,
        g.BrandID, b.Code as BrandCode, b.Name as BrandName, g.BBTypeID, bb.Code as BBTypeCode, bb.Name as BBTypeName,
        g.BMTypeID, bm.Code as BMTypeCode, bm.Name as BMTypeName, g.BSTypeID, bs.Code as BSTypeCode, bs.Name as BSTypeName,
