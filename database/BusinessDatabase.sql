@@ -545,7 +545,7 @@ create table BDT_SaleSendSizeSheet (
   MyRef varchar(50) null,
   IsConfirm tinyint(1) not null default 0,
   IsComplete tinyint(1) not null default 0,
-  IsParticipate tinyint(1) not null default 0,
+  IsParticipate int not null default 0,
   TransLocID int null,
   TransSheetTypeID int null,
   TransSheetID int null,

@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ClientSys;
+using ClientUtility;
+using DevExpress.XtraReports.UI;
+using HX.PublicModule;
+using RemotingUtility;
+using Xunit;
+using static Tests.Forms;
+
+namespace Tests
+{
+    /// <summary>
+    /// The size-matrix sales sheet 35120 and sales return 35130 as the menu opens them, on the
+    /// seeded goods T35120 (black/white, S/M/L; barcodes 69351200CS: C 1 black, 2 white; S 1–3),
+    /// storage 1 and the customers JM001 (35120, a franchisee with its own database) and KH001
+    /// (35121, credit limit 1000).
+    /// </summary>
+    public class P035SizeTests
+    {
+        private readonly IRDataAccess da = Session.Start();
+
+        /// <summary>Opens sheet sheetNo from the menu's registry and gives its form.</summary>
+        private static FormBillEdit Open(string sheetNo)
+        {
+            Assert.Empty(Session.Answering(DialogResult.OK, () => SheetManage.Open(sheetNo, null, null)));
+            FormBillEdit form = Application.OpenForms.OfType<FormBillEdit>().Last();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>The sheet's storage and customer as their pickers set them, then the barcodes scanned.</summary>
+        private static List<string> Enter(FormBillEdit form, int relID, params string[] barcodes)
+        {
+            DataRow sheet = form.ds.Tables[form.MainTableName].Rows[0];
+            sheet["StoID"] = 1;
+            sheet["StoCode"] = "001";
+            sheet["StoName"] = "总仓";
+            sheet["RelID"] = relID;
+            DevExpress.XtraEditors.TextEdit scan = Field<DevExpress.XtraEditors.TextEdit>(form, "txt_BarCode");
+            List<string> boxes = new List<string>();
+            foreach (string code in barcodes)
+            {
+                scan.Text = code;
+                boxes.AddRange(Session.Answering(DialogResult.OK, () => typeof(FormBillEdit).GetMethod("BarCode_KeyDown", Private)
+                    .Invoke(form, new object[] { scan, new KeyEventArgs(Keys.Enter) })));
+            }
+            Application.DoEvents();
+            return boxes;
+        }
+
+        private static void Press(Form form, string button)
+        {
+            ((Button)typeof(FormBillSheetEdit).GetField(button, Private).GetValue(form)).PerformClick();
+        }
+
+        [Fact]
+        public void NewSalesSheetTakesBarcodesIntoSizeColumnsAtTheCustomersLastPrice()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into BDT_SaleSendSizeSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StoID,StatusID) values(351210,'H1','2026-11-01','2026-11-01',1,35120,1,1) " +
+                "insert into BDT_SaleSendSizeDetail(SheetID,DetailID,GoodsGroupID,ColorID,SizeGroupID,F1,Quantity,Price,Discount,Amount) values(351210,1,35120,351201,35120,2,2,95,90,171)");
+            FormBillEdit form = Open("35120");
+            DataRow sheet = form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0];
+            Assert.Equal(new object[] { "分销", "现货", "零售价", 42 }, new[] { sheet["RelTypeName"], sheet["SaleTypeName"], sheet["PriceName"], sheet["PriceTypeID"] });
+
+            Assert.Empty(Enter(form, 35120, "6935120011", "6935120012", "6935120012", "6935120021"));
+
+            DataRow[] lines = form.ds.Tables["BDT_SaleSendSizeDetail"].Select("", "ShowOrder");
+            Assert.Equal(2, lines.Length);
+            // black: S 1, M 2 at the customer's last posted price and discount; white: none sold before, its preset price
+            Assert.Equal(new object[] { 1m, 2m, 3m, 95m, 90m }, new[] { lines[0]["F1"], lines[0]["F2"], lines[0]["Quantity"], lines[0]["Price"], lines[0]["Discount"] });
+            Assert.Equal(new object[] { 1m, 90m, 100m }, new[] { lines[1]["F1"], lines[1]["Price"], lines[1]["Discount"] });
+            // the price history of the black line
+            Assert.Contains("H1", form.ds.Tables["BDT_SaleSendSizeDetail_History"].Rows.Cast<DataRow>().Select(r => r["SheetCode"]));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void PostToTheFranchiseeLeavesItsMessageThereAndWaitsForItsReceipt()
+        {
+            FormBillEdit form = Open("35120");
+            Enter(form, 35120, "6935120013");
+            Assert.Equal("系统提示", Session.Answering(DialogResult.OK, () => Press(form, "btn_OK")).Single());
+            DataRow sheet = form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0];
+            Assert.Equal(4, sheet["StatusID"]);
+            string id = sheet["SheetID"].ToString();
+            Assert.Equal("已发出", da.GetFieldValue(User.HostName, "select MessageState from BDT_MessageBox_Out where MessageType='发货通知' and SheetID=" + id));
+
+            DBUtil.IDbAccess franchisee = DBHelper.GetParticipateIDb(35120);
+            DataRow message = franchisee.GetDataTable("select * from BDT_MessageBox where MessageType='发货通知' and FromSheetId=" + id).Rows.Cast<DataRow>().Single();
+            Assert.Equal("发货通知", message["MessageType"]);
+            // the server posts the sheet; the franchisee fetches the message into its receipt and works on it
+            da.ExecuteSQL(User.HostName, "update BDT_SaleSendSizeSheet set StatusID=1 where SheetID=" + id);
+            franchisee.ExecuteSql("insert into BBT_BuyReceiveSizeSheet(SheetID,SheetCode,SheetLocID,StatusID,FromTopSheetID,FromTopTriggerMsgID) values(351220,'R1',1,0," + id + "," + message["ID"] + ")");
+            form.Search();
+
+            List<string> boxes = Session.Answering(DialogResult.OK, () => Press(form, "btn_UndoOK"));
+            Assert.Equal(2, boxes.Count);  // 您确认撤消过帐吗?, then 加盟商已着手过账,无法撤销!
+            Assert.Equal(1, form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0]["StatusID"]);
+            DBHelper.CloseIDbs(franchisee);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SheetEnteredThroughTheEditorPrintsAsASizeMatrix()
+        {
+            FormBillEdit form = Open("35120");
+            Enter(form, 35121, "6935120021", "6935120023", "6935120023");
+            Assert.Equal(0, form.Save(false));
+            string id = form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0]["SheetID"].ToString();
+            form.Dispose();
+
+            XtraReport report = null;
+            Assert.Empty(Session.Answering(DialogResult.OK, () => report = DevReport.DevPrint.CreateReport("R035.M020.R35020_H", new object[] { id })));
+            string path = Path.Combine(Path.GetTempPath(), "R35020_H_" + Guid.NewGuid().ToString("N") + ".txt");
+            report.ExportToText(path);
+            string[] lines = File.ReadAllLines(path);
+            File.Delete(path);
+            string header = lines.First(l => l.Contains("款号") && l.Contains("合计"));
+            string white = lines.Single(l => l.Contains("T35120") && l.Contains("白色"));
+            // the sizes sold across (S, L), then the white line: 3 in all, S 1, L 2
+            Assert.True(header.IndexOf(" S ") < header.IndexOf(" L "), header);
+            Assert.Equal(new[] { "3", "1", "2" }, white.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(3).Take(3).ToArray());
+        }
+
+        [Fact]
+        public void CustomerOverItsCreditIsWarnedBeforePosting()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into BDT_SaleSendSizeSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StoID,StatusID,Amount) values(351230,'K1','2026-11-01','2026-11-01',1,35121,1,1,1500)");
+            FormBillEdit form = Open("35120");
+            Enter(form, 35121, "6935120011");
+
+            // 您确认单据过帐吗? answered OK, then 此客户已超最大欠款额度! (注意！) answered Cancel
+            List<string> boxes = new List<string>();
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                answer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box == null) return;
+                    boxes.Add(box.Text);
+                    box.DialogResult = boxes.Count == 1 ? DialogResult.OK : DialogResult.Cancel;
+                };
+                answer.Start();
+                Press(form, "btn_OK");
+            }
+            Assert.Contains("注意！", boxes);
+            Assert.Equal(0, form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0]["StatusID"]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ReturnPostSendsTheReturnNoticeAndItsLabelsPrintOneAPiece()
+        {
+            FormBillEdit form = Open("35130");
+            Enter(form, 35120, "6935120012", "6935120012", "6935120022");
+            Assert.Equal("系统提示", Session.Answering(DialogResult.OK, () => Press(form, "btn_OK")).Single());
+            string id = form.ds.Tables["BDT_SaleReturnSizeSheet"].Rows[0]["SheetID"].ToString();
+            DBUtil.IDbAccess franchisee = DBHelper.GetParticipateIDb(35120);
+            Assert.Equal("退货通知", franchisee.GetFirstColumnString("select MessageType from BDT_MessageBox where FromSheetId=" + id + " and MessageType='退货通知'"));
+            Assert.Equal("已发出", da.GetFieldValue(User.HostName, "select MessageState from BDT_MessageBox_Out where MessageType='退货通知' and SheetID=" + id));
+
+            // 条码打印: one label a piece (black M twice, white M once); 取消 leaves the print
+            Session.Answering(DialogResult.Cancel, () => Click(form, "btn_PrintBarCode_Click"));
+            DataTable labels = form.ds.Tables["R5080"];
+            Assert.Equal(new[] { "6935120012", "6935120012", "6935120022" }, labels.Rows.Cast<DataRow>().Select(r => r["BarCode"].ToString()).OrderBy(b => b).ToArray());
+            DBHelper.CloseIDbs(franchisee);
+            form.Dispose();
+        }
+    }
+}
