@@ -454,7 +454,6 @@ namespace P035.M030
                 participateAccess.ExecuteSql("update BBT_BuyReturnSizeSheet set StatusID=2 where FromPartTriggerMsgID='" + QuoteSqlText(fromPartTriggerMsgId) + "'");
 
 
-                // The revoke message is built but never passed to AddData, so it is not written.
                 Hashtable ha = new Hashtable();
                 ha.Add("ID", participateAccess.GetFirstColumnString("exec __proc_generateid \"BDT_MessageBox\",\"ID\""));
                 ha.Add("FromRelID", 1);//发起方ID  加盟商端为1 总部端为配送中心id
@@ -462,6 +461,7 @@ namespace P035.M030
                 ha.Add("FromSheetCode", sheetCode);//发起方单据号
                 ha.Add("CreateTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));//创建时间
                 ha.Add("MessageType", "撤销退货通知");//信息类型
+                participateAccess.AddData("BDT_MessageBox", ha);
             }
         }
 
