@@ -129,6 +129,56 @@ namespace Tests
         }
 
         [Fact]
+        public void PaymentMethodsBecomeThePaymentsOfTheSheet()
+        {
+            FormBillEdit form = Open("35120");
+            Enter(form, 35121, "6935120011");
+            using (System.Windows.Forms.Timer pay = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                pay.Tick += (s, e) =>
+                {
+                    FormPay box = Application.OpenForms.OfType<FormPay>().FirstOrDefault();
+                    if (box == null) return;
+                    pay.Stop();
+                    DataTable methods = Field<DataTable>(box, "payment");
+                    methods.Rows[0]["PayAmount"] = 50m;  // 现金
+                    methods.Rows[1]["PayAmount"] = 40m;  // 银行卡
+                    Call(box, "Accept");
+                };
+                pay.Start();
+                Call(form, "Pay");
+            }
+            DataRow sheet = form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0];
+            Assert.Equal(new object[] { 90m, "多账户" }, new[] { sheet["ThisRecMoney"], sheet["BankAccName"] });
+            Assert.Equal(0, form.Save(false));
+            Assert.Equal(90m, da.GetFieldValue(User.HostName, "select sum(PayAmount) from BDT_SaleSendSizeSheet_Pay where SheetID=" + sheet["SheetID"]));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void OrderCompareImportsWhatTheOrderStillAwaits()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into BDT_SaleOrderSizeSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StoID,StatusID) values(351240,'SO1','2026-12-01',1,35121,1,1) " +
+                "insert into BDT_SaleOrderSizeDetail(SheetID,DetailID,GoodsGroupID,ColorID,SizeGroupID,F1,F2,Quantity,Price,Discount,Amount,ShowOrder) values(351240,1,35120,351202,35120,2,3,5,100,90,450,1)");
+            FormBillEdit form = Open("35120");
+            Enter(form, 35121, "6935120011");
+            form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0]["TransSheetID"] = 351240;
+            Assert.Equal(0, form.Save(false));
+
+            Click(form, "btn_OrderCmp_Click");
+            HX.PublicModule.PublicForm.FormOrderCompare compare = Application.OpenForms.OfType<HX.PublicModule.PublicForm.FormOrderCompare>().Single();
+            Call(compare, "FillRemaining");
+            Call(compare, "Import");
+
+            DataTable lines = da.DataSetLoad(User.HostName, "T", "select ColorID, F1, F2 from BDT_SaleSendSizeDetail where SheetID="
+                + form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0]["SheetID"] + " order by ColorID").Tables["T"];
+            Assert.Equal(new object[] { 351202, 2m, 3m }, lines.Rows[1].ItemArray);
+            compare.Dispose();
+            form.Dispose();
+        }
+
+        [Fact]
         public void CustomerOverItsCreditIsWarnedBeforePosting()
         {
             da.ExecuteSQL(User.HostName,
