@@ -549,16 +549,32 @@ namespace HX.PublicModule
         private void ImportEvent(DataTable table)
         {
             if (table == null || table.Rows.Count == 0 || !table.Columns.Contains("GCodeCode")) return;
-            table = ImportRowUpdateEx(table) ?? table;
             int count = 0;
-            foreach (DataRow r in table.Rows)
+            try
             {
-                string code = Convert.ToString(r["GCodeCode"]).Trim();
-                if (code == "") continue;
-                decimal quantity = 1;
-                if (table.Columns.Contains("Quantity") && Convert.ToString(r["Quantity"]).Trim() != "") quantity = Convert.ToDecimal(r["Quantity"]);
-                if (!AddBarCode(code, quantity, r)) return;
-                count++;
+                // The lines carry every column of the template, those the file left out empty.
+                if (import != null)
+                {
+                    foreach (DictionaryEntry c in import.Captions)
+                    {
+                        if (!table.Columns.Contains(c.Key.ToString())) table.Columns.Add(c.Key.ToString(), typeof(string));
+                    }
+                }
+                table = ImportRowUpdateEx(table) ?? table;
+                foreach (DataRow r in table.Rows)
+                {
+                    string code = Convert.ToString(r["GCodeCode"]).Trim();
+                    if (code == "") continue;
+                    decimal quantity = 1;
+                    if (table.Columns.Contains("Quantity") && Convert.ToString(r["Quantity"]).Trim() != "") quantity = Convert.ToDecimal(r["Quantity"]);
+                    if (!AddBarCode(code, quantity, r)) return;
+                    count++;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("导入失败：" + ex.Message, SheetName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             if (import != null) import.Close();
             if (Save(false) == 0) MessageBox.Show("导入成功：" + count + " 行。", SheetName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -572,6 +588,12 @@ namespace HX.PublicModule
         {
             private readonly FormBillEdit owner;
             private readonly MyHashTable captions;
+
+            /// <summary>The template's columns: column name → caption in the file.</summary>
+            public MyHashTable Captions
+            {
+                get { return captions; }
+            }
             private Form form;
 
             public P001Import(FormBillEdit owner, MyHashTable captions)
