@@ -129,6 +129,27 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportedLinesArePricedAndSaved()
+        {
+            FormBillEdit form = Open("35120");
+            Enter(form, 35121);
+            // 传送数据 → 单据明细传送 (a button of the popup)
+            Call(typeof(FormBillEdit).GetField("btn_ImportLines", Private).GetValue(form), "OnClick", EventArgs.Empty);
+            Form window = Application.OpenForms.Cast<Form>().Last(f => f.GetType().FullName == "P001.M070.F001");
+            DataTable file = new DataTable("ImportTable");
+            file.Columns.Add("GCodeCode");
+            file.Columns.Add("Quantity");
+            file.Rows.Add("6935120013", "2");
+            // 导入成功：1 行。
+            Assert.Single(Session.Answering(DialogResult.OK, () => Call(window, "Send", file)));
+
+            DataTable lines = da.DataSetLoad(User.HostName, "T", "select F3, Price from BDT_SaleSendSizeDetail where SheetID="
+                + form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0]["SheetID"]).Tables["T"];
+            Assert.Equal(new object[] { 2m, 90m }, lines.Rows.Cast<DataRow>().Single().ItemArray);
+            form.Dispose();
+        }
+
+        [Fact]
         public void PaymentMethodsBecomeThePaymentsOfTheSheet()
         {
             FormBillEdit form = Open("35120");
