@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Reflection;
@@ -11,6 +12,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace HX.PublicModule
@@ -42,13 +44,15 @@ namespace HX.PublicModule
         private SimpleButton btn_ImportLines;
 
         private bool detailHooked;
+        private string detailRelation;
+        private DataView detailView;
         private bool picking;
         private int sumSuspended;
         private readonly Dictionary<string, DataRow> sizeGroups = new Dictionary<string, DataRow>();
 
         public FormBillEdit()
         {
-            bsDetail = new BindingSource();
+            bsDetail = new LineBindingSource();
             panelHead = new PanelControl { Name = "panelHead", Dock = DockStyle.Top, Height = 102 };
             pop_Send = new PopupContainerControl { Name = "pop_Send", Size = new Size(120, 34) };
             btn_ImportLines = new SimpleButton { Name = "btn_ImportLines", Text = "单据明细传送", Dock = DockStyle.Top, Height = 28 };
@@ -62,15 +66,46 @@ namespace HX.PublicModule
             Controls.Add(panelHead);
         }
 
+        /// <summary>
+        /// The binding source of the lines: it also tells CurrentChanged when the current line
+        /// changes through a change of the list (the first line added, the last removed), which
+        /// Mono's BindingSource leaves untold.
+        /// </summary>
+        private class LineBindingSource : BindingSource
+        {
+            private object shown;
+            private readonly bool built;
+
+            public LineBindingSource()
+            {
+                built = true;
+            }
+
+            protected override void OnListChanged(ListChangedEventArgs e)
+            {
+                base.OnListChanged(e);
+                if (!built) return;
+                object current = Position >= 0 && Position < Count ? this[Position] : null;
+                if (!ReferenceEquals(current, shown)) OnCurrentChanged(EventArgs.Empty);
+            }
+
+            protected override void OnCurrentChanged(EventArgs e)
+            {
+                if (built) shown = Position >= 0 && Position < Count ? this[Position] : null;
+                base.OnCurrentChanged(e);
+            }
+        }
+
         #region 初始化
         /// <summary>Binds the sheet and its lines (called by the derived InitData after its settings).</summary>
         public override void InitData()
         {
             base.InitData();
-            // The derived form names the relation first; it is taken again once the source is set.
-            string relation = bsDetail.DataMember;
-            bsDetail.DataSource = bsMain;
-            bsDetail.DataMember = relation;
+            // The derived form names the relation first; the lines are bound once the source is set.
+            detailRelation = bsDetail.DataMember;
+            detailView = null;
+            ResolveDetail();
+            AddSizeBand();
             if (gc_DetailControl != null) gc_DetailControl.DataSource = bsDetail;
             BindingSourceObjs = new object[] { bsMain, bsDetail };
             if (gv_DetailControl != null) GridViewObjs = new object[] { gv_DetailControl };
@@ -94,15 +129,32 @@ namespace HX.PublicModule
         }
 
         /// <summary>
-        /// Binds bsDetail to the lines of the current header again when its relation was taken
-        /// while there was no header (it then lists nothing).
+        /// Shows in bsDetail the lines of the current header: a view of the line table (the child
+        /// table of the relation the derived form named) filtered on the relation's columns. One
+        /// view serves every header, so that bindings on the lines (a line's own relation, such as
+        /// its history) keep following them, with or without a header.
         /// </summary>
         private void ResolveDetail()
         {
-            if (bsMain.Current == null || bsDetail.List is DataView || string.IsNullOrEmpty(bsDetail.DataMember)) return;
-            string relation = bsDetail.DataMember;
-            bsDetail.DataMember = "";
-            bsDetail.DataMember = relation;
+            if (string.IsNullOrEmpty(detailRelation) || ds == null || !ds.Relations.Contains(detailRelation)) return;
+            DataRelation relation = ds.Relations[detailRelation];
+            if (detailView == null || detailView.Table != relation.ChildTable)
+            {
+                detailView = new DataView(relation.ChildTable, "1 = 0", "", DataViewRowState.CurrentRows);
+                bsDetail.DataMember = "";
+                bsDetail.DataSource = detailView;
+            }
+            DataRowView header = bsMain.Current as DataRowView;
+            List<string> parts = new List<string>();
+            for (int i = 0; header != null && i < relation.ParentColumns.Length; i++)
+            {
+                object value = header.Row.RowState == DataRowState.Detached || header.Row.RowState == DataRowState.Deleted
+                    ? DBNull.Value : header[relation.ParentColumns[i].ColumnName];
+                if (value == DBNull.Value) { parts.Clear(); break; }
+                parts.Add(relation.ChildColumns[i].ColumnName + " = " + SelectModulesMgr.Literal(value));
+            }
+            string filter = parts.Count > 0 ? string.Join(" and ", parts.ToArray()) : "1 = 0";
+            if (detailView.RowFilter != filter) detailView.RowFilter = filter;
         }
 
         internal override void OnSheetChanged()
@@ -378,6 +430,8 @@ namespace HX.PublicModule
             {
                 if (AddBarCode(code, 1, null)) txt_BarCodeControl.Text = "";
                 else txt_BarCodeControl.SelectAll();
+                // The next barcode is scanned into the same edit.
+                txt_BarCodeControl.Focus();
             }
             catch (Exception ex)
             {
@@ -408,30 +462,31 @@ namespace HX.PublicModule
                 SqlText(drv["SheetID"].ToString()), SqlText(goods["GoodsGroupID"].ToString()), SqlText(goods["ColorID"].ToString()));
             DataRow line = detail.Select(filter).Length > 0 ? detail.Select(filter)[0] : null;
             bool added = line == null;
-            if (added)
-            {
-                line = detail.NewRow();
-                InitDataRow(line);
-                line["SheetID"] = drv["SheetID"];
-                Set(line, "DetailID", NextNumber("DetailID"));
-                Set(line, "ShowOrder", NextNumber("ShowOrder"));
-                foreach (DataColumn c in goods.Table.Columns)
-                {
-                    if (detail.Columns.Contains(c.ColumnName) && c.ColumnName != "SheetID" && c.ColumnName != "DetailID" && c.ColumnName != "ShowOrder")
-                        SelectModulesMgr.SetValue(line, c.ColumnName, goods[c]);
-                }
-                if (imported != null)
-                {
-                    foreach (string f in new string[] { "Price", "Discount", "Remark" })
-                    {
-                        if (imported.Table.Columns.Contains(f) && detail.Columns.Contains(f) && Convert.ToString(imported[f]) != "")
-                            SelectModulesMgr.SetValue(line, f, imported[f]);
-                    }
-                }
-            }
+            // The fields the goods give the line are not typed in: their pick lists stay closed.
             picking = true;
             try
             {
+                if (added)
+                {
+                    line = detail.NewRow();
+                    InitDataRow(line);
+                    line["SheetID"] = drv["SheetID"];
+                    Set(line, "DetailID", NextNumber("DetailID"));
+                    Set(line, "ShowOrder", NextNumber("ShowOrder"));
+                    foreach (DataColumn c in goods.Table.Columns)
+                    {
+                        if (detail.Columns.Contains(c.ColumnName) && c.ColumnName != "SheetID" && c.ColumnName != "DetailID" && c.ColumnName != "ShowOrder")
+                            SelectModulesMgr.SetValue(line, c.ColumnName, goods[c]);
+                    }
+                    if (imported != null)
+                    {
+                        foreach (string f in new string[] { "Price", "Discount", "Remark" })
+                        {
+                            if (imported.Table.Columns.Contains(f) && detail.Columns.Contains(f) && Convert.ToString(imported[f]) != "")
+                                SelectModulesMgr.SetValue(line, f, imported[f]);
+                        }
+                    }
+                }
                 int index = goods.Table.Columns.Contains("SizeIndex") && goods["SizeIndex"] != DBNull.Value ? Convert.ToInt32(goods["SizeIndex"]) : 0;
                 string size = index >= 1 && index <= 20 ? "F" + index : "Quantity";
                 if (detail.Columns.Contains(size) && detail.Columns[size].Expression == "")
@@ -494,16 +549,32 @@ namespace HX.PublicModule
         private void ImportEvent(DataTable table)
         {
             if (table == null || table.Rows.Count == 0 || !table.Columns.Contains("GCodeCode")) return;
-            table = ImportRowUpdateEx(table) ?? table;
             int count = 0;
-            foreach (DataRow r in table.Rows)
+            try
             {
-                string code = Convert.ToString(r["GCodeCode"]).Trim();
-                if (code == "") continue;
-                decimal quantity = 1;
-                if (table.Columns.Contains("Quantity") && Convert.ToString(r["Quantity"]).Trim() != "") quantity = Convert.ToDecimal(r["Quantity"]);
-                if (!AddBarCode(code, quantity, r)) return;
-                count++;
+                // The lines carry every column of the template, those the file left out empty.
+                if (import != null)
+                {
+                    foreach (DictionaryEntry c in import.Captions)
+                    {
+                        if (!table.Columns.Contains(c.Key.ToString())) table.Columns.Add(c.Key.ToString(), typeof(string));
+                    }
+                }
+                table = ImportRowUpdateEx(table) ?? table;
+                foreach (DataRow r in table.Rows)
+                {
+                    string code = Convert.ToString(r["GCodeCode"]).Trim();
+                    if (code == "") continue;
+                    decimal quantity = 1;
+                    if (table.Columns.Contains("Quantity") && Convert.ToString(r["Quantity"]).Trim() != "") quantity = Convert.ToDecimal(r["Quantity"]);
+                    if (!AddBarCode(code, quantity, r)) return;
+                    count++;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("导入失败：" + ex.Message, SheetName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             if (import != null) import.Close();
             if (Save(false) == 0) MessageBox.Show("导入成功：" + count + " 行。", SheetName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -517,6 +588,12 @@ namespace HX.PublicModule
         {
             private readonly FormBillEdit owner;
             private readonly MyHashTable captions;
+
+            /// <summary>The template's columns: column name → caption in the file.</summary>
+            public MyHashTable Captions
+            {
+                get { return captions; }
+            }
             private Form form;
 
             public P001Import(FormBillEdit owner, MyHashTable captions)
@@ -553,6 +630,26 @@ namespace HX.PublicModule
         #endregion
 
         #region 尺码
+        /// <summary>
+        /// Adds the size columns F1–F20 of the lines to a banded line view, in a band of their own at
+        /// SizeBandShowIndex; ShowSizeNames names them and shows those of the current line's sizes.
+        /// </summary>
+        private void AddSizeBand()
+        {
+            BandedGridView view = gv_DetailControl as BandedGridView;
+            if (SizeBandShowIndex < 0 || view == null || view.Columns.ColumnByFieldName("F1") != null) return;
+            if (ds == null || !ds.Tables.Contains(DetailTableName) || !ds.Tables[DetailTableName].Columns.Contains("F1")) return;
+            GridBand band = new GridBand { Name = "gridBandSize", Caption = "尺码" };
+            for (int i = 1; i <= 20; i++)
+            {
+                BandedGridColumn c = new BandedGridColumn { Name = "colF" + i, FieldName = "F" + i, Caption = "F" + i, Width = 45, Visible = false };
+                view.Columns.Add(c);
+                band.Columns.Add(c);
+            }
+            IList bands = view.Bands;
+            bands.Insert(Math.Min(SizeBandShowIndex, bands.Count), band);
+        }
+
         /// <summary>Shows the size names of the current line's size group on the size columns F1–F20.</summary>
         private void ShowSizeNames()
         {
