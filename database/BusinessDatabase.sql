@@ -2930,6 +2930,17 @@ create table FOT_RelatedUnitAddress (
   primary key (RelID, AddressCode)
 );
 
+-- Dictionaries: the price types of the sales sheets (TypeID = PriceTypeID; Code the
+-- View_GoodsColorInfo column) and codes named by TypeCode (95100).
+create table BD_Dict (
+  ID int not null auto_increment primary key,
+  TypeID int null,
+  TypeCode varchar(20) null,
+  Code varchar(30) not null,
+  Name varchar(50) not null,
+  HelpCode varchar(20) null
+);
+
 create table FOD_Region (
   ID int not null primary key,
   Code varchar(20) not null,
@@ -3212,20 +3223,9 @@ create table BP_RealTimeInventory (
   primary key (StoID, GCodeID)
 );
 
--- Dictionaries: the price types of the sales sheets (TypeID = PriceTypeID; Code the
--- View_GoodsColorInfo column) and codes named by TypeCode.
 -- Online-shop orders and their refunds (95100); the codes are named in BD_Dict by TypeCode:
 -- 95091001 order state, 95091002 order type (by ID), 95091003 pay way, 95091004 express flag,
 -- 95091005 delivery way, 95091008 refund state (10 asked … 15 failed).
-create table BD_Dict (
-  ID int not null auto_increment primary key,
-  TypeID int null,
-  TypeCode varchar(20) null,
-  Code varchar(30) not null,
-  Name varchar(50) not null,
-  HelpCode varchar(20) null
-);
-
 create table ITF_OnlineOrderSheet (
   OrderNo varchar(50) not null primary key,
   LocID int not null,
