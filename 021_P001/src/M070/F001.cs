@@ -23,7 +23,7 @@ namespace P001.M070
         public F001(MyHashTable captions) : this(captions, null) { }
 
         /// <summary>staged: the lines an earlier import left in the import table (shown as a count).</summary>
-        public F001(MyHashTable captions, DataTable staged) : base("导入明细")
+        public F001(Hashtable captions, DataTable staged) : base("导入明细")
         {
             this.captions = captions ?? new MyHashTable();
             var cols = new System.Collections.Generic.List<string>();
