@@ -2121,9 +2121,24 @@ create table BDT_SaleSendSheet (
   SheetCode varchar(50) not null,
   SheetDate datetime null,
   AccDate datetime null,
+  PeriodDate datetime null,
   SheetLocID int not null,
   RelID int not null,
+  RelTypeID int null default 0,
   StoID int null,
+  SaleTypeID int null,
+  MonthID int null,
+  SheetPropertyID int null,
+  Address varchar(200) null,
+  ContactPerson varchar(50) null,
+  YourRef varchar(50) null,
+  MyRef varchar(50) null,
+  Description varchar(200) null,
+  IsConfirm tinyint(1) not null default 0,
+  IsComplete tinyint(1) not null default 0,
+  TransLocID int null default -1,
+  TransSheetTypeID int null default -1,
+  TransSheetID int null default -1,
   StatusID int not null default 0,
   Quantity decimal(18,4) not null default 0,
   Amount decimal(18,4) not null default 0,
@@ -2144,9 +2159,15 @@ create table BDT_SaleSendDetail (
   Quantity decimal(18,4) not null default 0,
   Price decimal(18,4) not null default 0,
   Discount decimal(18,4) not null default 100,
+  DiscPrice decimal(18,4) not null default 0,
   Amount decimal(18,4) not null default 0,
+  CostPrice decimal(18,4) not null default 0,
   InvQuantity decimal(18,4) not null default 0,
+  RefSheetTypeID int null,
   RefSheetID int null,
+  RefDetailID int null,
+  RefCount int not null default 0,
+  RefQuantity decimal(18,4) not null default 0,
   ShowOrder int not null default 0,
   primary key (SheetID, DetailID)
 );
@@ -2567,6 +2588,304 @@ delimiter ;
 -- ---------------------------------------------------------------------------------------------
 -- P035: sales sheets 35020 (browser 35021, order copy 35022)
 -- ---------------------------------------------------------------------------------------------
+-- A sales sheet as its editor 35020 and browser 35021 show it: the sheet with the names and codes
+-- of its customer, sale type, contract month, property, maker and auditor; a line with its goods
+-- code, goods, size and storage, and the code of the order it was copied from.
+create view View_SaleSendSheet as
+select s.SheetID, s.SheetCode, s.SheetDate, s.AccDate, s.PeriodDate, s.MakerID, m.UserName as MakerName,
+       s.AuditorID, a.UserName as AuditorName, s.SheetLocID, s.StatusID, s.LogisticsStatusID,
+       s.SaleTypeID, st.Code as SaleTypeCode, st.Name as SaleTypeName,
+       s.MonthID, cm.MonthCode, cm.MonthName, s.RelID, r.RelCode, r.RelName, s.RelTypeID,
+       s.Address, s.ContactPerson, s.SheetPropertyID, sp.Code as SheetPropertyCode, sp.Name as SheetPropertyName,
+       s.IsConfirm, s.IsComplete, s.YourRef, s.MyRef, s.TransLocID, s.TransSheetTypeID, s.TransSheetID,
+       s.Quantity, s.Amount, s.InvAmount, s.ConfirmRemark, s.Description, s.Remark
+  from BDT_SaleSendSheet s
+  left join FOT_User m on m.UserID = s.MakerID
+  left join FOT_User a on a.UserID = s.AuditorID
+  left join BD_SaleType st on st.ID = s.SaleTypeID
+  left join BCT_ContractMonth cm on cm.MonthID = s.MonthID
+  left join FOT_RelatedUnit r on r.RelID = s.RelID
+  left join BD_SheetProperty sp on sp.ID = s.SheetPropertyID;
+
+create view View_SaleSendDetail as
+select d.SheetID, d.DetailID, d.GCodeID, gc.GCodeCode, g.GoodsCode, g.GoodsName, gs.SizeCode as SizeName, g.Unit,
+       d.Price, d.Discount, d.DiscPrice, d.Quantity, d.Amount, d.CostPrice, cast(null as decimal(18,4)) as UseQuantity,
+       d.StoID, sto.StoCode, sto.StoName, d.RefSheetTypeID, d.RefSheetID, o.SheetCode as RefSheetCode, d.RefDetailID,
+       d.RefCount, d.RefQuantity, d.InvQuantity, d.ShowOrder
+  from BDT_SaleSendDetail d
+  left join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
+  left join FGT_Goods g on g.GoodsID = gc.GoodsID
+  left join FGR_GoodsGroupSize gs on gs.SizeID = gc.GSizeID
+  left join FOT_Storage sto on sto.StoID = d.StoID
+  left join BDT_SaleOrderSheet o on o.SheetID = d.RefSheetID;
+
+delimiter //
+-- A new sheet number of sheets 35020 at location LocID: the next SheetID and the code (the
+-- location's code and a six-digit count), as GetSerialNumber gives them.
+create procedure BDT_SaleSendSheet_NewNumber(in LocID int, out NewID int, out NewCode varchar(50))
+begin
+  declare vLocID int;
+  declare newNo int;
+  set vLocID = LocID;
+  insert into BP_TableID (TableName, MaxID) values ('BDT_SaleSendSheet', last_insert_id(1))
+    on duplicate key update MaxID = last_insert_id(MaxID + 1);
+  set NewID = last_insert_id();
+  insert into BP_SerialNumber (TableName, LocID, MaxNo) values ('BDT_SaleSendSheet', vLocID, last_insert_id(1))
+    on duplicate key update MaxNo = last_insert_id(MaxNo + 1);
+  set newNo = last_insert_id();
+  set NewCode = (select concat(l.LocCode, lpad(newNo, 6, '0')) from FOT_Location l where l.LocID = vLocID);
+end //
+
+-- Sales sheet SheetID and its lines (the editor's reload).
+create procedure BDT_SaleSendSheet_Read(in SheetID int)
+begin
+  declare vSheetID int;
+  set vSheetID = SheetID;
+  select 'BDT_SaleSendSheet,BDT_SaleSendDetail' as TableNames;
+  select * from View_SaleSendSheet v where v.SheetID = vSheetID;
+  select * from View_SaleSendDetail v where v.SheetID = vSheetID order by v.ShowOrder, v.DetailID;
+end //
+
+-- The kind of a related unit: its CSTypeID and UnitTypeID (1 and 2: a group-purchase customer).
+create procedure GetRelType(in RelID int)
+begin
+  declare vRelID int;
+  set vRelID = RelID;
+  select u.CSTypeID, u.UnitTypeID from FOT_RelatedUnit u where u.RelID = vRelID;
+end //
+
+-- The contacts of a related unit, the default one first.
+create procedure GetRelContact(in RelID int)
+begin
+  declare vRelID int;
+  set vRelID = RelID;
+  select c.ContactCode, c.ContactName, c.Tel from FOT_RelatedUnitContact c where c.RelID = vRelID
+   order by c.IsDefault desc, c.ContactCode;
+end //
+
+-- The staged lines of a line import (ImportTable, sheet type 35020, location SheetLocID, user
+-- MakerID) go to the sheet they name; a sheet not yet saved (-1) is made, dated SheetDate, valid
+-- to PeriodDate. GCodeCode is the goods code or its bar code; a line's storage is the storage of
+-- that code or name at the location, else none (-1). Price is the goods code's price, Amount
+-- Price * Discount / 100 * Quantity. A code that is not known stops the import. The staged lines
+-- are removed; the sheets and their lines are returned.
+create procedure BDT_SaleSendDetail_Import(in SheetDate datetime, in PeriodDate datetime, in MakerID int, in SheetLocID int)
+begin
+  declare vDate datetime;
+  declare vPeriod datetime;
+  declare vMaker int;
+  declare vLocID int;
+  declare vBad varchar(40);
+  declare vNewID int;
+  declare vNewCode varchar(50);
+  set vDate = SheetDate;
+  set vPeriod = PeriodDate;
+  set vMaker = MakerID;
+  set vLocID = SheetLocID;
+
+  set vBad = (select min(i.GCodeCode) from ImportTable i
+               where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker
+                 and not exists (select 1 from FGT_GoodsCode gc where gc.GCodeCode = i.GCodeCode or gc.BarCode = i.GCodeCode));
+  if vBad is not null then
+    signal sqlstate '45000' set message_text = 'Unknown goods code in the import';
+  end if;
+
+  if exists (select 1 from ImportTable i where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker
+              and not exists (select 1 from BDT_SaleSendSheet s where s.SheetID = i.SheetID)) then
+    call BDT_SaleSendSheet_NewNumber(vLocID, vNewID, vNewCode);
+    insert into BDT_SaleSendSheet (SheetID, SheetCode, SheetDate, PeriodDate, SheetLocID, RelID, SaleTypeID, MonthID,
+                                   SheetPropertyID, MakerID, AuditorID, StatusID, LogisticsStatusID)
+    values (vNewID, vNewCode, vDate, vPeriod, vLocID, -1, -1, -1, -1, vMaker, -1, 0, 0);
+    update ImportTable i set i.SheetID = vNewID
+     where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker
+       and not exists (select 1 from BDT_SaleSendSheet s where s.SheetID = i.SheetID);
+  end if;
+
+  drop temporary table if exists tmpSaleSendSheets;
+  create temporary table tmpSaleSendSheets (SheetID int primary key);
+  insert into tmpSaleSendSheets (SheetID)
+  select distinct i.SheetID from ImportTable i where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker;
+
+  insert into BDT_SaleSendDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, DiscPrice, Amount, ShowOrder)
+  select i.SheetID, i.DetailID, gc.GCodeID,
+         coalesce((select min(sto.StoID) from FOT_Storage sto
+                    where sto.LocID = vLocID and sto.IsDeleted = 0 and (sto.StoCode = i.StoCode or sto.StoName = i.StoCode)), -1),
+         coalesce(i.Quantity, 0), gc.Price, coalesce(i.Discount, 100), gc.Price * coalesce(i.Discount, 100) / 100,
+         gc.Price * coalesce(i.Discount, 100) / 100 * coalesce(i.Quantity, 0), i.ShowOrder
+    from ImportTable i
+    join FGT_GoodsCode gc on gc.GCodeID = (select min(x.GCodeID) from FGT_GoodsCode x where x.GCodeCode = i.GCodeCode or x.BarCode = i.GCodeCode)
+   where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker;
+
+  delete from ImportTable where ImportTable.SheetTypeID = 35020 and ImportTable.LocID = vLocID and ImportTable.UserID = vMaker;
+  call BDT_SaleSendSheet_Sum();
+  select * from View_SaleSendSheet v where v.SheetID in (select t.SheetID from tmpSaleSendSheets t);
+  select * from View_SaleSendDetail v where v.SheetID in (select t.SheetID from tmpSaleSendSheets t) order by v.SheetID, v.ShowOrder;
+  drop temporary table tmpSaleSendSheets;
+end //
+
+-- The header totals (Quantity, Amount) of the sheets of tmpSaleSendSheets: the sums of their lines.
+create procedure BDT_SaleSendSheet_Sum()
+begin
+  update BDT_SaleSendSheet s
+     set s.Quantity = coalesce((select sum(d.Quantity) from BDT_SaleSendDetail d where d.SheetID = s.SheetID), 0),
+         s.Amount = coalesce((select sum(d.Amount) from BDT_SaleSendDetail d where d.SheetID = s.SheetID), 0)
+   where s.SheetID in (select t.SheetID from tmpSaleSendSheets t);
+end //
+
+-- The staged sheets of a batch import (ImportMainTable, sheet type 35020, location SheetLocID,
+-- user MakerID: one a customer code, with its contract month code and sale type name or code)
+-- become sheets dated SheetDate, valid to PeriodDate, with their staged lines (ImportTable) from
+-- the storage DefaultStoID. A customer or goods code that is not known stops the import. The
+-- staged rows are removed; the new sheets and their lines are returned.
+create procedure BDT_SaleSendDetail_BatchImport(in SheetDate datetime, in PeriodDate datetime, in MakerID int,
+                                                in SheetLocID int, in DefaultStoID int)
+begin
+  declare vDate datetime;
+  declare vPeriod datetime;
+  declare vMaker int;
+  declare vLocID int;
+  declare vStoID int;
+  set vDate = SheetDate;
+  set vPeriod = PeriodDate;
+  set vMaker = MakerID;
+  set vLocID = SheetLocID;
+  set vStoID = DefaultStoID;
+
+  if exists (select 1 from ImportMainTable m where m.SheetTypeID = 35020 and m.LocID = vLocID and m.UserID = vMaker
+              and not exists (select 1 from FOT_RelatedUnit r where r.RelCode = m.RelCode and r.IsDeleted = 0)) then
+    signal sqlstate '45000' set message_text = 'Unknown customer code in the import';
+  end if;
+  if exists (select 1 from ImportTable i where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker
+              and not exists (select 1 from FGT_GoodsCode gc where gc.GCodeCode = i.GCodeCode or gc.BarCode = i.GCodeCode)) then
+    signal sqlstate '45000' set message_text = 'Unknown goods code in the import';
+  end if;
+
+  drop temporary table if exists tmpSaleSendSheets;
+  create temporary table tmpSaleSendSheets (SheetID int primary key);
+  insert into tmpSaleSendSheets (SheetID)
+  select m.SheetID from ImportMainTable m where m.SheetTypeID = 35020 and m.LocID = vLocID and m.UserID = vMaker;
+
+  insert into BDT_SaleSendSheet (SheetID, SheetCode, SheetDate, PeriodDate, SheetLocID, RelID, RelTypeID, SaleTypeID, MonthID,
+                                 SheetPropertyID, MakerID, AuditorID, StatusID, LogisticsStatusID, Remark)
+  select m.SheetID, m.SheetCode, vDate, vPeriod, vLocID, r.RelID,
+         case when r.CSTypeID = 1 and r.UnitTypeID = 2 then 1 else 0 end,
+         coalesce((select min(st.ID) from BD_SaleType st where st.IsDeleted = 0 and (st.Name = m.SaleType or st.Code = m.SaleType)), -1),
+         coalesce((select min(cm.MonthID) from BCT_ContractMonth cm where cm.IsDeleted = 0 and cm.MonthCode = m.MonthCode), -1),
+         -1, vMaker, -1, 0, 0, m.Remark
+    from ImportMainTable m
+    join FOT_RelatedUnit r on r.RelID = (select min(x.RelID) from FOT_RelatedUnit x where x.RelCode = m.RelCode and x.IsDeleted = 0)
+   where m.SheetTypeID = 35020 and m.LocID = vLocID and m.UserID = vMaker;
+
+  insert into BDT_SaleSendDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, DiscPrice, Amount, ShowOrder)
+  select i.SheetID, i.DetailID, gc.GCodeID, vStoID, coalesce(i.Quantity, 0), gc.Price, coalesce(i.Discount, 100),
+         gc.Price * coalesce(i.Discount, 100) / 100, gc.Price * coalesce(i.Discount, 100) / 100 * coalesce(i.Quantity, 0), i.ShowOrder
+    from ImportTable i
+    join FGT_GoodsCode gc on gc.GCodeID = (select min(x.GCodeID) from FGT_GoodsCode x where x.GCodeCode = i.GCodeCode or x.BarCode = i.GCodeCode)
+   where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker
+     and i.SheetID in (select t.SheetID from tmpSaleSendSheets t);
+
+  delete from ImportTable where ImportTable.SheetTypeID = 35020 and ImportTable.LocID = vLocID and ImportTable.UserID = vMaker;
+  delete from ImportMainTable where ImportMainTable.SheetTypeID = 35020 and ImportMainTable.LocID = vLocID and ImportMainTable.UserID = vMaker;
+  call BDT_SaleSendSheet_Sum();
+  select * from View_SaleSendSheet v where v.SheetID in (select t.SheetID from tmpSaleSendSheets t) order by v.SheetID;
+  select * from View_SaleSendDetail v where v.SheetID in (select t.SheetID from tmpSaleSendSheets t) order by v.SheetID, v.ShowOrder;
+  drop temporary table tmpSaleSendSheets;
+end //
+
+-- The staged lines of a .txt import (bar code or goods code and quantity; ImportTable, sheet type
+-- 35020, location SheetLocID, user MakerID) go to their saved sheet at the location's first
+-- storage, priced as a line import at discount 100. A code that is not known stops the import.
+-- The staged lines are removed; the sheet and its lines are returned.
+create procedure BDT_SaleSendDetail_TxtImport(in SheetLocID int, in MakerID int)
+begin
+  declare vLocID int;
+  declare vMaker int;
+  declare vStoID int;
+  set vLocID = SheetLocID;
+  set vMaker = MakerID;
+  set vStoID = coalesce((select min(sto.StoID) from FOT_Storage sto where sto.LocID = vLocID and sto.IsDeleted = 0), -1);
+
+  if exists (select 1 from ImportTable i where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker
+              and not exists (select 1 from FGT_GoodsCode gc where gc.GCodeCode = i.GCodeCode or gc.BarCode = i.GCodeCode)) then
+    signal sqlstate '45000' set message_text = 'Unknown goods code in the import';
+  end if;
+
+  drop temporary table if exists tmpSaleSendSheets;
+  create temporary table tmpSaleSendSheets (SheetID int primary key);
+  insert into tmpSaleSendSheets (SheetID)
+  select distinct i.SheetID from ImportTable i where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker;
+
+  insert into BDT_SaleSendDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, DiscPrice, Amount, ShowOrder)
+  select i.SheetID, i.DetailID, gc.GCodeID, vStoID, coalesce(i.Quantity, 0), gc.Price, 100, gc.Price,
+         gc.Price * coalesce(i.Quantity, 0), i.ShowOrder
+    from ImportTable i
+    join FGT_GoodsCode gc on gc.GCodeID = (select min(x.GCodeID) from FGT_GoodsCode x where x.GCodeCode = i.GCodeCode or x.BarCode = i.GCodeCode)
+   where i.SheetTypeID = 35020 and i.LocID = vLocID and i.UserID = vMaker;
+
+  delete from ImportTable where ImportTable.SheetTypeID = 35020 and ImportTable.LocID = vLocID and ImportTable.UserID = vMaker;
+  call BDT_SaleSendSheet_Sum();
+  select * from View_SaleSendSheet v where v.SheetID in (select t.SheetID from tmpSaleSendSheets t);
+  select * from View_SaleSendDetail v where v.SheetID in (select t.SheetID from tmpSaleSendSheets t) order by v.SheetID, v.ShowOrder;
+  drop temporary table tmpSaleSendSheets;
+end //
+
+-- 35021: the sales sheets of location LocationID whose code contains SheetID, at status Status,
+-- signed off or not (IsConfirm), of the sale type SaleTypeName (its name or ID), of a customer
+-- whose name contains RelName, made from StartDate to EndDate (whole days); '' leaves a condition
+-- out. The dates come as text: yyyy-MM-dd, yyyy/MM/dd or MM/dd/yyyy.
+create procedure Search_35021(in SheetID varchar(50), in Status varchar(10), in IsConfirm varchar(10),
+                              in SaleTypeName varchar(50), in RelName varchar(100), in StartDate varchar(30),
+                              in EndDate varchar(30), in LocationID int)
+begin
+  declare vCode varchar(50);
+  declare vStatus varchar(10);
+  declare vConfirm varchar(10);
+  declare vType varchar(50);
+  declare vRel varchar(100);
+  declare vStart datetime;
+  declare vEnd datetime;
+  declare vLocID int;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vConfirm = trim(coalesce(IsConfirm, ''));
+  set vType = trim(coalesce(SaleTypeName, ''));
+  set vRel = trim(coalesce(RelName, ''));
+  set vLocID = LocationID;
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  select 'BDT_SaleSendSheet' as TableNames;
+  select v.* from View_SaleSendSheet v
+   where v.SheetLocID = vLocID
+     and (vCode = '' or v.SheetCode like concat('%', vCode, '%'))
+     and (vStatus = '' or v.StatusID = vStatus)
+     and (vConfirm = '' or v.IsConfirm = vConfirm)
+     and (vType = '' or v.SaleTypeName = vType or cast(v.SaleTypeID as char) = vType)
+     and (vRel = '' or v.RelName like concat('%', vRel, '%'))
+     and (vStart is null or v.SheetDate >= vStart)
+     and (vEnd is null or v.SheetDate < date_add(vEnd, interval 1 day))
+   order by v.SheetCode;
+end //
+
+-- Tracking of a sales sheet (P001.M150): the sales and group orders its lines were copied from.
+create procedure Track_SaleSend(in SheetID int)
+begin
+  declare vSheetID int;
+  set vSheetID = SheetID;
+  select N'销售订单' as TableNames;
+  select o.SheetID, o.SheetCode, o.SheetDate, o.StatusID, sum(d.Quantity) as Quantity, sum(d.Amount) as Amount
+    from BDT_SaleSendDetail d
+    join BDT_SaleOrderSheet o on o.SheetID = d.RefSheetID
+   where d.SheetID = vSheetID
+   group by o.SheetID, o.SheetCode, o.SheetDate, o.StatusID
+   order by o.SheetDate, o.SheetID;
+end //
+delimiter ;
+
 
 -- ---------------------------------------------------------------------------------------------
 -- P035: sales returns 35030 (browser 35031, sales sheet copy 35032)

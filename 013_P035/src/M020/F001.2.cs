@@ -126,7 +126,7 @@ namespace P035.M020
             if (bsMain.Current != null)
             {
                 DataRowView drv = (DataRowView)bsMain.Current;
-                ht.Add("SheetText", "销售订单");
+                ht.Add("SheetText", "销售单");
                 ht.Add("SheetID", drv["SheetID"]);
                 ht.Add("SheetCode", drv["SheetCode"]);
                 ht.Add("SheetDate", drv["SheetDate"]);
@@ -427,7 +427,7 @@ namespace P035.M020
             if (frmBatch != null)
             {
                 frmBatch._SheetName = "35020";
-                frmBatch.FileName = "SaleOrder.xls";
+                frmBatch.FileName = "SaleSend.xls";
                 frmBatch.importEvent += new P001.M130.F001.ImportEvent(BatchImportEvent);
                 frmBatch.MdiParent = User.ParentForm;
                 frmBatch.Show();
@@ -502,6 +502,7 @@ namespace P035.M020
                                 _drDetail["UserID"] = User.UserID;
 
                                 dsImport.Tables[ImportDetailTableName].Rows.Add(_drDetail);
+                                row++;
                             }
                             // Detail numbering restarts at 1 for each customer's sheet.
                             deRownum = 0;
@@ -545,8 +546,6 @@ namespace P035.M020
             }
             catch 
             {
-                // Row is never advanced in this method, so the failure message always reports row
-                // 1.
                 BatchRollBacks(row==0?row+1:row);
             }
             finally
@@ -731,9 +730,7 @@ namespace P035.M020
             finally
             {
                 gc_Detail.DataSource = bsDetail;
-                // The position handler is removed here, not added back, so it stays detached after
-                // this method.
-                bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
+                bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }
         #endregion

@@ -117,8 +117,7 @@ namespace P035.M020
                 DataRow[] drsMain = ds.Tables[MainTableName].Select("SheetID='" + SheetID + "'");
                 drsMain[0]["IsSelect"] = true;
 
-                DataRow[] drs = ds.Tables[DetailTableName].Select("SheetID='" + SheetID + "'");
-                drs[this.gv_Detail.FocusedRowHandle]["IsSelect"] = IsSelect;
+                this.gv_Detail.GetDataRow(this.gv_Detail.FocusedRowHandle)["IsSelect"] = IsSelect;
             }
             catch { }
         }
