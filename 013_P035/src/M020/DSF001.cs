@@ -8,7 +8,8 @@ namespace P035.M020
     /// sheet events, under the names the forms bind to. Columns the database tables lack (the
     /// names and codes of the customer, sale type, contract month, sheet property, storage and
     /// goods, MakerName, AuditorName, UseQuantity, RefSheetCode) are joined in by the forms' SQL
-    /// and are not saved.
+    /// and are not saved. Columns the tables require start at the tables' defaults (lines copied or
+    /// added without a cost price or discount are saved at 0 and 100).
     /// </summary>
     public class DSF001 : DataSet
     {
@@ -27,8 +28,8 @@ namespace P035.M020
             sheet.Columns.Add("AuditorID", typeof(int));
             sheet.Columns.Add("AuditorName", typeof(string));
             sheet.Columns.Add("SheetLocID", typeof(int));
-            sheet.Columns.Add("StatusID", typeof(int));
-            sheet.Columns.Add("LogisticsStatusID", typeof(int));
+            sheet.Columns.Add("StatusID", typeof(int)).DefaultValue = 0;
+            sheet.Columns.Add("LogisticsStatusID", typeof(int)).DefaultValue = 0;
             sheet.Columns.Add("SaleTypeID", typeof(int));
             sheet.Columns.Add("SaleTypeCode", typeof(string));
             sheet.Columns.Add("SaleTypeName", typeof(string));
@@ -44,16 +45,16 @@ namespace P035.M020
             sheet.Columns.Add("SheetPropertyID", typeof(int));
             sheet.Columns.Add("SheetPropertyCode", typeof(string));
             sheet.Columns.Add("SheetPropertyName", typeof(string));
-            sheet.Columns.Add("IsConfirm", typeof(bool));
-            sheet.Columns.Add("IsComplete", typeof(bool));
+            sheet.Columns.Add("IsConfirm", typeof(bool)).DefaultValue = false;
+            sheet.Columns.Add("IsComplete", typeof(bool)).DefaultValue = false;
             sheet.Columns.Add("YourRef", typeof(string));
             sheet.Columns.Add("MyRef", typeof(string));
             sheet.Columns.Add("TransLocID", typeof(int));
             sheet.Columns.Add("TransSheetTypeID", typeof(int));
             sheet.Columns.Add("TransSheetID", typeof(int));
-            sheet.Columns.Add("Quantity", typeof(decimal));
-            sheet.Columns.Add("Amount", typeof(decimal));
-            sheet.Columns.Add("InvAmount", typeof(decimal));
+            sheet.Columns.Add("Quantity", typeof(decimal)).DefaultValue = 0m;
+            sheet.Columns.Add("Amount", typeof(decimal)).DefaultValue = 0m;
+            sheet.Columns.Add("InvAmount", typeof(decimal)).DefaultValue = 0m;
             sheet.Columns.Add("ConfirmRemark", typeof(string));
             sheet.Columns.Add("Description", typeof(string));
             sheet.Columns.Add("Remark", typeof(string));
@@ -68,12 +69,12 @@ namespace P035.M020
             detail.Columns.Add("GoodsName", typeof(string));
             detail.Columns.Add("SizeName", typeof(string));
             detail.Columns.Add("Unit", typeof(string));
-            detail.Columns.Add("Price", typeof(decimal));
-            detail.Columns.Add("Discount", typeof(decimal));
-            detail.Columns.Add("DiscPrice", typeof(decimal));
-            detail.Columns.Add("Quantity", typeof(decimal));
-            detail.Columns.Add("Amount", typeof(decimal));
-            detail.Columns.Add("CostPrice", typeof(decimal));
+            detail.Columns.Add("Price", typeof(decimal)).DefaultValue = 0m;
+            detail.Columns.Add("Discount", typeof(decimal)).DefaultValue = 100m;
+            detail.Columns.Add("DiscPrice", typeof(decimal)).DefaultValue = 0m;
+            detail.Columns.Add("Quantity", typeof(decimal)).DefaultValue = 0m;
+            detail.Columns.Add("Amount", typeof(decimal)).DefaultValue = 0m;
+            detail.Columns.Add("CostPrice", typeof(decimal)).DefaultValue = 0m;
             detail.Columns.Add("UseQuantity", typeof(decimal));
             detail.Columns.Add("StoID", typeof(int));
             detail.Columns.Add("StoCode", typeof(string));
@@ -82,10 +83,10 @@ namespace P035.M020
             detail.Columns.Add("RefSheetID", typeof(int));
             detail.Columns.Add("RefSheetCode", typeof(string));
             detail.Columns.Add("RefDetailID", typeof(int));
-            detail.Columns.Add("RefCount", typeof(int));
-            detail.Columns.Add("RefQuantity", typeof(decimal));
-            detail.Columns.Add("InvQuantity", typeof(decimal));
-            detail.Columns.Add("ShowOrder", typeof(int));
+            detail.Columns.Add("RefCount", typeof(int)).DefaultValue = 0;
+            detail.Columns.Add("RefQuantity", typeof(decimal)).DefaultValue = 0m;
+            detail.Columns.Add("InvQuantity", typeof(decimal)).DefaultValue = 0m;
+            detail.Columns.Add("ShowOrder", typeof(int)).DefaultValue = 0;
             detail.PrimaryKey = new[] { detail.Columns["SheetID"], detail.Columns["DetailID"] };
 
             Relations.Add("BDT_SaleSendSheet_BDT_SaleSendDetail", sheet.Columns["SheetID"], detail.Columns["SheetID"]);
