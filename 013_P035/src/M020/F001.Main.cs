@@ -262,6 +262,9 @@ namespace P035.M020
             bsDetail.DataSource = bsMain;
             bsDetail.DataMember = "BDT_SaleSendSheet_BDT_SaleSendDetail";//外键关系名
             this.gc_Detail.DataSource = bsDetail;
+            //下拉按钮的功能面板
+            this.btn_Send.Properties.PopupControl = this.pop_Send;
+            this.btn_Func.Properties.PopupControl = this.pop_Func;
 
             this.txt_SheetCode.DataBindings.Add("Text", bsMain, "SheetCode", true);
             this.de_SheetDate.DataBindings.Add("EditValue", bsMain, "SheetDate", true);
@@ -308,12 +311,11 @@ namespace P035.M020
                 new P001.M010.Fields("SheetPropertyID","ID"),new P001.M010.Fields("SheetPropertyCode","Code"),new P001.M010.Fields("SheetPropertyName","Name")
             };
             pceb_SheetProperty.InitDataSet = da.DataSetLoad(User.HostName, "BD_SheetProperty", "select ID, Code, Name from BD_SheetProperty where IsDeleted = 0");
-            //联系人（客户的联系人，换客户时重读）与地址
+            //联系人（客户的联系人，换客户时重读）与地址（录入）
             pceb_ContactPerson.DataSource = bsMain;
             pceb_ContactPerson.DataMember = "ContactPerson";
             pceb_ContactPerson.FieldsList = new P001.M010.Fields[] { new P001.M010.Fields("ContactPerson", "ContactName") };
-            pceb_Address.DataSource = bsMain;
-            pceb_Address.DataMember = "Address";
+            this.pceb_Address.DataBindings.Add("EditValue", bsMain, "Address", true);
 
             //明细：商品与仓库
             popbtn_GCodeCode.FieldsList = new P001.M010.Fields[]{
