@@ -14,7 +14,7 @@ namespace P001.M040
     /// the view's (GCodeID, Quantity, StoID, StoName, StoCode). OK sends the goods codes with their
     /// quantities (SizeViewChangeEvent), Save sends them to be saved (SizeViewSaveDateEvent); each
     /// row sent has GCodeID, GCodeCode, GoodsCode, GoodsName, GSizeCode, Unit, Price, Quantity,
-    /// StoID, StoName, StoCode.
+    /// StoID, StoName, StoCode and UQuantity (the available quantity, GetUseQuantity).
     /// </summary>
     public class SizeViewManage
     {
@@ -173,6 +173,27 @@ namespace P001.M040
             if (grid.Columns.Contains("GoodsName")) grid.Columns["GoodsName"].HeaderText = "名称";
         }
 
+        /// <summary>UQuantity: the available quantity of each goods code in its storage (GetUseQuantity).</summary>
+        static void SetUseQuantity(DataTable dt)
+        {
+            var pairs = new List<string>();
+            foreach (DataRow r in dt.Rows)
+            {
+                if (r["GCodeID"] == DBNull.Value || r["StoID"] == DBNull.Value) continue;
+                pairs.Add("select " + Convert.ToInt32(r["GCodeID"]) + " as GCodeID, " + Convert.ToInt32(r["StoID"]) + " as StoID");
+            }
+            if (pairs.Count == 0) return;
+            try
+            {
+                DataTable use = User.RemotingFactory.CreatePDataAccess().LoadSP(User.HostName, "", "GetUseQuantity",
+                    new ArrayList { "@SqlStrParam" }, new ArrayList { string.Join(" union ", pairs) });
+                foreach (DataRow r in dt.Rows)
+                    foreach (DataRow u in use.Select("GCodeID = " + Convert.ToInt32(r["GCodeID"]) + " and StoID = " + Convert.ToInt32(r["StoID"] == DBNull.Value ? -1 : r["StoID"])))
+                        r["UQuantity"] = u["BalQuantity"];
+            }
+            catch (Exception) { }
+        }
+
         void Finish(DialogResult result)
         {
             grid.EndEdit();
@@ -183,6 +204,7 @@ namespace P001.M040
             dt.Columns.Add("StoID", typeof(int));
             dt.Columns.Add("StoName", typeof(string));
             dt.Columns.Add("StoCode", typeof(string));
+            dt.Columns.Add("UQuantity", typeof(decimal));
             foreach (DataRow m in matrix.Rows)
                 foreach (DataRow g in goods.Select("GoodsCode = " + P001.M010.RowFilters.Quote(Convert.ToString(m["GoodsCode"]))))
                 {
@@ -199,6 +221,7 @@ namespace P001.M040
                     n["StoID"] = header["StoID"] ?? DBNull.Value; n["StoName"] = header["StoName"] ?? ""; n["StoCode"] = header["StoCode"] ?? "";
                     dt.Rows.Add(n);
                 }
+            SetUseQuantity(dt);
             Result = dt;
             DialogResult = result;
         }
