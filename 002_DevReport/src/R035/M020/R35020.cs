@@ -12,6 +12,7 @@ namespace DevReport.R035.M020
             string quantity = SysOptionManage.GetSumFormat("1001");
             string price = SysOptionManage.GetSumFormat("1002");
             string amount = SysOptionManage.GetSumFormat("1003");
+            string discount = SysOptionManage.GetSumFormat("1004");
             SheetLayout.Build(this, ds, sheetID, "销售单", "BDT_SaleSendSheet", new[]
             {
                 new SheetField("编号", "SheetCode"),
@@ -36,7 +37,7 @@ namespace DevReport.R035.M020
                     new SheetColumn("尺码", "SizeName", 50),
                     new SheetColumn("仓库", "StoName", 80),
                     new SheetColumn("单价", "Price", 70, price),
-                    new SheetColumn("折扣", "Discount", 50),
+                    new SheetColumn("折扣", "Discount", 50, discount),
                     new SheetColumn("数量", "Quantity", 70, quantity, true),
                     new SheetColumn("金额", "Amount", 97, amount, true)));
         }
