@@ -49,7 +49,7 @@ namespace ParticipateUtil
             callBack = _callBack;
             timer.Interval = 30 * 1000;
             timer.Enabled = true;
-            // Every call adds the tick handler again, so calling this twice fires each tick twice.
+            timer.Tick -= new EventHandler(timer_Tick);
             timer.Tick += new EventHandler(timer_Tick);
             timer.Start();
             // Runs one check now, without waiting for the first 30-second interval.
@@ -586,8 +586,7 @@ namespace ParticipateUtil
             iDb.IsKeepConnect = true;
             DataTable msgDataTable = iDb.GetDataTable("select * from BDT_MessageBox where id='" + id + "' and FinishTime is null");
 
-            // This return happens before the try, so the lock taken above is not released.
-            if (msgDataTable.Rows.Count == 0) return null;
+            if (msgDataTable.Rows.Count == 0) { DBHelper.CloseIDbs(iDb); ReleaseLock("fetch_" + id); return null; }
             int sheetID = int.Parse(msgDataTable.Rows[0]["FromSheetId"].ToString());
             string frmsheetCode = msgDataTable.Rows[0]["FromSheetCode"].ToString();
             string frmRelID = msgDataTable.Rows[0]["FromRelID"].ToString();
@@ -597,7 +596,7 @@ namespace ParticipateUtil
             // connection string stored for FromRelID.
             string conn = iDb.GetFirstColumnString("select DBConn from FOT_RelatedUnit where RelID='" + SqlText(frmRelID) + "'",false);
 
-            if (string.IsNullOrWhiteSpace(conn)) return null;
+            if (string.IsNullOrWhiteSpace(conn)) { DBHelper.CloseIDbs(iDb); ReleaseLock("fetch_" + id); return null; }
             var iDb4 = DBHelper.GetIDb(conn);
             iDb4.IsKeepConnect = true;
             try
@@ -631,7 +630,7 @@ namespace ParticipateUtil
                     var AccDate = DBNull.Value;
                     hashTable.Add("AccDate", AccDate);
                     var PeriodDate = ClientSys.User.DDate;
-                    hashTable.Add("PeriodDate", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+                    hashTable.Add("PeriodDate", PeriodDate);
                     var MakerID = ClientSys.User.UserID;
                     hashTable.Add("MakerID", MakerID);
                     var AuditorID = -1;
@@ -810,8 +809,7 @@ namespace ParticipateUtil
 
             DataTable msgDataTable = iDb.GetDataTable("select * from BDT_MessageBox where id='" + id + "' and FinishTime is null");
 
-            // As in the other return path, this early return leaves the fetch lock in place.
-            if (msgDataTable.Rows.Count == 0) return null;
+            if (msgDataTable.Rows.Count == 0) { DBHelper.CloseIDbs(iDb); ReleaseLock("fetch_" + id); return null; }
             int sheetID = int.Parse(msgDataTable.Rows[0]["FromSheetId"].ToString());
             string frmsheetCode = msgDataTable.Rows[0]["FromSheetCode"].ToString();
             string frmRelID = msgDataTable.Rows[0]["FromRelID"].ToString();
@@ -852,7 +850,7 @@ namespace ParticipateUtil
                     var AccDate = DBNull.Value;
                     hashTable.Add("AccDate", AccDate);
                     var PeriodDate = ClientSys.User.DDate;
-                    hashTable.Add("PeriodDate", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
+                    hashTable.Add("PeriodDate", PeriodDate);
                     var MakerID = ClientSys.User.UserID;
                     hashTable.Add("MakerID", MakerID);
                     var AuditorID = -1;
