@@ -17,6 +17,7 @@ namespace Client
         private readonly Timer timer = new Timer { Interval = 1000 };
         private ImageUtil.Form1 imageEditor;
         private ImageUtil.Form2 imageViewer;
+        private readonly ToolStripStatusLabel messageCount = new ToolStripStatusLabel();
 
         public MainForm(CServer server)
         {
@@ -47,6 +48,9 @@ namespace Client
                 object[] args = sheet["Arg"] == DBNull.Value ? null : new object[] { sheet["Arg"].ToString() };
                 group.DropDownItems.Add(sheetNo + " " + sheet["SheetName"], null, (s, e) => SheetManage.Open(sheetNo, args, this));
             }
+            ToolStripMenuItem messages = new ToolStripMenuItem("消息");
+            messages.DropDownItems.Add("消息列表", null, (s, e) => ParticipateUtil.ParticipateUtil.ShowMsgList());
+            menu.Items.Add(messages);
             ToolStripMenuItem pictures = new ToolStripMenuItem("商品图片");
             pictures.DropDownItems.Add("商品图片维护", null, (s, e) => OpenImageEditor());
             pictures.DropDownItems.Add("商品图片查看", null, (s, e) => OpenImageViewer());
@@ -54,9 +58,21 @@ namespace Client
             menu.MdiWindowListItem = system;
             MainMenuStrip = menu;
             Controls.Add(menu);
+            StatusStrip status = new StatusStrip();
+            status.Items.Add(messageCount);
+            Controls.Add(status);
 
             timer.Tick += timer_Tick;
             timer.Start();
+        }
+
+        /// <summary>
+        /// Shows the count of head office / franchisee messages not yet fetched (the callback of
+        /// ParticipateUtil.StartCheckMsg).
+        /// </summary>
+        public void ShowMessageCount(int count)
+        {
+            messageCount.Text = "未提取消息: " + count;
         }
 
         private void OpenImageEditor()

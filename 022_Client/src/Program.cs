@@ -18,8 +18,16 @@ namespace Client
     public static class Program
     {
         [STAThread]
-        public static void Main()
+        public static void Main(string[] args)
         {
+            // "Client.exe CONFIG" runs the program on a second config, such as a franchisee's (its
+            // own database as Business, its head office's as TopBusiness), in a domain of its own.
+            if (args.Length == 1 && Path.GetFullPath(args[0]) != AppDomain.CurrentDomain.SetupInformation.ConfigurationFile)
+            {
+                AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.GetFullPath(args[0]) };
+                AppDomain.CreateDomain("Client", null, setup).ExecuteAssembly(typeof(Program).Assembly.Location, args);
+                return;
+            }
             // The code writes dates and numbers in the culture it was made for.
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("zh-CN");
             Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture;
@@ -43,6 +51,8 @@ namespace Client
             {
                 MainForm main = new MainForm(server);
                 User.ParentForm = main;
+                ParticipateUtil.ParticipateUtil.MainForm = main;
+                main.Shown += (s, e) => ParticipateUtil.ParticipateUtil.StartCheckMsg(main, main.ShowMessageCount);
                 Application.Run(main);
             }
             finally
