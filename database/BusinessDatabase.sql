@@ -2504,6 +2504,13 @@ delimiter ;
 -- ---------------------------------------------------------------------------------------------
 -- ParticipateUtil: head office / franchisee messages
 -- ---------------------------------------------------------------------------------------------
+-- The lock of a fetch (ParticipateUtil.GetLock): fetching message N inserts lock_str 'fetch_N', so a
+-- second fetch of it at the same time fails to insert; the fetch deletes the row when it ends.
+create table db_lock (
+  lock_str varchar(50) not null primary key,
+  lock_userid int not null
+);
+
 
 -- ---------------------------------------------------------------------------------------------
 -- P095: 95010 inter-company sheet conversion
