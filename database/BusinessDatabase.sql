@@ -264,6 +264,13 @@ create table FGT_GoodsGroup (
   AddDate datetime null,
   ImportDate datetime null,
   BackCycle int null,
+  DecadeID int null,
+  CostPrice decimal(18,4) null,
+  Discount decimal(18,4) null,
+  RebatesPercen decimal(18,4) null,
+  MakerID int null,
+  AuditorID int null,
+  AuditorDate datetime null,
   IsUse tinyint(1) not null default 0
 );
 
@@ -3020,6 +3027,13 @@ create table db_lock (
   lock_str varchar(50) not null primary key,
   lock_userid int not null
 );
+
+-- A franchisee's head office is its related unit 1 (the fetched sheets' RelID, the messages'
+-- FromRelID 1): a supplier with the address and contact its purchase returns take. Both databases
+-- load this file, so the head office's own database holds the row too.
+insert into FOT_RelatedUnit (RelID, RelCode, RelName, HelpCode, CSTypeID, UnitTypeID, LocID) values (1, 'ZB', N'总部', 'ZB', 2, 0, 1);
+insert into FOT_RelatedUnitAddress (RelID, AddressCode, AddressName, Phone, IsDefault) values (1, '01', N'总部仓库', '0571-88000000', 1);
+insert into FOT_RelatedUnitContact (RelID, ContactCode, ContactName, Tel, IsDefault) values (1, '01', N'总部发货员', '0571-88000001', 1);
 
 
 -- ---------------------------------------------------------------------------------------------

@@ -557,8 +557,8 @@ namespace ParticipateUtil
                 sb.Append(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"));
                 sb.AppendLine(ex.Message);
                 sb.AppendLine(ex.StackTrace);
-                // The error is appended to a dated log file on drive D.
-                File.AppendAllText("d:\\\\" + DateTime.Now.ToString("yyyyMMdd") + ".log", sb.ToString());
+                // The error is appended to a dated log file on drive D, where there is one.
+                try { File.AppendAllText("d:\\\\" + DateTime.Now.ToString("yyyyMMdd") + ".log", sb.ToString()); } catch { }
                 return null;
             }
             finally

@@ -18,7 +18,7 @@ namespace ParticipateUtil
         {
             Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, AutoGenerateColumns = false
         };
         private readonly Button btn_Storage = new Button { Width = 160, TextAlign = ContentAlignment.MiddleLeft };
         private readonly TextBox txt_Grade = new TextBox { Width = 80 };
@@ -44,6 +44,14 @@ namespace ParticipateUtil
             bottom.Controls.Add(btn_Fetch);
             bottom.Controls.Add(btn_Refresh);
             bottom.Controls.Add(btn_Close);
+            string[] fields = { "ID", "MessageType", "RelName", "FromSheetCode", "CreateTime", "FetchTime", "SheetCode", "FinishTime", "Remark" };
+            string[] captions = { "编号", "消息类型", "发出方", "来源单号", "发出时间", "提取时间", "提取单号", "完成时间", "备注" };
+            for (int i = 0; i < fields.Length; i++)
+            {
+                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn { DataPropertyName = fields[i], HeaderText = captions[i] };
+                if (fields[i].EndsWith("Time")) column.DefaultCellStyle.Format = "yyyy-MM-dd HH:mm";
+                grid.Columns.Add(column);
+            }
             Controls.Add(grid);
             Controls.Add(bottom);
 
@@ -58,8 +66,6 @@ namespace ParticipateUtil
                 "select m.ID,m.MessageType,r.RelName,m.FromSheetCode,m.CreateTime,m.FetchTime,m.SheetCode,m.FinishTime,m.Remark"
                 + " from BDT_MessageBox m left join FOT_RelatedUnit r on r.RelID=m.FromRelID order by m.ID desc");
             grid.DataSource = dt;
-            string[] captions = { "编号", "消息类型", "发出方", "来源单号", "发出时间", "提取时间", "提取单号", "完成时间", "备注" };
-            for (int i = 0; i < captions.Length && i < grid.Columns.Count; i++) grid.Columns[i].HeaderText = captions[i];
         }
 
         private void btn_Storage_Click(object sender, EventArgs e)
