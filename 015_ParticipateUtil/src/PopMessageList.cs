@@ -18,7 +18,7 @@ namespace ParticipateUtil
         {
             Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, AutoGenerateColumns = false
+            AutoGenerateColumns = false
         };
         private readonly Button btn_Storage = new Button { Width = 160, TextAlign = ContentAlignment.MiddleLeft };
         private readonly TextBox txt_Grade = new TextBox { Width = 80 };
@@ -48,7 +48,7 @@ namespace ParticipateUtil
             string[] captions = { "编号", "消息类型", "发出方", "来源单号", "发出时间", "提取时间", "提取单号", "完成时间", "备注" };
             for (int i = 0; i < fields.Length; i++)
             {
-                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn { DataPropertyName = fields[i], HeaderText = captions[i] };
+                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn { DataPropertyName = fields[i], HeaderText = captions[i], Width = i == 0 ? 50 : 110 };
                 if (fields[i].EndsWith("Time")) column.DefaultCellStyle.Format = "yyyy-MM-dd HH:mm";
                 grid.Columns.Add(column);
             }
