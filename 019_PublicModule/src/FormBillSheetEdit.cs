@@ -204,6 +204,9 @@ namespace HX.PublicModule
             {
                 ds.Clear();
                 ds.Merge(da.DataSetLoad(User.HostName, MainTableName, string.Format(SheetSQLFormat, SqlText(SheetID))));
+                // Mono's binding source keeps no current row after the Clear: ReadDetail reads the sheet just read.
+                int read = FindSheet(SheetID);
+                if (read >= 0) bsMain.Position = read;
                 ReadDetail(SheetID);
                 ds.AcceptChanges();
             }
