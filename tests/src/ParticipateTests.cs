@@ -107,5 +107,41 @@ namespace Tests
                 Assert.Equal("0", db.GetFirstColumnString("select count(*) from db_lock"));
             });
         }
+
+        /// <summary>
+        /// A purchase return 351301 (1 black S at 90) of the franchisee as its post (40140, not in
+        /// the tree) leaves it: the sheet and its outbox row there, the return notice at head office.
+        /// </summary>
+        private string EnterFranchiseeReturn(int id, string finished)
+        {
+            DBUtil.IDbAccess franchisee = DBHelper.GetParticipateIDb(35120);
+            franchisee.ExecuteSql("insert into BBT_BuyReturnSizeSheet(SheetID,SheetCode,SheetLocID,StatusID,RelID,StoID,Quantity,Amount) values(" + id + ",'R" + id + "',1,4,1,1,1,90)");
+            franchisee.ExecuteSql("insert into BBT_BuyReturnSizeDetail(SheetID,DetailID,GoodsGroupID,ColorID,SizeGroupID,F1,Quantity,BuyPrice,BuyDiscount,ShowOrder) values(" + id + ",1,35120,351201,35120,1,1,100,90,1)");
+            franchisee.ExecuteSql("insert into BDT_MessageBox_Out(ID,RelID,SheetID,SheetCode,MessageType,MessageState) values(" + id + ",1," + id + ",'R" + id + "','退货通知','已发出')");
+            da.ExecuteSQL(User.HostName, "insert into BDT_MessageBox(ID,FromRelID,FromSheetId,FromSheetCode,MessageType,CreateTime,FinishTime) values(" + id + ",35120," + id + ",'R" + id + "','退货通知',now()," + finished + ")");
+            return "R" + id;
+        }
+
+        [Fact]
+        public void FranchiseeReturnNoticeFetchedAtHeadOfficeBecomesASalesReturn()
+        {
+            da.ExecuteSQL(User.HostName, "insert into BDT_SaleSendSizeSheet(SheetID,SheetCode,SheetLocID,RelID,StatusID,Amount) values(351300,'S351300',1,35120,1,500)");
+            string code = EnterFranchiseeReturn(351301, "null");
+            Assert.Empty(Fetch("退货通知", code));
+            FormBillEdit form = Application.OpenForms.OfType<FormBillEdit>().Last();
+            DataRow sheet = form.ds.Tables["BDT_SaleReturnSizeSheet"].Rows[0];
+            Assert.Equal(new object[] { 351301, User.DDate, 90m }, new[] { sheet["FromPartSheetID"], sheet["PeriodDate"], form.ds.Tables["BDT_SaleReturnSizeDetail"].Rows[0]["Price"] });
+            form.Dispose();
+            Assert.Equal("已提取", DBHelper.GetParticipateIDb(35120).GetFirstColumnString("select MessageState from BDT_MessageBox_Out where ID=351301"));
+        }
+
+        [Fact]
+        public void FetchOfAFinishedMessageLeavesNoLock()
+        {
+            string code = EnterFranchiseeReturn(351302, "now()");
+            Assert.Empty(Fetch("退货通知", code));
+            Assert.Equal(0L, Convert.ToInt64(da.GetFieldValue(User.HostName, "select count(*) from db_lock")));
+            Assert.Equal(0L, Convert.ToInt64(da.GetFieldValue(User.HostName, "select count(*) from BDT_SaleReturnSizeSheet where FromPartSheetID=351302")));
+        }
     }
 }
