@@ -143,5 +143,19 @@ namespace Tests
             Assert.Equal(0L, Convert.ToInt64(da.GetFieldValue(User.HostName, "select count(*) from db_lock")));
             Assert.Equal(0L, Convert.ToInt64(da.GetFieldValue(User.HostName, "select count(*) from BDT_SaleReturnSizeSheet where FromPartSheetID=351302")));
         }
+
+        [Fact]
+        public void PollerTellsTheUnfetchedCountOnceATickHoweverOftenItIsStarted()
+        {
+            List<int> counts = new List<int>();
+            ParticipateUtil.ParticipateUtil.StartCheckMsg(null, counts.Add);
+            ParticipateUtil.ParticipateUtil.StartCheckMsg(null, counts.Add);
+            Timer timer = (Timer)typeof(ParticipateUtil.ParticipateUtil).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            timer.Stop();
+            counts.Clear();
+            Call(timer, "OnTick", EventArgs.Empty);
+            foreach (Form pop in Application.OpenForms.OfType<ParticipateUtil.PopMessageForm>().ToList()) pop.Dispose();
+            Assert.Equal(new[] { Convert.ToInt32(da.GetFieldValue(User.HostName, "select count(*) from BDT_MessageBox where FinishTime is null and FetchTime is null")) }, counts);
+        }
     }
 }
