@@ -2184,17 +2184,32 @@ create table BDT_SaleReturnDetail (
   primary key (SheetID, DetailID)
 );
 
--- Sales orders 35010: IsConfirm is set when shipment is allowed (10080).
+-- Sales orders 35010 and group orders 35015 (IsTeam): IsConfirm is set when shipment is allowed
+-- (10080, 35010's 可发货确认), IsComplete when the order is completed.
 create table BDT_SaleOrderSheet (
   SheetID int not null primary key,
   SheetCode varchar(50) not null,
   SheetDate datetime null,
+  AccDate datetime null,
+  PeriodDate datetime null,
+  SendDate datetime null,
   SheetLocID int not null,
   RelID int not null,
   SaleTypeID int null,
   MonthID int null,
+  SheetPropertyID int null,
+  FlagTypeID int null default 0,
+  Address varchar(200) null,
+  ContactPerson varchar(50) null,
+  YourRef varchar(50) null,
+  MyRef varchar(50) null,
+  Description varchar(200) null,
+  Discount decimal(18,4) null default 100,
   StatusID int not null default 0,
   IsConfirm tinyint(1) not null default 0,
+  IsComplete tinyint(1) not null default 0,
+  IsTeam tinyint(1) not null default 0,
+  PrintCount int null default 0,
   Quantity decimal(18,4) not null default 0,
   Amount decimal(18,4) not null default 0,
   MakerID int null,
@@ -2488,6 +2503,35 @@ delimiter ;
 -- ---------------------------------------------------------------------------------------------
 -- P035: sales orders 35010 and group orders 35015 (browsers 35011, 35016)
 -- ---------------------------------------------------------------------------------------------
+-- The lines of sales orders 35010 and group orders 35015 (BDT_SaleOrderSheet): one goods code in
+-- one storage a line. DiscPrice is Price * Discount / 100 and Amount DiscPrice * Quantity; the
+-- sales sheets (35020) that copy a line raise its RefCount and RefQuantity.
+create table BDT_SaleOrderDetail (
+  SheetID int not null,
+  DetailID int not null,
+  GCodeID int not null,
+  StoID int null,
+  Quantity decimal(18,4) not null default 0,
+  Price decimal(18,4) not null default 0,
+  Discount decimal(18,4) not null default 100,
+  DiscPrice decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  RefSheetTypeID int null,
+  RefSheetCode varchar(50) null,
+  RefCount int not null default 0,
+  RefQuantity decimal(18,4) not null default 0,
+  ShowOrder int not null default 0,
+  primary key (SheetID, DetailID)
+);
+
+-- Properties a sales sheet can be given (单据性质).
+create table BD_SheetProperty (
+  ID int not null primary key,
+  Code varchar(20) not null,
+  Name varchar(50) not null,
+  IsDeleted tinyint(1) not null default 0
+);
+
 
 -- ---------------------------------------------------------------------------------------------
 -- P035: sales sheets 35020 (browser 35021, order copy 35022)
