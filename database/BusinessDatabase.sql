@@ -2532,6 +2532,37 @@ create table BD_SheetProperty (
   IsDeleted tinyint(1) not null default 0
 );
 
+delimiter //
+-- The available quantity (BalQuantity) of each goods code and storage that the query SqlStrParam
+-- selects (its columns GCodeID and StoID): what posted purchase receipts and sales returns brought
+-- into the storage, less posted purchase returns and sales sheets, less what posted, uncompleted
+-- sales and group orders still promise from it (ordered less copied to sales sheets).
+create procedure GetUseQuantity(in SqlStrParam text)
+begin
+  drop temporary table if exists tmpUseQuantity;
+  set @vUseQuantitySql = concat('create temporary table tmpUseQuantity as select distinct q.GCodeID, q.StoID from (',
+                                SqlStrParam, ') q');
+  prepare vUseQuantityStmt from @vUseQuantitySql;
+  execute vUseQuantityStmt;
+  deallocate prepare vUseQuantityStmt;
+  select t.GCodeID, t.StoID,
+         coalesce((select sum(d.Quantity) from BBT_BuyReceiveDetail d join BBT_BuyReceiveSheet s on s.SheetID = d.SheetID
+                    where s.StatusID in (1, 3) and d.GCodeID = t.GCodeID and coalesce(d.StoID, s.StoID) = t.StoID), 0)
+       - coalesce((select sum(d.Quantity) from BBT_BuyReturnDetail d join BBT_BuyReturnSheet s on s.SheetID = d.SheetID
+                    where s.StatusID in (1, 3) and d.GCodeID = t.GCodeID and coalesce(d.StoID, s.StoID) = t.StoID), 0)
+       - coalesce((select sum(d.Quantity) from BDT_SaleSendDetail d join BDT_SaleSendSheet s on s.SheetID = d.SheetID
+                    where s.StatusID in (1, 3) and d.GCodeID = t.GCodeID and coalesce(d.StoID, s.StoID) = t.StoID), 0)
+       + coalesce((select sum(d.Quantity) from BDT_SaleReturnDetail d join BDT_SaleReturnSheet s on s.SheetID = d.SheetID
+                    where s.StatusID in (1, 3) and d.GCodeID = t.GCodeID and coalesce(d.StoID, s.StoID) = t.StoID), 0)
+       - coalesce((select sum(greatest(d.Quantity - d.RefQuantity, 0)) from BDT_SaleOrderDetail d
+                     join BDT_SaleOrderSheet s on s.SheetID = d.SheetID
+                    where s.StatusID = 1 and s.IsComplete = 0 and d.GCodeID = t.GCodeID and d.StoID = t.StoID), 0)
+           as BalQuantity
+    from tmpUseQuantity t;
+  drop temporary table tmpUseQuantity;
+end //
+delimiter ;
+
 
 -- ---------------------------------------------------------------------------------------------
 -- P035: sales sheets 35020 (browser 35021, order copy 35022)
