@@ -17,7 +17,7 @@ namespace P001.M010
         Grid = 0, Tree = 0, TreeList = 0, ListView = 0, TreeAndGridCombine = 0, PopList = 0, Form = 0,
         EDIT = 0, Search_single = 0, SearchIsQuery = 0, AutoComplete = 0, SingleField = 0, SingleSelect = 0,
         ArgumentPopupForm = 0, ArgumentTreeForm = 0, Dictionary = 0, Contact = 0, GetAddressTable = 0,
-        BILLINGCONTACTSTYLE = 0, BILLINGSTYLE = 0, Equs = 0, Position = 0, M040 = 0, Type09 = 0, Type12 = 0,
+        BILLINGCONTACTSTYLE = 0, BILLINGSTYLE = 0, Equs = 0,
         IdentiralFields_PopupCustomer = 0, PopupType_Book = 0, Size = 0,
         弹出单个 = 0, 蓝色 = 0, 内码加内容 = 0, 内部包含 = 0, 右键加内容子货位 = 0,
 
@@ -26,10 +26,9 @@ namespace P001.M010
         FOT_Location = 1, OnlyLocation = 1, 机构查询 = 1, 中台查询 = 1,
         /// <summary>Every related unit (FOT_RelatedUnit).</summary>
         RelatedUnit = 2,
-        FOT_RelatedUnit = 2, Rel = 2, GetRelNameTable = 2,
-        /// <summary>Related units that are customers.</summary>
+        /// <summary>Related units that are customers (the P035 copies name this picker in several ways).</summary>
         Customer = 3,
-        客户 = 3, CustomerPopupForm = 3, RELCUSTOMERSTYLE = 3,
+        客户 = 3, CustomerPopupForm = 3, RELCUSTOMERSTYLE = 3, FOT_RelatedUnit = 3, Rel = 3, GetRelNameTable = 3, M040 = 3, Type09 = 3,
         /// <summary>Related units that are suppliers.</summary>
         Supplier = 4,
         供应商信息 = 4, SUPPLIERSTYLE = 4,
@@ -47,7 +46,7 @@ namespace P001.M010
         Brand = 9,
         /// <summary>Sale types (BD_SaleType).</summary>
         SaleType = 10,
-        BD_SaleType = 10, 销售类型 = 10, GetSaleType = 10, PopupType_SaleType = 10,
+        BD_SaleType = 10, 销售类型 = 10, GetSaleType = 10, PopupType_SaleType = 10, Position = 10, Type12 = 10,
         /// <summary>Contract months (BCT_ContractMonth).</summary>
         Month = 11,
         ContractMonth = 11, GetSaleMonth = 11, MONTHSTYLE = 11, ContractMonthPopupForm = 11,
