@@ -2123,6 +2123,9 @@ create table BDT_SaleSendSheet (
   AccDate datetime null,
   SheetLocID int not null,
   RelID int not null,
+  SaleTypeID int not null default -1,
+  MonthID int not null default -1,
+  SheetPropertyID int not null default -1,
   StoID int null,
   StatusID int not null default 0,
   Quantity decimal(18,4) not null default 0,
@@ -2147,6 +2150,8 @@ create table BDT_SaleSendDetail (
   Amount decimal(18,4) not null default 0,
   InvQuantity decimal(18,4) not null default 0,
   RefSheetID int null,
+  RefCount int not null default 0,
+  RefQuantity decimal(18,4) not null default 0,
   ShowOrder int not null default 0,
   primary key (SheetID, DetailID)
 );
@@ -2156,8 +2161,13 @@ create table BDT_SaleReturnSheet (
   SheetCode varchar(50) not null,
   SheetDate datetime null,
   AccDate datetime null,
+  PeriodDate datetime null,
   SheetLocID int not null,
   RelID int not null,
+  RelTypeID int not null default 0,
+  SaleTypeID int not null default -1,
+  MonthID int not null default -1,
+  SheetPropertyID int not null default -1,
   StoID int null,
   StatusID int not null default 0,
   Quantity decimal(18,4) not null default 0,
@@ -2167,10 +2177,22 @@ create table BDT_SaleReturnSheet (
   MakerID int null,
   AuditorID int null,
   LogisticsStatusID int not null default 0,
+  IsConfirm tinyint(1) not null default 0,
+  IsComplete tinyint(1) not null default 0,
+  ContactPerson varchar(50) null,
+  Address varchar(200) null,
+  YourRef varchar(50) null,
+  MyRef varchar(50) null,
+  TransLocID int not null default -1,
+  TransSheetTypeID int not null default -1,
+  TransSheetID int not null default -1,
   ConfirmRemark varchar(200) null,
+  Description varchar(200) null,
   Remark varchar(200) null
 );
 
+-- A return line copied from a sales sheet (35032) keeps its source: RefSheetTypeID 35020,
+-- RefSheetID/RefDetailID/RefSheetCode.
 create table BDT_SaleReturnDetail (
   SheetID int not null,
   DetailID int not null,
@@ -2179,7 +2201,16 @@ create table BDT_SaleReturnDetail (
   Quantity decimal(18,4) not null default 0,
   Price decimal(18,4) not null default 0,
   Discount decimal(18,4) not null default 100,
+  DiscPrice decimal(18,4) not null default 0,
+  Amount decimal(18,4) not null default 0,
+  CostPrice decimal(18,4) not null default 0,
   InvQuantity decimal(18,4) not null default 0,
+  RefSheetTypeID int null,
+  RefSheetID int null,
+  RefDetailID int null,
+  RefSheetCode varchar(50) null,
+  RefCount int not null default 0,
+  RefQuantity decimal(18,4) not null default 0,
   ShowOrder int not null default 0,
   primary key (SheetID, DetailID)
 );
@@ -2571,6 +2602,253 @@ delimiter ;
 -- ---------------------------------------------------------------------------------------------
 -- P035: sales returns 35030 (browser 35031, sales sheet copy 35032)
 -- ---------------------------------------------------------------------------------------------
+delimiter //
+-- 35031: the returns of location LocationID whose code contains SheetID, at status Status, of a
+-- sale type and a customer whose names begin with SaleTypeName / contain RelName, made from
+-- StartDate to EndDate (whole days); '' leaves a condition out.
+create procedure Search_35031(in SheetID varchar(50), in Status varchar(10), in SaleTypeName varchar(50),
+                              in RelName varchar(100), in StartDate varchar(30), in EndDate varchar(30),
+                              in LocationID int)
+begin
+  declare vCode varchar(50);
+  declare vStatus varchar(10);
+  declare vSaleType varchar(50);
+  declare vRel varchar(100);
+  declare vStart datetime;
+  declare vEnd datetime;
+  declare vLocID int;
+  set vCode = trim(coalesce(SheetID, ''));
+  set vStatus = trim(coalesce(Status, ''));
+  set vSaleType = trim(coalesce(SaleTypeName, ''));
+  set vRel = trim(coalesce(RelName, ''));
+  set vLocID = LocationID;
+  set vStart = case when trim(coalesce(StartDate, '')) = '' then null
+                    else coalesce(str_to_date(trim(StartDate), '%Y-%m-%d'), str_to_date(trim(StartDate), '%Y/%m/%d'),
+                                  str_to_date(trim(StartDate), '%m/%d/%Y')) end;
+  set vEnd = case when trim(coalesce(EndDate, '')) = '' then null
+                  else coalesce(str_to_date(trim(EndDate), '%Y-%m-%d'), str_to_date(trim(EndDate), '%Y/%m/%d'),
+                                str_to_date(trim(EndDate), '%m/%d/%Y')) end;
+
+  select 'BDT_SaleReturnSheet' as TableNames;
+  select s.*, m.UserName as MakerName, a.UserName as AuditorName, r.RelCode, r.RelName,
+         t.Code as SaleTypeCode, t.Name as SaleTypeName, c.MonthCode, c.MonthName,
+         p.Code as SheetPropertyCode, p.Name as SheetPropertyName
+    from BDT_SaleReturnSheet s
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+    left join FOT_RelatedUnit r on r.RelID = s.RelID
+    left join BD_SaleType t on t.ID = s.SaleTypeID
+    left join BCT_ContractMonth c on c.MonthID = s.MonthID
+    left join BD_SheetProperty p on p.ID = s.SheetPropertyID
+   where s.SheetLocID = vLocID
+     and (vCode = '' or s.SheetCode like concat('%', vCode, '%'))
+     and (vStatus = '' or s.StatusID = vStatus)
+     and (vSaleType = '' or t.Name like concat(vSaleType, '%'))
+     and (vRel = '' or r.RelName like concat('%', vRel, '%'))
+     and (vStart is null or s.SheetDate >= vStart)
+     and (vEnd is null or s.SheetDate < date_add(vEnd, interval 1 day))
+   order by s.SheetCode desc;
+end //
+
+-- The goods code of an import line's code: a goods code, or "款号-尺码" (GoodsCode-SizeCode).
+create function SaleReturn_ImportGCodeID(vCode varchar(60)) returns int
+begin
+  return (select gc.GCodeID from FGT_GoodsCode gc
+            join FGT_Goods g on g.GoodsID = gc.GoodsID
+            left join FGR_GoodsGroupSize z on z.SizeID = gc.GSizeID
+           where g.IsDeleted = 0 and (gc.GCodeCode = vCode or concat(g.GoodsCode, '-', z.SizeCode) = vCode)
+           order by gc.GCodeID limit 1);
+end //
+
+-- A new sheet number of BDT_SaleReturnSheet at a location, as GetSerialNumber gives it.
+create procedure SaleReturn_NewSheet(in vLoc int, out vSheetID int, out vSheetCode varchar(50))
+begin
+  insert into BP_TableID (TableName, MaxID) values ('BDT_SaleReturnSheet', last_insert_id(1))
+    on duplicate key update MaxID = last_insert_id(MaxID + 1);
+  set vSheetID = last_insert_id();
+  insert into BP_SerialNumber (TableName, LocID, MaxNo) values ('BDT_SaleReturnSheet', vLoc, last_insert_id(1))
+    on duplicate key update MaxNo = last_insert_id(MaxNo + 1);
+  set vSheetCode = (select concat(l.LocCode, lpad(last_insert_id(), 6, '0')) from FOT_Location l where l.LocID = vLoc);
+end //
+
+-- 35030 单据明细传送: the lines that user MakerID staged at location SheetLocID (ImportTable,
+-- SheetTypeID 35030) join their sheet; a sheet not saved yet is made (dated SheetDate/PeriodDate).
+-- A code or storage that is not found stops the import. Gives the sheet and its lines; the
+-- staged lines are removed.
+create procedure BDT_SaleReturnDetail_Import(in SheetDate datetime, in PeriodDate datetime, in MakerID int, in SheetLocID int)
+begin
+  declare vUser int;
+  declare vLoc int;
+  declare vSheetID int;
+  declare vSheetCode varchar(50);
+  declare vMissing varchar(100);
+  declare vMsg varchar(200);
+  set vUser = MakerID;
+  set vLoc = SheetLocID;
+
+  set vMissing = (select i.GCodeCode from ImportTable i
+                   where i.SheetTypeID = 35030 and i.LocID = vLoc and i.UserID = vUser
+                     and SaleReturn_ImportGCodeID(i.GCodeCode) is null
+                   order by i.ShowOrder limit 1);
+  if vMissing is not null then
+    set vMsg = concat('商品 ', vMissing, ' 不存在');
+    signal sqlstate '45000' set message_text = vMsg;
+  end if;
+  set vMissing = (select i.StoCode from ImportTable i
+                   where i.SheetTypeID = 35030 and i.LocID = vLoc and i.UserID = vUser and coalesce(i.StoCode, '') <> ''
+                     and not exists (select 1 from FOT_Storage st where st.LocID = vLoc and st.IsDeleted = 0
+                                        and (st.StoCode = i.StoCode or st.StoName = i.StoCode))
+                   order by i.ShowOrder limit 1);
+  if vMissing is not null then
+    set vMsg = concat('仓库 ', vMissing, ' 不存在');
+    signal sqlstate '45000' set message_text = vMsg;
+  end if;
+
+  set vSheetID = (select min(i.SheetID) from ImportTable i where i.SheetTypeID = 35030 and i.LocID = vLoc and i.UserID = vUser);
+  if not exists (select 1 from BDT_SaleReturnSheet s where s.SheetID = vSheetID) then
+    call SaleReturn_NewSheet(vLoc, vSheetID, vSheetCode);
+    insert into BDT_SaleReturnSheet (SheetID, SheetCode, SheetDate, PeriodDate, SheetLocID, RelID, StatusID, MakerID, AuditorID)
+    values (vSheetID, vSheetCode, SheetDate, PeriodDate, vLoc, -1, 0, vUser, -1);
+  end if;
+
+  insert into BDT_SaleReturnDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, DiscPrice, Amount, ShowOrder)
+  select vSheetID, i.DetailID, x.GCodeID, x.StoID, x.Quantity, x.Price,
+         case when x.DiscPrice > 0 and x.Price <> 0 then round(x.DiscPrice * 100 / x.Price, 4) else x.Discount end,
+         x.NetPrice, round(x.NetPrice * x.Quantity, 4), i.ShowOrder
+    from ImportTable i
+    join (select j.SheetTypeID, j.LocID, j.UserID, j.DetailID, SaleReturn_ImportGCodeID(j.GCodeCode) as GCodeID,
+                 coalesce((select st.StoID from FOT_Storage st where st.LocID = j.LocID and st.IsDeleted = 0
+                             and (st.StoCode = j.StoCode or st.StoName = j.StoCode) order by st.StoID limit 1), -1) as StoID,
+                 coalesce(j.Quantity, 0) as Quantity, coalesce(j.Discount, 100) as Discount, coalesce(j.DiscPrice, 0) as DiscPrice,
+                 gc.Price,
+                 case when coalesce(j.DiscPrice, 0) > 0 then j.DiscPrice else round(gc.Price * coalesce(j.Discount, 100) / 100, 4) end as NetPrice
+            from ImportTable j
+            join FGT_GoodsCode gc on gc.GCodeID = SaleReturn_ImportGCodeID(j.GCodeCode)) x
+      on x.SheetTypeID = i.SheetTypeID and x.LocID = i.LocID and x.UserID = i.UserID and x.DetailID = i.DetailID
+   where i.SheetTypeID = 35030 and i.LocID = vLoc and i.UserID = vUser;
+
+  update BDT_SaleReturnSheet s
+     set s.Quantity = coalesce((select sum(d.Quantity) from BDT_SaleReturnDetail d where d.SheetID = s.SheetID), 0),
+         s.Amount = coalesce((select sum(d.Amount) from BDT_SaleReturnDetail d where d.SheetID = s.SheetID), 0)
+   where s.SheetID = vSheetID;
+  delete from ImportTable where SheetTypeID = 35030 and LocID = vLoc and UserID = vUser;
+
+  call SaleReturn_Sheets(concat(',', vSheetID, ','));
+end //
+
+-- 35030 批量传送: one sheet a staged header (ImportMainTable, SheetTypeID 35030, of user MakerID at
+-- location SheetLocID) for the customer RelCode, of the sale type (code or name) SaleType and the
+-- contract month MonthCode, with its staged lines in the storage DefaultStoID. A customer or code
+-- that is not found stops the import. Gives the sheets and their lines; the staged rows are
+-- removed.
+create procedure BDT_SaleReturnDetail_BatchImport(in SheetDate datetime, in PeriodDate datetime, in MakerID int,
+                                                  in SheetLocID int, in DefaultStoID int)
+begin
+  declare vUser int;
+  declare vLoc int;
+  declare vSto int;
+  declare vIDs varchar(4000);
+  declare vMissing varchar(100);
+  declare vMsg varchar(200);
+  set vUser = MakerID;
+  set vLoc = SheetLocID;
+  set vSto = DefaultStoID;
+
+  set vMissing = (select m.RelCode from ImportMainTable m
+                   where m.SheetTypeID = 35030 and m.LocID = vLoc and m.UserID = vUser
+                     and not exists (select 1 from FOT_RelatedUnit r where r.RelCode = m.RelCode and r.IsDeleted = 0)
+                   limit 1);
+  if vMissing is not null then
+    set vMsg = concat('客户 ', vMissing, ' 不存在');
+    signal sqlstate '45000' set message_text = vMsg;
+  end if;
+  set vMissing = (select i.GCodeCode from ImportTable i
+                   where i.SheetTypeID = 35030 and i.LocID = vLoc and i.UserID = vUser
+                     and SaleReturn_ImportGCodeID(i.GCodeCode) is null
+                   limit 1);
+  if vMissing is not null then
+    set vMsg = concat('商品 ', vMissing, ' 不存在');
+    signal sqlstate '45000' set message_text = vMsg;
+  end if;
+
+  insert into BDT_SaleReturnSheet (SheetID, SheetCode, SheetDate, PeriodDate, SheetLocID, RelID, RelTypeID,
+                                   SaleTypeID, MonthID, StatusID, MakerID, AuditorID, Remark)
+  select m.SheetID, m.SheetCode, SheetDate, PeriodDate, vLoc, r.RelID,
+         case when r.CSTypeID = 1 and r.UnitTypeID = 2 then 1 else 0 end,
+         coalesce((select t.ID from BD_SaleType t where t.IsDeleted = 0 and (t.Code = m.SaleType or t.Name = m.SaleType)
+                    order by t.ID limit 1), -1),
+         coalesce((select c.MonthID from BCT_ContractMonth c where c.IsDeleted = 0 and (c.MonthCode = m.MonthCode or c.MonthName = m.MonthCode)
+                    order by c.MonthID limit 1), -1),
+         0, vUser, -1, m.Remark
+    from ImportMainTable m
+    join FOT_RelatedUnit r on r.RelID = (select min(r2.RelID) from FOT_RelatedUnit r2 where r2.RelCode = m.RelCode and r2.IsDeleted = 0)
+   where m.SheetTypeID = 35030 and m.LocID = vLoc and m.UserID = vUser;
+
+  insert into BDT_SaleReturnDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, DiscPrice, Amount, ShowOrder)
+  select x.SheetID, x.DetailID, x.GCodeID, vSto, x.Quantity, x.Price,
+         case when x.DiscPrice > 0 and x.Price <> 0 then round(x.DiscPrice * 100 / x.Price, 4) else x.Discount end,
+         x.NetPrice, round(x.NetPrice * x.Quantity, 4), x.ShowOrder
+    from (select i.SheetID, i.DetailID, i.ShowOrder, gc.GCodeID, gc.Price,
+                 coalesce(i.Quantity, 0) as Quantity, coalesce(i.Discount, 100) as Discount, coalesce(i.DiscPrice, 0) as DiscPrice,
+                 case when coalesce(i.DiscPrice, 0) > 0 then i.DiscPrice else round(gc.Price * coalesce(i.Discount, 100) / 100, 4) end as NetPrice
+            from ImportTable i
+            join ImportMainTable m on m.SheetID = i.SheetID and m.SheetTypeID = i.SheetTypeID and m.LocID = i.LocID and m.UserID = i.UserID
+            join FGT_GoodsCode gc on gc.GCodeID = SaleReturn_ImportGCodeID(i.GCodeCode)
+           where i.SheetTypeID = 35030 and i.LocID = vLoc and i.UserID = vUser) x;
+
+  set vIDs = (select concat(',', group_concat(m.SheetID), ',') from ImportMainTable m
+               where m.SheetTypeID = 35030 and m.LocID = vLoc and m.UserID = vUser);
+  update BDT_SaleReturnSheet s
+     set s.Quantity = coalesce((select sum(d.Quantity) from BDT_SaleReturnDetail d where d.SheetID = s.SheetID), 0),
+         s.Amount = coalesce((select sum(d.Amount) from BDT_SaleReturnDetail d where d.SheetID = s.SheetID), 0)
+   where instr(vIDs, concat(',', s.SheetID, ',')) > 0;
+  delete from ImportTable where SheetTypeID = 35030 and LocID = vLoc and UserID = vUser;
+  delete from ImportMainTable where SheetTypeID = 35030 and LocID = vLoc and UserID = vUser;
+
+  call SaleReturn_Sheets(vIDs);
+end //
+
+-- The returns whose SheetIDs the list vIDs (",1,2,") holds, as the editor 35030 reads them, then
+-- their lines.
+create procedure SaleReturn_Sheets(in vIDs varchar(4000))
+begin
+  select s.*, m.UserName as MakerName, a.UserName as AuditorName, r.RelCode, r.RelName,
+         t.Code as SaleTypeCode, t.Name as SaleTypeName, c.MonthCode, c.MonthName,
+         p.Code as SheetPropertyCode, p.Name as SheetPropertyName
+    from BDT_SaleReturnSheet s
+    left join FOT_User m on m.UserID = s.MakerID
+    left join FOT_User a on a.UserID = s.AuditorID
+    left join FOT_RelatedUnit r on r.RelID = s.RelID
+    left join BD_SaleType t on t.ID = s.SaleTypeID
+    left join BCT_ContractMonth c on c.MonthID = s.MonthID
+    left join BD_SheetProperty p on p.ID = s.SheetPropertyID
+   where instr(vIDs, concat(',', s.SheetID, ',')) > 0
+   order by s.SheetID;
+  select d.*, gc.GCodeCode, g.GoodsCode, g.GoodsName, z.SizeCode as SizeName, g.Unit, st.StoCode, st.StoName
+    from BDT_SaleReturnDetail d
+    left join FGT_GoodsCode gc on gc.GCodeID = d.GCodeID
+    left join FGT_Goods g on g.GoodsID = gc.GoodsID
+    left join FGR_GoodsGroupSize z on z.SizeID = gc.GSizeID
+    left join FOT_Storage st on st.StoID = d.StoID
+   where instr(vIDs, concat(',', d.SheetID, ',')) > 0
+   order by d.SheetID, d.ShowOrder;
+end //
+
+-- Tracking of a sales return (P001.M150): the sales sheets its lines were copied from.
+create procedure Track_SaleReturn(in SheetID int)
+begin
+  declare vSheetID int;
+  set vSheetID = SheetID;
+  select N'销售单' as TableNames;
+  select s.SheetID, s.SheetCode, s.SheetDate, s.StatusID, sum(d.Quantity) as Quantity, sum(d.Amount) as Amount
+    from BDT_SaleSendSheet s
+    join BDT_SaleSendDetail d on d.SheetID = s.SheetID
+   where s.SheetID in (select r.RefSheetID from BDT_SaleReturnDetail r
+                        where r.SheetID = vSheetID and r.RefSheetTypeID = 35020)
+   group by s.SheetID, s.SheetCode, s.SheetDate, s.StatusID
+   order by s.SheetDate, s.SheetID;
+end //
+delimiter ;
 
 -- ---------------------------------------------------------------------------------------------
 -- P035: size-matrix sales sheets 35120 and sales returns 35130

@@ -356,7 +356,7 @@ namespace P035.M030
         private void 导出ExcelToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Exports the rows as shown in gridView1, with the current column layout and filters.
-            this.ExportDetailToExcel(this.gridView1, "26011");
+            this.ExportDetailToExcel(this.gridView1, "35031");
         }
 
         /// <summary>

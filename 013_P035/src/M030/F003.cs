@@ -194,10 +194,7 @@ namespace P035.M030
                 // one main row even when only lines were ticked.
                 drsformat[0]["IsSelect"] = true;
 
-                DataRow[] drs = this.ds.Tables[this.DetailTableName].Select("SheetID='" + strID + "'");
-                // The focused row handle in the detail grid is used as an index into the filtered
-                // rows, so the grid's row order must match the order Select returns them in.
-                drs[this.gv_Detail.FocusedRowHandle]["IsSelect"] = isCheck;
+                this.gv_Detail.GetDataRow(this.gv_Detail.FocusedRowHandle)["IsSelect"] = isCheck;
             }
             catch { }
 
