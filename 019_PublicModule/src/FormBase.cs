@@ -373,7 +373,9 @@ namespace HX.PublicModule
                     RemoveAllTableRowEvents();
                     try
                     {
-                        foreach (string t in SavedTables()) ds.Tables[t].RejectChanges();
+                        // the lines before their sheet, so that an unsaved sheet goes without stranding its lines
+                        string[] tables = SavedTables();
+                        for (int i = tables.Length - 1; i >= 0; i--) ds.Tables[tables[i]].RejectChanges();
                     }
                     finally
                     {
