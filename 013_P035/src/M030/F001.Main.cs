@@ -395,9 +395,9 @@ namespace P035.M030
         }
 
         /// <summary>
-        /// Keeps a line's prices and amount together: Price or Discount give DiscPrice (Price ×
-        /// Discount / 100), DiscPrice gives Discount (of a price above 0); each gives Amount =
-        /// DiscPrice × Quantity.
+        /// Keeps a line's prices and amount together: Price, Discount or Quantity give DiscPrice
+        /// (Price × Discount / 100, of a price other than 0), DiscPrice gives Discount; each gives
+        /// Amount = DiscPrice × Quantity.
         /// </summary>
         private void F001_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
@@ -420,6 +420,11 @@ namespace P035.M030
                         e.Row["Amount"] = ToDecimal(e.Row["DiscPrice"]) * ToDecimal(e.Row["Quantity"]);
                         break;
                     case "Quantity":
+                        // Lines added in bulk (goods, storage, size grid) come without DiscPrice.
+                        if (price != 0)
+                        {
+                            e.Row["DiscPrice"] = Math.Round(price * ToDecimal(e.Row["Discount"]) / 100m, 4);
+                        }
                         e.Row["Amount"] = ToDecimal(e.Row["DiscPrice"]) * ToDecimal(e.Row["Quantity"]);
                         break;
                 }
