@@ -268,8 +268,14 @@ namespace DevExpress.XtraEditors
         protected override void UpdateDisplayCore()
         {
             base.UpdateDisplayCore();
-            if (rightButtons != null) rightButtons.Enabled = leftButtons.Enabled = IsEditable;
+            if (rightButtons != null) rightButtons.Enabled = leftButtons.Enabled = ButtonsEnabled;
         }
+
+        /// <summary>
+        /// Whether the buttons take clicks: a read-only ButtonEdit keeps its buttons (a read-only
+        /// path with a browse button), popups and spin edits do not.
+        /// </summary>
+        bool ButtonsEnabled { get { return this is PopupBaseEdit || this is SpinEdit ? IsEditable : Enabled && Properties.Enabled; } }
 
         /// <summary>Creates one control per visible EditorButton (left ones on the left) when the buttons changed.</summary>
         void BuildButtons()
@@ -316,7 +322,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Raises ButtonClick on the editor and on its Properties.</summary>
         protected virtual void OnClickButton(EditorButton button)
         {
-            if (!IsEditable) return;
+            if (!ButtonsEnabled) return;
             var e = new ButtonPressedEventArgs(button);
             ButtonClick?.Invoke(this, e);
             Properties.RaiseButtonClick(this, e);
