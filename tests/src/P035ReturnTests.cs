@@ -180,6 +180,23 @@ namespace Tests
         }
 
         [Fact]
+        public void CancelAndUndoCancelMoveTheStatusOfASheetOpenedByItsID()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into BDT_SaleReturnSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StatusID,MakerID) values(3538,'R3538',now(),1,-1,0,1)");
+            // as 014_P095 opens it; a sheet without lines reloads once after the cancel
+            HX.PublicModule.FormBase form = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P035.dll", "P035.M030.F001", "3538");
+            form.Show();
+            Session.Answering(DialogResult.OK, () => Click(form, "btn_Cancel_Click"));
+            Assert.Equal(2, da.GetFieldValue(User.HostName, "select StatusID from BDT_SaleReturnSheet where SheetID=3538"));
+            Session.Answering(DialogResult.OK, () => Click(form, "btn_UndoCancel_Click"));
+            Assert.Equal(0, da.GetFieldValue(User.HostName, "select StatusID from BDT_SaleReturnSheet where SheetID=3538"));
+            Assert.Equal(2L, Convert.ToInt64(da.GetFieldValue(User.HostName,
+                "select count(*) from BP_SheetEvent where SheetTypeID='35030' and EventType in (4,5) and SheetID=3538")));
+            form.Dispose();
+        }
+
+        [Fact]
         public void PrintingRendersTheSheet()
         {
             Seed();

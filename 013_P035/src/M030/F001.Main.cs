@@ -223,8 +223,9 @@ namespace P035.M030
                 try
                 {
                     ds.Merge(da.DataSetLoad(User.HostName, DetailTableName, sql));
-                    // Loaded rows are not pending edits.
-                    ds.AcceptChanges();
+                    // Loaded rows are not pending edits. Only the lines are accepted: accepting the
+                    // sheets would move bsMain again, reloading a sheet without lines over and over.
+                    ds.Tables[DetailTableName].AcceptChanges();
                 }
                 finally
                 {
