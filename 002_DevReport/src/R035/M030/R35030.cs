@@ -32,7 +32,7 @@ namespace DevReport.R035.M030
                     new SheetColumn("商品名称", "GoodsName", 140),
                     new SheetColumn("尺码", "SizeName", 50),
                     new SheetColumn("单价", "Price", 70, price),
-                    new SheetColumn("折扣", "Discount", 50),
+                    new SheetColumn("折扣", "Discount", 50, SysOptionManage.GetSumFormat("1004")),
                     new SheetColumn("数量", "Quantity", 60, quantity, true),
                     new SheetColumn("金额", "Amount", 90, amount, true),
                     new SheetColumn("仓库", "StoName", 90)));
