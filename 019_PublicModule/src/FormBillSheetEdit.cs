@@ -145,7 +145,28 @@ namespace HX.PublicModule
                 if (icbe_StatusControl != null) icbe_StatusControl.EditValueChanged += delegate { SetEditStatus(); };
             }
             if (ds != null && ds.Tables.Contains(MainTableName))
+            {
                 ds.Tables[MainTableName].ColumnChanged += GridColumnChanged;
+                ds.Tables[MainTableName].ColumnChanged += delegate { ShowHeader(); };
+            }
+        }
+
+        private bool showingHeader;
+
+        /// <summary>
+        /// Shows the header's values in its controls again once a change of the header is over:
+        /// values the form sets itself (sums, payments, picked fields) reach the controls bound to
+        /// them, which otherwise keep their old text.
+        /// </summary>
+        private void ShowHeader()
+        {
+            if (showingHeader || !IsHandleCreated) return;
+            showingHeader = true;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                showingHeader = false;
+                if (!IsDisposed) bsMain.ResetBindings(false);
+            });
         }
 
         public override void LoadForm()
@@ -183,6 +204,9 @@ namespace HX.PublicModule
             {
                 ds.Clear();
                 ds.Merge(da.DataSetLoad(User.HostName, MainTableName, string.Format(SheetSQLFormat, SqlText(SheetID))));
+                // Mono's binding source keeps no current row after the Clear: ReadDetail reads the sheet just read.
+                int read = FindSheet(SheetID);
+                if (read >= 0) bsMain.Position = read;
                 ReadDetail(SheetID);
                 ds.AcceptChanges();
             }
@@ -311,7 +335,7 @@ namespace HX.PublicModule
             string tools = "Help,Table,Exit,First,Previous,Next,Last";
             if (GetEdit(CurrentStatus, SheetCode + "999")) tools += ",Save,Add,Delete";
             if (PermissionManage.Permission(SheetCode + "005", false)) tools += ",Print";
-            if (PermissionManage.Permission(SheetCode + "999", false)) tools += ",Refresh";
+            if (PermissionManage.Permission(SheetCode + "999", false)) tools += ",Refresh,Search";
             SetButton(tools);
         }
 

@@ -32,7 +32,7 @@ namespace Tests
             HX.PublicModule.FormBase form = Open("P035.M010.F001");
             DataRow sheet = form.ds.Tables["BDT_SaleOrderSheet"].Rows[0];
             sheet["RelID"] = 35001;
-            sheet["SaleTypeID"] = 2;
+            sheet["SaleTypeID"] = 35002;
             sheet["Address"] = "南京路1号";
             DataRow line = form.ds.Tables["BDT_SaleOrderDetail"].Rows[0];
             line["GCodeID"] = 35001;
@@ -58,7 +58,7 @@ namespace Tests
             HX.PublicModule.FormBase form = Open("P035.M010.F001");
             DataRow sheet = form.ds.Tables["BDT_SaleOrderSheet"].Rows[0];
             sheet["RelID"] = 35001;
-            sheet["SaleTypeID"] = 2;
+            sheet["SaleTypeID"] = 35002;
             sheet["Address"] = "淮海路2号";
             form.Delete();
 
@@ -114,7 +114,7 @@ namespace Tests
             Session.Answering(DialogResult.No, () => Click(form, "btn_Batch_Click"));
             Assert.Single(Session.Answering(DialogResult.OK, () => Call(Field<Form>(form, "frmBatch"), "Send", file)));
             DataRow sheet = form.ds.Tables["BDT_SaleOrderSheet"].Rows.Cast<DataRow>().Single();
-            Assert.Equal(new object[] { true, 2, 1140m }, new[] { sheet["IsTeam"], sheet["SaleTypeID"], sheet["Amount"] });
+            Assert.Equal(new object[] { true, 35002, 1140m }, new[] { sheet["IsTeam"], sheet["SaleTypeID"], sheet["Amount"] });
 
             sheet["Address"] = "静安路8号";
             Assert.Equal(new[] { "系统提示" }, Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click")));
