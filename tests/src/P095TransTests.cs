@@ -67,6 +67,16 @@ namespace Tests
             Assert.Equal(1000m, da.GetFieldValue(User.HostName, "select Amount from BDT_SaleOrderDetail where SheetID=" + trans["PurSheetID"]));
             // the tab lists what is not received yet: the order is gone from it
             Assert.Equal(new[] { "PO95101" }, Field<BindingSource>(tab, "bsSheetlTrans").Cast<DataRowView>().Select(r => r["SouSheetCode"].ToString()).Where(c => c.StartsWith("PO951")).ToArray());
+            // among the received rows, its button opens the sales order in 35010
+            Field<DevExpress.XtraEditors.RadioGroup>(form, "radioGroup1").SelectedIndex = 1;
+            form.Search();
+            BindingSource received = Field<BindingSource>(tab, "bsSheetlTrans");
+            received.Position = received.IndexOf(Row(tab, "95100"));
+            Call(tab, "btn_Easy_ButtonClick", null, null);
+            HX.PublicModule.FormBase sale = Application.OpenForms.OfType<P035.M010.F001>().Single();
+            Assert.Equal(trans["PurSheetCode"], sale.ds.Tables["BDT_SaleOrderSheet"].Rows[0]["SheetCode"]);
+            Assert.Single(sale.ds.Tables["BDT_SaleOrderDetail"].Rows);
+            sale.Dispose();
             form.Dispose();
         }
 
