@@ -90,6 +90,31 @@ namespace Tests
         }
 
         [Fact]
+        public void SizeViewQuantitiesRepriceTheirLinesAndTheSheet()
+        {
+            Seed();
+            HX.PublicModule.FormBase form = Open("P035.M030.F001");
+            DataTable goods = new DataTable();
+            foreach (string c in new[] { "GCodeID", "GCodeCode", "GoodsCode", "GoodsName", "GSName", "Unit", "Price" }) goods.Columns.Add(c);
+            goods.Rows.Add("3531", "A35M", "A35", "退货衬衫", "M", "件", "50");
+            Call(form, "SetSendFromGoodsTable", goods);
+            DataRow line = form.ds.Tables["BDT_SaleReturnDetail"].Rows.Cast<DataRow>().Single();
+            line["Quantity"] = 3m;
+            line["Discount"] = 80m;
+
+            // the size view sends M 5 (a line of the sheet) and L 2 (a new one)
+            DataTable sizes = new DataTable();
+            foreach (string c in new[] { "GCodeID", "GCodeCode", "GoodsCode", "GoodsName", "GSizeCode", "Unit", "Price", "Quantity", "UQuantity", "StoID", "StoName", "StoCode" }) sizes.Columns.Add(c);
+            sizes.Rows.Add("3531", "A35M", "A35", "退货衬衫", "M", "件", "50", "5", "0", "3530", "物流仓", "S35");
+            sizes.Rows.Add("3532", "A35L", "A35", "退货衬衫", "L", "件", "60", "2", "0", "3530", "物流仓", "S35");
+            Call(form, "SetTable", sizes);
+            Assert.Equal(200m, line["Amount"]);
+            Assert.Equal(120m, form.ds.Tables["BDT_SaleReturnDetail"].Select("GCodeID=3532").Single()["Amount"]);
+            Assert.Equal(320m, Header(form)["Amount"]);
+            form.Dispose();
+        }
+
+        [Fact]
         public void ImportedLinesJoinTheSheetAndAnUnknownCodeStopsTheImport()
         {
             Seed();

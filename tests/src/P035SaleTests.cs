@@ -112,6 +112,14 @@ namespace Tests
             Assert.Equal(160m, line["Amount"]);
             Assert.Equal(160m, da.GetFieldValue(User.HostName, "select Amount from BDT_SaleSendSheet where SheetID=" + sheetID));
             Assert.Equal("G35203", form.ds.Tables["BDT_SaleSendDetail"].Rows.Cast<DataRow>().Single()["GoodsCode"]);
+
+            // the size view sends the line's goods code at 6: the line and the sheet are repriced
+            DataTable sizes = new DataTable();
+            foreach (string c in new[] { "GCodeID", "GCodeCode", "GoodsCode", "GoodsName", "GSizeCode", "Unit", "Price", "Quantity", "UQuantity", "StoID", "StoName", "StoCode" }) sizes.Columns.Add(c);
+            sizes.Rows.Add("35203", "G35203-M", "G35203", "衬衫", "M", "件", "50", "6", "0", "1", "总仓", "001");
+            Call(form, "SetTable", sizes);
+            Assert.Equal(240m, form.ds.Tables["BDT_SaleSendDetail"].Rows.Cast<DataRow>().Single()["Amount"]);
+            Assert.Equal(240m, ((DataRowView)Field<BindingSource>(form, "bsMain").Current)["Amount"]);
             form.Dispose();
         }
 

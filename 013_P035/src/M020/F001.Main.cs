@@ -457,10 +457,27 @@ namespace P035.M020
         }
 
         /// <summary>
-        /// Keeps the header's Quantity and Amount equal to the sums of the lines.
+        /// A line that the size view adds or changes (with the line handler off) gets its discounted
+        /// price and amount as an edited one does; the header's Quantity and Amount stay equal to the
+        /// sums of the lines.
         /// </summary>
         void DetailRowChangedDeleted(object sender, DataRowChangeEventArgs e)
         {
+            if ((e.Action == DataRowAction.Add || e.Action == DataRowAction.Change) && e.Row.RowState != DataRowState.Unchanged)
+            {
+                decimal price = e.Row["Price"] is DBNull ? 0 : Convert.ToDecimal(e.Row["Price"]);
+                decimal discount = e.Row["Discount"] is DBNull ? 100 : Convert.ToDecimal(e.Row["Discount"]);
+                decimal quantity = e.Row["Quantity"] is DBNull ? 0 : Convert.ToDecimal(e.Row["Quantity"]);
+                if ((e.Row["DiscPrice"] is DBNull || Convert.ToDecimal(e.Row["DiscPrice"]) == 0) && price * discount != 0)
+                {
+                    e.Row["DiscPrice"] = price * discount / 100;
+                }
+                decimal amount = (e.Row["DiscPrice"] is DBNull ? 0 : Convert.ToDecimal(e.Row["DiscPrice"])) * quantity;
+                if (e.Row["Amount"] is DBNull || Convert.ToDecimal(e.Row["Amount"]) != amount)
+                {
+                    e.Row["Amount"] = amount;
+                }
+            }
             if (ds.HasChanges())
             {
                 SumToParent(ds, bsMain, MainTableName, "Quantity,BDT_SaleSendDetail.Quantity|Amount,BDT_SaleSendDetail.Amount");

@@ -444,9 +444,26 @@ namespace P035.M030
             return value == null || value is DBNull || value.ToString() == "" ? 0m : Convert.ToDecimal(value);
         }
 
-        /// <summary>Every line added, changed or deleted sums the lines' Quantity and Amount into the sheet.</summary>
+        /// <summary>
+        /// A line that the size view adds or changes (with the line handler off) gets its discounted
+        /// price and amount as an edited one does; every line added, changed or deleted sums the lines'
+        /// Quantity and Amount into the sheet.
+        /// </summary>
         private void DetailRowChangedDeleted(object sender, DataRowChangeEventArgs e)
         {
+            if ((e.Action == DataRowAction.Add || e.Action == DataRowAction.Change) && e.Row.RowState != DataRowState.Unchanged)
+            {
+                decimal discPrice = Math.Round(ToDecimal(e.Row["Price"]) * ToDecimal(e.Row["Discount"]) / 100m, 4);
+                if (ToDecimal(e.Row["DiscPrice"]) == 0 && discPrice != 0)
+                {
+                    e.Row["DiscPrice"] = discPrice;
+                }
+                decimal amount = ToDecimal(e.Row["DiscPrice"]) * ToDecimal(e.Row["Quantity"]);
+                if (ToDecimal(e.Row["Amount"]) != amount)
+                {
+                    e.Row["Amount"] = amount;
+                }
+            }
             if (ds.HasChanges())
             {
                 SumToParent(ds, bsMain, MainTableName, "Quantity,BDT_SaleReturnDetail.Quantity|Amount,BDT_SaleReturnDetail.Amount");
