@@ -3288,6 +3288,34 @@ delimiter ;
 -- P035: sales returns 35030 (browser 35031, sales sheet copy 35032)
 -- ---------------------------------------------------------------------------------------------
 delimiter //
+-- 35030: the return SheetID with the names and codes of its maker, auditor, customer, sale type,
+-- contract month and property, and its lines with their goods, size and storage.
+create procedure BDT_SaleReturnSheet_Read(in SheetID int)
+begin
+  declare vSheetID int;
+  set vSheetID = SheetID;
+  select 'BDT_SaleReturnSheet,BDT_SaleReturnDetail' as TableNames;
+  select s.*, Maker.UserName as MakerName, Auditor.UserName as AuditorName, u.RelCode, u.RelName,
+         t.Code as SaleTypeCode, t.Name as SaleTypeName, m.MonthCode, m.MonthName,
+         p.Code as SheetPropertyCode, p.Name as SheetPropertyName
+    from BDT_SaleReturnSheet s
+    left join FOT_User Maker on s.MakerID = Maker.UserID
+    left join FOT_User Auditor on s.AuditorID = Auditor.UserID
+    left join FOT_RelatedUnit u on s.RelID = u.RelID
+    left join BD_SaleType t on s.SaleTypeID = t.ID
+    left join BCT_ContractMonth m on s.MonthID = m.MonthID
+    left join BD_SheetProperty p on s.SheetPropertyID = p.ID
+   where s.SheetID = vSheetID;
+  select d.*, c.GCodeCode, g.GoodsCode, g.GoodsName, z.SizeCode as SizeName, g.Unit, o.StoCode, o.StoName
+    from BDT_SaleReturnDetail d
+    left join FGT_GoodsCode c on d.GCodeID = c.GCodeID
+    left join FGT_Goods g on g.GoodsID = c.GoodsID
+    left join FGR_GoodsGroupSize z on c.GSizeID = z.SizeID
+    left join FOT_Storage o on d.StoID = o.StoID
+   where d.SheetID = vSheetID
+   order by d.ShowOrder;
+end //
+
 -- 35031: the returns of location LocationID whose code contains SheetID, at status Status, of a
 -- sale type and a customer whose names begin with SaleTypeName / contain RelName, made from
 -- StartDate to EndDate (whole days); '' leaves a condition out.

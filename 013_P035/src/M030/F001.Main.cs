@@ -176,19 +176,18 @@ namespace P035.M030
         private void ReadHeader_Refurbish(string sheetID)
         {
             ds.Clear();
-            string sql = "Select BDT_SaleReturnSheet.*,Maker.UserName AS MakerName,Auditor.UserName AS AuditorName,"
-                + "FOT_RelatedUnit.RelCode,FOT_RelatedUnit.RelName,BD_SaleType.Code AS SaleTypeCode,BD_SaleType.Name AS SaleTypeName,"
-                + "BCT_ContractMonth.MonthCode,BCT_ContractMonth.MonthName,BD_SheetProperty.Code AS SheetPropertyCode,BD_SheetProperty.Name AS SheetPropertyName "
-                + "from BDT_SaleReturnSheet "
-                + " left join FOT_User AS Maker on BDT_SaleReturnSheet.MakerID = Maker.UserID "
-                + " left join FOT_User AS Auditor on BDT_SaleReturnSheet.AuditorID = Auditor.UserID "
-                + " left join FOT_RelatedUnit on BDT_SaleReturnSheet.RelID = FOT_RelatedUnit.RelID "
-                + " left join BD_SaleType on BDT_SaleReturnSheet.SaleTypeID = BD_SaleType.ID "
-                + " left join BCT_ContractMonth on BDT_SaleReturnSheet.MonthID = BCT_ContractMonth.MonthID "
-                + " left join BD_SheetProperty on BDT_SaleReturnSheet.SheetPropertyID = BD_SheetProperty.ID "
-                + " where BDT_SaleReturnSheet.SheetID = '" + ("" + sheetID).Replace("'", "''") + "'";
-            ds.Merge(da.DataSetLoad(User.HostName, MainTableName, sql));
+            ds.Merge(ReadSheet(sheetID).Tables[MainTableName]);
             ReadDetail(sheetID);
+        }
+
+        /// <summary>The return sheetID and its lines (tables BDT_SaleReturnSheet and BDT_SaleReturnDetail).</summary>
+        private DataSet ReadSheet(string sheetID)
+        {
+            ArrayList names = new ArrayList();
+            names.Add("@SheetID");
+            ArrayList values = new ArrayList();
+            values.Add(sheetID);
+            return da.LoadDS(User.HostName, "BDT_SaleReturnSheet_Read", names, values);
         }
 
         /// <summary>Loads the lines of the current sheet unless they are held already (or it is not saved yet).</summary>
@@ -212,17 +211,10 @@ namespace P035.M030
         {
             try
             {
-                string sql = "SELECT BDT_SaleReturnDetail.*,FGT_GoodsCode.GCodeCode,FGT_Goods.GoodsCode,FGT_Goods.GoodsName,"
-                    + "FGR_GoodsGroupSize.SizeCode SizeName,FGT_Goods.Unit,FOT_Storage.StoCode,FOT_Storage.StoName FROM BDT_SaleReturnDetail "
-                    + " left join FGT_GoodsCode on BDT_SaleReturnDetail.GCodeID = FGT_GoodsCode.GCodeID "
-                    + " left join FGT_Goods on FGT_Goods.GoodsID = FGT_GoodsCode.GoodsID "
-                    + " left join FGR_GoodsGroupSize on FGT_GoodsCode.GSizeID = FGR_GoodsGroupSize.SizeID "
-                    + " left join FOT_Storage on BDT_SaleReturnDetail.StoID = FOT_Storage.StoID "
-                    + " where BDT_SaleReturnDetail.SheetID = '" + ("" + sheetID).Replace("'", "''") + "' order by BDT_SaleReturnDetail.ShowOrder";
                 RemoveAllTableRowEvents();
                 try
                 {
-                    ds.Merge(da.DataSetLoad(User.HostName, DetailTableName, sql));
+                    ds.Merge(ReadSheet(sheetID).Tables[DetailTableName]);
                     // Loaded rows are not pending edits. Only the lines are accepted: accepting the
                     // sheets would move bsMain again, reloading a sheet without lines over and over.
                     ds.Tables[DetailTableName].AcceptChanges();
@@ -245,12 +237,15 @@ namespace P035.M030
         private string[] GetRelType(string relID)
         {
             string[] result = new string[] { "", "" };
-            DataSet dsRel = da.DataSetLoad(User.HostName, "FOT_RelatedUnit",
-                "select CSTypeID,UnitTypeID from FOT_RelatedUnit where RelID = '" + ("" + relID).Replace("'", "''") + "'");
-            if (dsRel.Tables[0].Rows.Count > 0)
+            ArrayList names = new ArrayList();
+            names.Add("@RelID");
+            ArrayList values = new ArrayList();
+            values.Add(relID);
+            DataTable rel = da.LoadSP(User.HostName, "", "GetRelType", names, values);
+            if (rel != null && rel.Rows.Count > 0)
             {
-                result[0] = dsRel.Tables[0].Rows[0]["CSTypeID"].ToString();
-                result[1] = dsRel.Tables[0].Rows[0]["UnitTypeID"].ToString();
+                result[0] = rel.Rows[0]["CSTypeID"].ToString();
+                result[1] = rel.Rows[0]["UnitTypeID"].ToString();
             }
             return result;
         }
