@@ -688,12 +688,6 @@ namespace P035.M010 {
                     }
                 }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn SendTimeColumn {
-                    get {
-                        return this.columnSendTime;
-                    }
-                }
 
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.ComponentModel.Browsable(false)]

@@ -740,33 +740,9 @@ namespace P035.M020 {
                     }
                 }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn ExpressRecvAmountColumn {
-                    get {
-                        return this.columnExpressRecvAmount;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn ExpressBankAccNameColumn {
-                    get {
-                        return this.columnExpressBankAccName;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn TransSheetCodeColumn {
-                    get {
-                        return this.columnTransSheetCode;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn Credit_LimitColumn {
-                    get {
-                        return this.columnCredit_Limit;
-                    }
-                }
 
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.ComponentModel.Browsable(false)]
@@ -1244,12 +1220,6 @@ namespace P035.M020 {
                     }
                 }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn AdvisePriceColumn {
-                    get {
-                        return this.columnAdvisePrice;
-                    }
-                }
 
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.ComponentModel.Browsable(false)]
@@ -1332,54 +1302,12 @@ namespace P035.M020 {
                     }
                 }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn PaymentIDColumn {
-                    get {
-                        return this.columnPaymentID;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn PaymentNameColumn {
-                    get {
-                        return this.columnPaymentName;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn PayAmountColumn {
-                    get {
-                        return this.columnPayAmount;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn ChangeAmountColumn {
-                    get {
-                        return this.columnChangeAmount;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn NoChangeAmountColumn {
-                    get {
-                        return this.columnNoChangeAmount;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn CurrencyAmountColumn {
-                    get {
-                        return this.columnCurrencyAmount;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn PointsColumn {
-                    get {
-                        return this.columnPoints;
-                    }
-                }
 
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 public global::System.Data.DataColumn ShowOrderColumn {
@@ -1395,47 +1323,11 @@ namespace P035.M020 {
                     }
                 }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn VCSerialNumColumn {
-                    get {
-                        return this.columnVCSerialNum;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn PaymentCodeColumn {
-                    get {
-                        return this.columnPaymentCode;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn CardNumColumn {
-                    get {
-                        return this.columnCardNum;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn PaymentTypeColumn {
-                    get {
-                        return this.columnPaymentType;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn Param1Column {
-                    get {
-                        return this.columnParam1;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn Param2Column {
-                    get {
-                        return this.columnParam2;
-                    }
-                }
 
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.ComponentModel.Browsable(false)]

@@ -575,26 +575,8 @@ namespace P035.M030 {
                     }
                 }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn AccCourseIDColumn {
-                    get {
-                        return this.columnAccCourseID;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn AccCourseCodeColumn {
-                    get {
-                        return this.columnAccCourseCode;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn AccCourseNameColumn {
-                    get {
-                        return this.columnAccCourseName;
-                    }
-                }
 
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 public global::System.Data.DataColumn ThisRecMoneyColumn {
@@ -701,12 +683,6 @@ namespace P035.M030 {
                     }
                 }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn FromPartSheetCodeColumn {
-                    get {
-                        return this.columnFromPartSheetCode;
-                    }
-                }
 
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.ComponentModel.Browsable(false)]
@@ -792,12 +768,6 @@ namespace P035.M030 {
                     }
                 }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn GCodeCodeColumn {
-                    get {
-                        return this.columnGCodeCode;
-                    }
-                }
 
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 public global::System.Data.DataColumn GoodsNameColumn {

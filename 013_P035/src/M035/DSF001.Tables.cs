@@ -540,26 +540,8 @@ namespace P035.M035 {
                     }
                 }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn NewPriceColumn {
-                    get {
-                        return this.columnNewPrice;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn NewDiscountColumn {
-                    get {
-                        return this.columnNewDiscount;
-                    }
-                }
 
-                [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-                public global::System.Data.DataColumn NewDiscPriceColumn {
-                    get {
-                        return this.columnNewDiscPrice;
-                    }
-                }
 
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 public global::System.Data.DataColumn ShowOrderColumn {
