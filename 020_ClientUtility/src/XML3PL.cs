@@ -112,9 +112,9 @@ namespace ClientUtility
         }
 
         /// <summary>
-        /// Writes one XML file per sheet of FOD_3PLXMLSheet (with its lines of FOD_3PLXMLDetail)
-        /// to User.XML3PLFile; true when all were written. A sheet that is a queue row (column ID)
-        /// takes the lines of that row and is marked exported with its file and host.
+        /// Writes one XML file per queue row of FOD_3PLXMLSheet (with its lines of FOD_3PLXMLDetail,
+        /// by XMLSheetID) to User.XML3PLFile and marks the row exported with its file and host;
+        /// true when all were written.
         /// </summary>
         public static bool Create3PLXML(DataSet ds)
         {
@@ -123,9 +123,7 @@ namespace ClientUtility
                 DataTable sheets = ds.Tables["FOD_3PLXMLSheet"];
                 if (sheets == null) return false;
                 DataTable details = ds.Tables["FOD_3PLXMLDetail"];
-                bool queued = sheets.Columns.Contains("ID");
-                bool byQueue = queued && details != null && details.Columns.Contains("XMLSheetID");
-                IRDataAccess da = queued ? User.RemotingFactory.CreatePDataAccess() : null;
+                IRDataAccess da = User.RemotingFactory.CreatePDataAccess();
                 Directory.CreateDirectory(User.XML3PLFile);
                 string stamp = DateTime.Now.ToString("yyyyMMddHHmmss");
                 foreach (DataRow sheet in sheets.Rows)
@@ -139,25 +137,17 @@ namespace ClientUtility
                     {
                         DataTable lines = details.Clone();
                         lines.TableName = "Detail";
-                        if (byQueue || details.Columns.Contains("SheetID") && sheets.Columns.Contains("SheetID"))
+                        foreach (DataRow d in details.Rows)
                         {
-                            foreach (DataRow d in details.Rows)
-                            {
-                                if (byQueue ? Convert.ToString(d["XMLSheetID"]) == Convert.ToString(sheet["ID"])
-                                    : Convert.ToString(d["SheetID"]) == Convert.ToString(sheet["SheetID"])) lines.ImportRow(d);
-                            }
+                            if (Convert.ToString(d["XMLSheetID"]) == Convert.ToString(sheet["ID"])) lines.ImportRow(d);
                         }
                         file.Tables.Add(lines);
                     }
-                    string name = Convert.ToString(sheets.Columns.Contains("SheetTypeID") ? sheet["SheetTypeID"] : "3PL") + "_"
-                        + Convert.ToString(sheets.Columns.Contains("SheetCode") ? sheet["SheetCode"] : sheet[0]) + "_" + stamp + ".xml";
+                    string name = Convert.ToString(sheet["SheetTypeID"]) + "_" + Convert.ToString(sheet["SheetCode"]) + "_" + stamp + ".xml";
                     foreach (char c in Path.GetInvalidFileNameChars()) name = name.Replace(c, '_');
                     string path = Path.Combine(User.XML3PLFile, name);
                     file.WriteXml(path, XmlWriteMode.WriteSchema);
-                    if (queued)
-                    {
-                        da.ExecuteSP(User.HostName, "FOD_3PLXMLSheet_Export", "@ID,@XmlFile,@HostName", sheet["ID"], path, User.HostName);
-                    }
+                    da.ExecuteSP(User.HostName, "FOD_3PLXMLSheet_Export", "@ID,@XmlFile,@HostName", sheet["ID"], path, User.HostName);
                 }
                 return true;
             }
