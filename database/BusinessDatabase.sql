@@ -2050,7 +2050,8 @@ begin
                                 str_to_date(trim(EndDate), '%m/%d/%Y')) end;
 
   select 'BKT_DiscountBookSheet' as TableNames;
-  select s.SheetID, s.SheetCode, s.SheetDate, s.BookName, s.BookType, s.SaleTypeID, t.Name as SaleTypeName,
+  select s.SheetID, s.SheetCode, s.SheetDate, s.BookName,
+         case s.BookType when 0 then N'正常' when 1 then N'促销' end as BookType, s.SaleTypeID, t.Name as SaleTypeName,
          s.MakerID, m.UserName as MakerName, s.AuditorID, a.UserName as AuditorName, s.SheetLocID,
          s.StatusID, s.IsShare, s.Remark
     from BKT_DiscountBookSheet s

@@ -24,6 +24,8 @@ namespace Client
             this.server = server;
             IsMdiContainer = true;
             ClientSize = new System.Drawing.Size(1000, 700);
+            // the whole screen also where no window manager maximizes the window (Mono under Xvfb)
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             Text = "ERP - " + User.LocationName + " - " + User.UserName + " - " + User.Date;
 

@@ -110,9 +110,14 @@ namespace Tests
                 "(1031,'J1031',now(),1031,30,1,1,1),(1032,'J1032',now(),1031,40,1,1,0),(1033,'J1033',date_add(now(),interval -40 day),1031,50,1,1,1)");
             HX.PublicModule.FormBase browser = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P010.dll", "P010.M020.F002");
             browser.Show();
-            Field<DevExpress.XtraEditors.ImageComboBoxEdit>(browser, "icbe_Status").EditValue = 1;
+            // the status chosen while the box has the focus shows its caption
+            DevExpress.XtraEditors.ImageComboBoxEdit status = Field<DevExpress.XtraEditors.ImageComboBoxEdit>(browser, "icbe_Status");
+            browser.Activate();
+            status.Focus();
+            status.EditValue = 1;
             Field<DevExpress.XtraEditors.TextEdit>(browser, "txtSheetID").Text = "J103";
             browser.Search();
+            Assert.Equal("已过账", status.Text);
 
             DataRow sheet = browser.ds.Tables["BVT_RecAdjustSheet"].Rows.Cast<DataRow>().Single();
             Assert.Equal("J1031", sheet["SheetCode"]);

@@ -75,7 +75,7 @@ namespace Tests
             Set(form, "icbe_BookTypeName", 1);
             form.Search();
             Assert.Equal(new[] { "DB30104" }, Column(form.ds.Tables[form.MainTableName], "SheetCode"));
-            Assert.Equal("系统管理员", form.ds.Tables[form.MainTableName].Rows[0]["MakerName"]);
+            Assert.Equal(new object[] { "系统管理员", "促销" }, new[] { form.ds.Tables[form.MainTableName].Rows[0]["MakerName"], form.ds.Tables[form.MainTableName].Rows[0]["BookType"] });
 
             // the book editor 30010 is not part of the program
             Assert.Equal(new[] { "提示" }, Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click")));

@@ -214,7 +214,10 @@ namespace Tests
             form.Show();
             Session.Answering(DialogResult.OK, () => Click(form, "btn_Cancel_Click"));
             Assert.Equal(2, da.GetFieldValue(User.HostName, "select StatusID from BDT_SaleReturnSheet where SheetID=3538"));
-            Session.Answering(DialogResult.OK, () => Click(form, "btn_UndoCancel_Click"));
+            // undone from the 其他功能 popup, which closes once its button has run
+            Field<DevExpress.XtraEditors.PopupContainerEdit>(form, "btn_Func").ShowPopup();
+            Session.Answering(DialogResult.OK, () => Field<Button>(form, "btn_UndoCancel").PerformClick());
+            Assert.False(Field<Control>(form, "pop_Func").Visible);
             Assert.Equal(0, da.GetFieldValue(User.HostName, "select StatusID from BDT_SaleReturnSheet where SheetID=3538"));
             Assert.Equal(2L, Convert.ToInt64(da.GetFieldValue(User.HostName,
                 "select count(*) from BP_SheetEvent where SheetTypeID='35030' and EventType in (4,5) and SheetID=3538")));

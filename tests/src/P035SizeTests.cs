@@ -154,6 +154,10 @@ namespace Tests
         {
             FormBillEdit form = Open("35120");
             Enter(form, 35121, "6935120011");
+            // a key in the account box starts the payment, which then moves the focus on
+            DevExpress.XtraEditors.ButtonEdit account = Field<DevExpress.XtraEditors.ButtonEdit>(form, "txt_BankAccName");
+            form.Activate();
+            account.Focus();
             using (System.Windows.Forms.Timer pay = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 pay.Tick += (s, e) =>
@@ -170,7 +174,8 @@ namespace Tests
                 Call(form, "Pay");
             }
             DataRow sheet = form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0];
-            Assert.Equal(new object[] { 90m, "多账户" }, new[] { sheet["ThisRecMoney"], sheet["BankAccName"] });
+            Application.DoEvents();
+            Assert.Equal(new object[] { 90m, "多账户", "多账户" }, new[] { sheet["ThisRecMoney"], sheet["BankAccName"], account.Text });
             Assert.Equal(0, form.Save(false));
             Assert.Equal(90m, da.GetFieldValue(User.HostName, "select sum(PayAmount) from BDT_SaleSendSizeSheet_Pay where SheetID=" + sheet["SheetID"]));
             form.Dispose();

@@ -87,6 +87,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ATickInTheBoolColumnReachesItsRowWhenTheGridLosesTheFocus()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FOT_RelatedUnit(RelID,RelCode,RelName) values(95292,'C95292',N'勾选客户') " +
+                "insert into BDT_SaleSendSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StatusID,LogisticsStatusID) values(95211,'XS95211','2026-09-03',1,95292,1,3)");
+            HX.PublicModule.FormBase form = Open("95020");
+            HX.PublicModule.ModuleControl sales = Tab(form, "PF001C002", "c2");
+            Set(sales, "de_StartDate", new DateTime(2026, 9, 3));
+            Set(sales, "de_EndDate", new DateTime(2026, 9, 3));
+            form.Search();
+            form.Activate();
+            Application.DoEvents();
+            // the bool column IsSelected has no editor of its own: it ticks as a check box
+            DataGridView grid = Controls(sales).OfType<DataGridView>().First();
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "IsSelected").Index];
+            Assert.Equal("RepositoryCheckCell", grid.CurrentCell.GetType().Name);
+            Assert.True(grid.BeginEdit(false));
+            ((IDataGridViewEditingControl)grid.EditingControl).EditingControlFormattedValue = true;
+            Field<Control>(sales, "btn_6").Focus();
+            Application.DoEvents();
+
+            Assert.Single(Session.Answering(DialogResult.OK, () => Click(sales, "btn_6_Click")));
+            Assert.Equal(6, Convert.ToInt32(Value("select LogisticsStatusID from BDT_SaleSendSheet where SheetID=95211")));
+            form.Close();
+        }
+
+        [Fact]
         public void ExportWritesTheQueuedSheetAsXmlAndMovesItToThe3plStatus()
         {
             Goods(95251, "2026-09-02");

@@ -99,7 +99,9 @@ namespace Tests
             Set(form, "pceb_Location", "乙95301");
             form.Search();
             Assert.Equal(new[] { "PO95301" }, Field<BindingSource>(tab, "bsSheetlTrans").Cast<DataRowView>().Select(r => r["SouSheetCode"].ToString()).ToArray());
-            Set(form, "pceb_Location", null);
+            // the box emptied by hand has no value, as before a choice
+            Field<P001.M010.PopupContainerEditBase>(form, "pceb_Location").MaskBox.Text = "";
+            Assert.Null(Field<P001.M010.PopupContainerEditBase>(form, "pceb_Location").EditValue);
             Set(form, "txt_Description", "PO95300");
             form.Search();
             Assert.Equal(new[] { "PO95300" }, Field<BindingSource>(tab, "bsSheetlTrans").Cast<DataRowView>().Select(r => r["SouSheetCode"].ToString()).ToArray());

@@ -6,7 +6,7 @@ namespace P030.M010
     /// <summary>
     /// Data set of 30011 营销折扣维护浏览 (discount-book browser): the books that Search_30011
     /// returns and their lines, under the names the form binds to. MakerName, AuditorName and
-    /// SaleTypeName are joined in by the procedure.
+    /// SaleTypeName are joined in by the procedure, which gives BookType as its name (正常, 促销).
     /// </summary>
     public class DSF001 : DataSet
     {
@@ -19,7 +19,7 @@ namespace P030.M010
             sheet.Columns.Add("SheetCode", typeof(string));
             sheet.Columns.Add("SheetDate", typeof(DateTime));
             sheet.Columns.Add("BookName", typeof(string));
-            sheet.Columns.Add("BookType", typeof(int));
+            sheet.Columns.Add("BookType", typeof(string));
             sheet.Columns.Add("SaleTypeID", typeof(int));
             sheet.Columns.Add("SaleTypeName", typeof(string));
             sheet.Columns.Add("MakerID", typeof(int));

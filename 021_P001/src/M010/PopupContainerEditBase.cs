@@ -246,6 +246,9 @@ namespace P001.M010
 
         // ------------------------------------------------------------------ typing
 
+        /// <summary>An emptied edit has no value, as an unchosen one.</summary>
+        protected override object ParseText(string text) { return string.IsNullOrEmpty(text) ? null : base.ParseText(text); }
+
         protected override void OnEditValueChanged()
         {
             if (IsTyping)

@@ -33,6 +33,12 @@ namespace DevExpress.XtraEditors
         }
         public void BeginInit() { }
         public void EndInit() { }
+        /// <summary>Stacks the children by their order once they are created (index 0 on top), which Mono leaves undone.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            for (int i = Controls.Count - 1; i >= 0; i--) Controls[i].BringToFront();
+        }
     }
 
     /// <summary>A panel with a caption.</summary>

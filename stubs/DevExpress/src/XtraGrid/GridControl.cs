@@ -48,6 +48,8 @@ namespace DevExpress.XtraGrid
             Surface.RowHeadersWidthChanged += (s, e) => InvalidateBars();
             Surface.SizeChanged += (s, e) => InvalidateBars();
             Surface.Enter += (s, e) => LastFocused = this;
+            // the focus leaving the grid ends the edit of its focused row, as the suite's grid posts it
+            Surface.Leave += (s, e) => { ColumnView v = mainView as ColumnView; if (v != null && !v.IsPopupOpen) v.UpdateCurrentRow(); };
             Surface.BindingContextChanged += (s, e) => { if (mainView != null && !IsInitializing) mainView.OnBound(); };
             ViewCollection = new ViewRepositoryCollection(this);
             RepositoryItems = new RepositoryItemCollection();

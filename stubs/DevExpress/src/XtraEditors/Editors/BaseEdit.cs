@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
             SetStyle(ControlStyles.Selectable, true);
             properties = CreateRepositoryItem();
             AttachProperties();
+            DataBindings.CollectionChanged += (s, e) => HookBindings();
         }
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
         protected override Size DefaultSize { get { return new Size(100, 20); } }
@@ -96,7 +97,63 @@ namespace DevExpress.XtraEditors
                 try { b.WriteValue(); } catch (Exception) { b.ReadValue(); }
             }
         }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); UpdateDisplay(); }
+        /// <summary>
+        /// The tables and managers behind the EditValue and Text bindings: a value the code sets on the bound row (also
+        /// while the row is in edit, which Mono's bindings do not show) or a new current row is shown at once.
+        /// </summary>
+        readonly System.Collections.Generic.List<object> hooked = new System.Collections.Generic.List<object>();
+        protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); HookBindings(); }
+        void HookBindings()
+        {
+            foreach (object o in hooked)
+            {
+                if (o is System.Data.DataTable t) t.ColumnChanged -= BoundTable_ColumnChanged;
+                else { var m = (CurrencyManager)o; m.CurrentChanged -= BoundManager_Changed; m.ListChanged -= BoundManager_ListChanged; }
+            }
+            hooked.Clear();
+            foreach (Binding b in DataBindings)
+            {
+                CurrencyManager m = Manager(b);
+                if (m == null || hooked.Contains(m)) continue;
+                hooked.Add(m);
+                m.CurrentChanged += BoundManager_Changed;
+                m.ListChanged += BoundManager_ListChanged;
+                object list = m.List is BindingSource bs ? bs.List : m.List;
+                var table = (list as System.Data.DataView)?.Table;
+                if (table != null && !hooked.Contains(table)) { hooked.Add(table); table.ColumnChanged += BoundTable_ColumnChanged; }
+            }
+        }
+        CurrencyManager Manager(Binding b)
+        {
+            if (b.PropertyName != "EditValue" && b.PropertyName != "Text") return null;
+            if (b.BindingManagerBase != null) return b.BindingManagerBase as CurrencyManager;
+            try { return BindingContext == null || b.DataSource == null ? null : BindingContext[b.DataSource, b.BindingMemberInfo.BindingPath] as CurrencyManager; }
+            catch (ArgumentException) { return null; }
+        }
+        void BoundTable_ColumnChanged(object sender, System.Data.DataColumnChangeEventArgs e)
+        {
+            foreach (Binding b in DataBindings)
+            {
+                CurrencyManager m = Manager(b);
+                if (m != null && m.Position >= 0 && m.Position < m.Count && (m.Current as System.Data.DataRowView)?.Row == e.Row
+                    && string.Equals(b.BindingMemberInfo.BindingField, e.Column.ColumnName, StringComparison.OrdinalIgnoreCase)) ReadBinding(b);
+            }
+        }
+        void BoundManager_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset) HookBindings();
+            BoundManager_Changed(sender, e);
+        }
+        void BoundManager_Changed(object sender, EventArgs e)
+        {
+            foreach (Binding b in DataBindings) if (Manager(b) == sender) ReadBinding(b);
+        }
+        void ReadBinding(Binding b)
+        {
+            if (IsTyping) return;
+            try { b.ReadValue(); } catch (Exception) { }
+        }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); HookBindings(); UpdateDisplay(); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); UpdateDisplay(); }
 
         /// <summary>The text shown for the current value.</summary>

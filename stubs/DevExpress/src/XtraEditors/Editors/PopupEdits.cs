@@ -194,14 +194,24 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupContent()
         {
             var pc = Properties.PopupControl;
-            if (pc != null) pc.Attach(this);
+            if (pc != null) { pc.Attach(this); HookButtons(pc, true); }
             return pc;
         }
+        /// <summary>A button of the popup closes it once its own Click handlers have run (they were added before).</summary>
+        void HookButtons(Control c, bool hook)
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is Button b) { b.Click -= PopupButton_Click; if (hook) b.Click += PopupButton_Click; }
+                HookButtons(child, hook);
+            }
+        }
+        void PopupButton_Click(object sender, EventArgs e) { if (IsPopupOpen) ClosePopup(false, PopupCloseMode.Normal); }
         protected override Size GetPopupSize(Control content)
         {
             return content == null ? new Size(Math.Max(Width, 100), 100) : new Size(Math.Max(content.Width, 20), Math.Max(content.Height, 20));
         }
-        protected override void ReleasePopupContent(Control content) { ((PopupContainerControl)content).Detach(); }
+        protected override void ReleasePopupContent(Control content) { HookButtons(content, false); ((PopupContainerControl)content).Detach(); }
         /// <summary>Raises QueryResultValue; the value it gives becomes EditValue.</summary>
         protected override void AcceptPopupValue()
         {

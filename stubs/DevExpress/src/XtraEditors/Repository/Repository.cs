@@ -181,6 +181,12 @@ namespace DevExpress.XtraEditors.Repository
             var item = Items.GetItem(value);
             return item != null ? item.Description : base.GetDisplayTextCore(value);
         }
+        /// <summary>The edit box shows the item's description too (typed text is read as a description).</summary>
+        public override string GetEditText(object value)
+        {
+            var item = Items.GetItem(value);
+            return item != null ? item.Description : base.GetEditText(value);
+        }
     }
 
     /// <summary>Settings of a LookUpEdit: the list (DataSource, DisplayMember, ValueMember, Columns).</summary>
@@ -225,6 +231,12 @@ namespace DevExpress.XtraEditors.Repository
             if (value == null || value is DBNull) return NullText ?? "";
             object r = GetRowByKeyValue(value);
             return r == null ? "" : Convert.ToString(GetRowValue(r, DisplayField));
+        }
+        /// <summary>The edit box shows the row's display text too (typed text is read as a display text).</summary>
+        public override string GetEditText(object value)
+        {
+            object r = GetRowByKeyValue(value);
+            return r == null ? base.GetEditText(value) : Convert.ToString(GetRowValue(r, DisplayField));
         }
         /// <summary>The visible columns of the list: Columns, else every field of the data source.</summary>
         internal LookUpColumnInfo[] GetListColumns()

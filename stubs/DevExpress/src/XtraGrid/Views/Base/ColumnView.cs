@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
@@ -195,6 +196,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (d != null && d.IsCurrentCellDirty) d.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
+        /// <summary>Whether the open cell editor shows its popup.</summary>
+        internal bool IsPopupOpen { get { DataGridView d = Dgv; return d != null && d.EditingControl is RepositoryEditingHost h && h.PopupOpen; } }
+
         /// <summary>Closes the editor and ends the edit of the focused row.</summary>
         public void UpdateCurrentRow()
         {
@@ -240,7 +244,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!CanLayout) return;
             if (column.DgvColumn == null || column.DgvColumn.DataGridView == null
-                || column.DgvColumn.DataPropertyName != column.FieldName || !ReferenceEquals(column.DgvColumn.Item, column.ColumnEdit)) RebuildColumns();
+                || column.DgvColumn.DataPropertyName != column.FieldName || !ReferenceEquals(column.DgvColumn.Item, CellEdit(column))) RebuildColumns();
             else { UpdateDgvColumn(column); if (layout) ApplyOrder(); }
             GridControl.InvalidateAll();
         }
@@ -260,7 +264,7 @@ namespace DevExpress.XtraGrid.Views.Base
             List<GridColumn> order = OrderedVisibleColumns();
             foreach (GridColumn c in order.Concat(Columns.Cast<GridColumn>().Where(x => !order.Contains(x))))
             {
-                RepositoryColumn dc = new RepositoryColumn(c.ColumnEdit);
+                RepositoryColumn dc = new RepositoryColumn(CellEdit(c));
                 dc.DataPropertyName = c.FieldName;
                 dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
                 dc.Tag = c;
@@ -270,6 +274,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 UpdateDgvColumn(c);
             }
             ApplyViewOptions();
+        }
+
+        RepositoryItemCheckEdit boolEdit;
+
+        /// <summary>The editor of a column's cells: its ColumnEdit, else a check box for a bool field.</summary>
+        RepositoryItem CellEdit(GridColumn c)
+        {
+            if (c.ColumnEdit != null) return c.ColumnEdit;
+            PropertyDescriptor pd = FieldDescriptor(c.FieldName);
+            if (pd == null || pd.PropertyType != typeof(bool)) return null;
+            return boolEdit ?? (boolEdit = new RepositoryItemCheckEdit());
         }
 
         internal void UpdateDgvColumn(GridColumn c)
