@@ -242,6 +242,33 @@ namespace Tests
             form.Dispose();
         }
 
+        [Theory]
+        [InlineData("P016.M030.F001", "BLT_ReceiveSheet", "BLT_ReceiveDetail", 34, 33)]
+        [InlineData("P016.M030.F002", "BLT_PaySheet", "BLT_PayDetail", 54, 53)]
+        public void ReceiptOrPaymentRefusesALineWithNoAmount(string sheetClass, string sheetTable, string lineTable, int locID, int bankAccID)
+        {
+            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(" + locID + ",'0" + locID + "',N'零店',1) " +
+                "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(" + bankAccID + ",'B" + bankAccID + "',N'银行')");
+            Form form = SheetManage.CreateInstance("P016.dll", sheetClass);
+            form.Show();
+            DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
+            ds.Tables[sheetTable].Rows[0]["LocID"] = locID;
+            DataTable lines = ds.Tables[lineTable];
+            lines.Rows.Clear();
+            form.GetType().GetMethod("Add").Invoke(form, null);
+            form.GetType().GetMethod("Add").Invoke(form, null);
+            lines.Rows[0]["BankAccID"] = bankAccID;
+            lines.Rows[0]["Amount"] = 300m;
+            lines.Rows[1]["BankAccID"] = bankAccID;
+            lines.Rows[1]["Amount"] = 0m;
+
+            Assert.Equal(2, Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click")).Count);
+
+            Assert.Equal(0, ds.Tables[sheetTable].Rows[0]["StatusID"]);
+            Assert.Equal(0L, Convert.ToInt64(da.GetFieldValue(User.HostName, "select count(*) from " + sheetTable + " where LocID=" + locID)));
+            form.Dispose();
+        }
+
         [Fact]
         public void PrintingCountsThePrintAndRendersTheSheet()
         {

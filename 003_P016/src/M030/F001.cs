@@ -1037,9 +1037,7 @@ namespace P016.M030
                 MessageBox.Show("机构与登录地点重复");
                 return false;
             }
-            // Only a line with BankAccID -1 and an amount of 0 or less is caught. A line missing
-            // just one of the two passes.
-            string filtor = "SheetID = '" + dvMain["SheetID"].ToString() + "' and (BankAccID = '-1' and Amount <= 0 )";
+            string filtor = "SheetID = '" + dvMain["SheetID"].ToString() + "' and (BankAccID = '-1' or Amount <= 0 )";
             DataRow[] dtRow = ds.Tables[DetailTableName].Select(filtor);
             if (dtRow.Length > 0)
             {

@@ -954,10 +954,8 @@ namespace P016.M030
 				return false;
 			}
 
-			// A detail row is rejected only when it has no account and also a nonpositive amount;
-			// a row failing just one of these passes this check.
 			string	findString = "SheetID = '"+currentRow["SheetID"].ToString()+"' and "+
-				"(BankAccID = '-1' and Amount <= 0 )";
+				"(BankAccID = '-1' or Amount <= 0 )";
 			DataRow []rows = ds.Tables[DetailTableName].Select(findString);
 			if(rows.Length > 0)
 			{
