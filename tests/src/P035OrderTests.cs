@@ -162,5 +162,28 @@ namespace Tests
             Assert.NotEmpty(System.IO.Directory.GetFiles(prints, "R35015*"));
             form.Dispose();
         }
+
+        [Fact]
+        public void SizeViewAddsNoLineForACellLeftAsItWas()
+        {
+            HX.PublicModule.FormBase form = Open("P035.M010.F001");
+            DataRow line = form.ds.Tables["BDT_SaleOrderDetail"].Rows[0];
+            line["GCodeID"] = 3512011;   // T35120-01-S; the style has a second colour, 02
+            line["Quantity"] = 4m;
+            using (Timer view = new Timer { Interval = 100 })
+            {
+                view.Tick += (s, e) =>
+                {
+                    Form size = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName == "P001.M040.SizeViewForm");
+                    if (size == null) return;
+                    view.Stop();
+                    Controls(size).OfType<Button>().Single(b => b.Text == "确定").PerformClick();
+                };
+                view.Start();
+                Click(form, "btn_SizeView_Click");
+            }
+            Assert.Equal(3512011, form.ds.Tables["BDT_SaleOrderDetail"].Rows.Cast<DataRow>().Single()["GCodeID"]);
+            form.Dispose();
+        }
     }
 }

@@ -9,8 +9,8 @@ using ClientSys;
 namespace P001.M040
 {
     /// <summary>
-    /// The size view of a sheet's lines: a window with one row a style (GoodsCode) and one column a
-    /// size, each cell the quantity of that goods code. FieldsList maps the sheet line's fields to
+    /// The size view of a sheet's lines: a window with one row a style (GoodsCode) in a colour and one
+    /// column a size, each cell the quantity of that goods code. FieldsList maps the sheet line's fields to
     /// the view's (GCodeID, Quantity, StoID, StoName, StoCode). OK sends the goods codes with their
     /// quantities (SizeViewChangeEvent), Save sends them to be saved (SizeViewSaveDateEvent); each
     /// row sent has GCodeID, GCodeCode, GoodsCode, GoodsName, GSizeCode, Unit, Price, Quantity,
@@ -44,7 +44,7 @@ namespace P001.M040
 
     internal class SizeViewForm : Form
     {
-        const string GoodsSql = @"select FGT_GoodsCode.GCodeID, FGT_GoodsCode.GCodeCode, Goods.GoodsCode, Goods.GoodsName, Goods.Unit,
+        const string GoodsSql = @"select FGT_GoodsCode.GCodeID, FGT_GoodsCode.GCodeCode, Goods.GoodsID, Goods.GoodsCode, Goods.Color, Goods.GoodsName, Goods.Unit,
             FGR_GoodsGroupSize.SizeCode GSizeCode, FGR_GoodsGroupSize.ShowOrder, FGT_GoodsCode.Price
             from FGT_GoodsCode
             left join FGT_Goods Goods on FGT_GoodsCode.GoodsID=Goods.GoodsID
@@ -87,9 +87,11 @@ namespace P001.M040
             grid.BackgroundColor = SystemColors.Window;
             Controls.Add(grid); Controls.Add(top); Controls.Add(bottom);
 
+            matrix.Columns.Add("GoodsID", typeof(int)).ReadOnly = true;
             matrix.Columns.Add("GoodsCode", typeof(string)).ReadOnly = true;
+            matrix.Columns.Add("Color", typeof(string)).ReadOnly = true;
             matrix.Columns.Add("GoodsName", typeof(string)).ReadOnly = true;
-            matrix.PrimaryKey = new[] { matrix.Columns["GoodsCode"] };
+            matrix.PrimaryKey = new[] { matrix.Columns["GoodsID"] };
             Load += (s, e) => Fill(rows, fields);
         }
 
@@ -120,7 +122,7 @@ namespace P001.M040
                 if (g == null) continue;
                 AddStyle(Convert.ToString(g["GoodsCode"]));
                 decimal q = ToDecimal(Field(line, fields, "Quantity"));
-                DataRow m = matrix.Rows.Find(Convert.ToString(g["GoodsCode"]));
+                DataRow m = matrix.Rows.Find(g["GoodsID"]);
                 string size = Convert.ToString(g["GSizeCode"]);
                 if (m != null && matrix.Columns.Contains(size))
                 {
@@ -147,23 +149,20 @@ namespace P001.M040
             return decimal.TryParse(Convert.ToString(v), out d) ? d : 0m;
         }
 
-        /// <summary>Adds the row of a style with a column for each of its sizes.</summary>
+        /// <summary>Adds a row for each colour of a style with a column for each of its sizes.</summary>
         void AddStyle(string code)
         {
-            if (string.IsNullOrEmpty(code) || goods == null || matrix.Rows.Find(code) != null) return;
+            if (string.IsNullOrEmpty(code) || goods == null || matrix.Select("GoodsCode = " + P001.M010.RowFilters.Quote(code)).Length > 0) return;
             DataRow[] codes = goods.Select("GoodsCode = " + P001.M010.RowFilters.Quote(code), "ShowOrder");
             if (codes.Length == 0) { if (Visible) MessageBox.Show(this, "没有款号 " + code, Text); return; }
             foreach (DataRow g in codes)
             {
+                if (matrix.Rows.Find(g["GoodsID"]) == null) matrix.Rows.Add(g["GoodsID"], code, g["Color"], g["GoodsName"]);
                 string size = Convert.ToString(g["GSizeCode"]);
                 if (size.Length == 0 || matrix.Columns.Contains(size)) continue;
                 sizes.Add(size);
                 matrix.Columns.Add(size, typeof(decimal));
             }
-            DataRow m = matrix.NewRow();
-            m["GoodsCode"] = code;
-            m["GoodsName"] = codes[0]["GoodsName"];
-            matrix.Rows.Add(m);
             if (grid.DataSource != null) { grid.DataSource = null; grid.DataSource = matrix; Caption(); }
         }
 
@@ -171,6 +170,8 @@ namespace P001.M040
         {
             if (grid.Columns.Contains("GoodsCode")) grid.Columns["GoodsCode"].HeaderText = "款号";
             if (grid.Columns.Contains("GoodsName")) grid.Columns["GoodsName"].HeaderText = "名称";
+            if (grid.Columns.Contains("Color")) grid.Columns["Color"].HeaderText = "颜色";
+            if (grid.Columns.Contains("GoodsID")) grid.Columns["GoodsID"].Visible = false;
         }
 
         /// <summary>UQuantity: the available quantity of each goods code in its storage (GetUseQuantity).</summary>
@@ -206,7 +207,7 @@ namespace P001.M040
             dt.Columns.Add("StoCode", typeof(string));
             dt.Columns.Add("UQuantity", typeof(decimal));
             foreach (DataRow m in matrix.Rows)
-                foreach (DataRow g in goods.Select("GoodsCode = " + P001.M010.RowFilters.Quote(Convert.ToString(m["GoodsCode"]))))
+                foreach (DataRow g in goods.Select("GoodsID = " + m["GoodsID"]))
                 {
                     string size = Convert.ToString(g["GSizeCode"]);
                     if (!matrix.Columns.Contains(size)) continue;
