@@ -1108,7 +1108,7 @@ begin
          v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
          v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
          v.GroupClass, v.GroupClassSizeCode,
-         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.SizeQuantity as Quantity,
+         v.ShowOrder, s.RefSheetCode, coalesce(s.RefSheetTypeID, -1) as RefSheetTypeID, d.SizeQuantity as Quantity,
          d.SizeQuantity * d.Price * d.Discount / 100 as Amount, d.Price,
          v.SizeCode, d.Price * d.Discount / 100 as DiscPrice, d.Discount,
          d.SizeQuantity * d.Price as RetailAmount, sto.StoCode, sto.StoName
@@ -1167,7 +1167,7 @@ begin
          v.BBTypeID, v.BBTypeName, v.BBTypeCode, v.BSTypeID, v.BSTypeCode, v.BSTypeName,
          v.BrandID, v.BrandCode, v.BrandName, v.SizeGroupID, v.SizeGroupCode, v.SizeGroupName,
          v.GroupClass, v.GroupClassSizeCode,
-         v.ShowOrder, s.RefSheetCode, s.RefSheetTypeID, d.SizeQuantity as Quantity,
+         v.ShowOrder, s.RefSheetCode, coalesce(s.RefSheetTypeID, -1) as RefSheetTypeID, d.SizeQuantity as Quantity,
          d.SizeQuantity * d.NetListPrice * d.NetDiscount / 100 as Amount, d.NetListPrice as Price,
          v.SizeCode, d.NetListPrice * d.NetDiscount / 100 as DiscPrice, d.NetDiscount as Discount,
          sto.StoCode, sto.StoName
