@@ -4029,8 +4029,8 @@ begin
       insert into BDT_SaleReturnSheet (SheetID, SheetCode, SheetDate, SheetLocID, RelID, StoID, StatusID, Quantity, Amount, MakerID, Remark)
         select new.PurSheetID, new.PurSheetCode, new.PurDate, new.PurLocID, vRelID, vStoID, 0, Quantity, Amount, new.PurUserID, new.SouSheetCode
           from BBT_BuyReturnSheet where SheetID = new.SouSheetID;
-      insert into BDT_SaleReturnDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, ShowOrder)
-        select new.PurSheetID, DetailID, GCodeID, vStoID, Quantity, Price, Discount, ShowOrder
+      insert into BDT_SaleReturnDetail (SheetID, DetailID, GCodeID, StoID, Quantity, Price, Discount, DiscPrice, Amount, ShowOrder)
+        select new.PurSheetID, DetailID, GCodeID, vStoID, Quantity, Price, Discount, Price * Discount / 100, Price * Discount / 100 * Quantity, ShowOrder
           from BBT_BuyReturnDetail where SheetID = new.SouSheetID;
     elseif new.PurSheetTypeID = '40020' then
       insert into BBT_BuyReceiveSheet (SheetID, SheetCode, SheetDate, SheetLocID, RelID, StoID, StatusID, Quantity, Amount, MakerID, Remark)

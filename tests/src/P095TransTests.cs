@@ -35,13 +35,13 @@ namespace Tests
                 "(" + id + "," + id + ",N'甲" + id + "',1,N'总店','40010'," + id + ",'PO" + id + "',1,curdate()),(" + (id + 1) + "," + (id + 1) + ",N'乙" + (id + 1) + "',1,N'总店','40010'," + (id + 1) + ",'PO" + (id + 1) + "',1,curdate())");
         }
 
-        /// <summary>The form on its received purchase orders tab, with that tab.</summary>
-        private HX.PublicModule.FormBase Open(out HX.PublicModule.ModuleControl tab)
+        /// <summary>The form on its received purchase orders tab (or tab page), with that tab.</summary>
+        private HX.PublicModule.FormBase Open(out HX.PublicModule.ModuleControl tab, int page = 2)
         {
             HX.PublicModule.FormBase form = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P095.dll", "P095.M010.F001");
             form.Show();
-            Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "PF001C002");
-            tab = Field<HX.PublicModule.ModuleControl>(form, "c2");
+            Field<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "PF001C00" + page);
+            tab = Field<HX.PublicModule.ModuleControl>(form, "c" + page);
             return form;
         }
 
@@ -77,6 +77,24 @@ namespace Tests
             Assert.Equal(trans["PurSheetCode"], sale.ds.Tables["BDT_SaleOrderSheet"].Rows[0]["SheetCode"]);
             Assert.Single(sale.ds.Tables["BDT_SaleOrderDetail"].Rows);
             sale.Dispose();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void AcceptingAReceivedPurchaseReturnPricesTheSalesReturnLines()
+        {
+            PurchaseOrders(95400);
+            da.ExecuteSQL(User.HostName,
+                "insert into BBT_BuyReturnSheet(SheetID,SheetCode,SheetDate,SheetLocID,RelID,StatusID,Quantity,Amount) values(95400,'PR95400',curdate(),95400,1,1,3,260) " +
+                "insert into BBT_BuyReturnDetail(SheetID,DetailID,GCodeID,Quantity,Price,Discount,ShowOrder) values(95400,1,1,1,100,100,1),(95400,2,1,2,80,100,2) " +
+                "insert into BP_SheetlTrans(ID,SouLocID,SouLocName,PurLocID,PurLocName,SouSheetTypeID,SouSheetID,SouSheetCode,SouUserID,SouDate) values(95402,95400,N'甲95400',1,N'总店','40040',95400,'PR95400',1,curdate())");
+            HX.PublicModule.FormBase form = Open(out HX.PublicModule.ModuleControl tab, 3);
+            Field<BindingSource>(tab, "bsSheetlTrans").Cast<DataRowView>().First(r => r["SouSheetCode"].ToString() == "PR95400")["IsSelect"] = true;
+            Click(tab, "btn_Select_Click");
+
+            DataTable lines = da.DataSetLoad(User.HostName, "d", "select DiscPrice, Amount from BDT_SaleReturnDetail where SheetID=" +
+                da.GetFieldValue(User.HostName, "select PurSheetID from BP_SheetlTrans where ID=95402") + " order by DetailID").Tables[0];
+            Assert.Equal(new object[] { 100m, 100m, 80m, 160m }, lines.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).ToArray());
             form.Dispose();
         }
 
