@@ -786,6 +786,7 @@ namespace HX.PublicModule
             FollowChainedSources();
             LoadForm();
             HoldUnsetPositionChanges();
+            TellNewCurrentRow();
             SetBarTool();
             RestoreLayouts();
         }
@@ -814,6 +815,28 @@ namespace HX.PublicModule
                 {
                     if (bs.Position < 0 && bs.Count > 0) return;
                     handlers(sender, e);
+                };
+            }
+        }
+
+        /// <summary>
+        /// Mono tells no CurrentChanged when a list that a Clear emptied gets its row again (the new
+        /// sheet of 刷新), so the lines chained to it, the pick edits and the form's handlers stay on
+        /// the old sheet. A sheet's binding source is reset then, which makes the new row current to all.
+        /// </summary>
+        private void TellNewCurrentRow()
+        {
+            foreach (FieldInfo field in GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+            {
+                BindingSource bs = field.GetValue(this) as BindingSource;
+                if (bs == null || bs.DataSource is BindingSource) continue;
+                object told = bs.Position >= 0 && bs.Position < bs.Count ? bs.Current : null;
+                bs.CurrentChanged += delegate { told = bs.Position >= 0 && bs.Position < bs.Count ? bs.Current : null; };
+                bs.ListChanged += (sender, e) =>
+                {
+                    if (e.ListChangedType != ListChangedType.ItemAdded || bs.Count != 1 || bs.Position != 0 || bs.Current == told) return;
+                    told = bs.Current;
+                    bs.ResetBindings(false);
                 };
             }
         }

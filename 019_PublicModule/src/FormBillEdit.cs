@@ -217,6 +217,12 @@ namespace HX.PublicModule
             return CurrentSheet != null && GetEdit(CurrentStatus, SheetCode + "999") && SheetFieldCheck();
         }
 
+        /// <summary>Checks before saving: the required header fields are chosen, as before posting.</summary>
+        public override bool CheckData()
+        {
+            return SheetFieldCheck() && base.CheckData();
+        }
+
         /// <summary>Whether the header fields of SheetMastField are chosen; tells the user the first that is not.</summary>
         protected bool SheetFieldCheck()
         {

@@ -245,7 +245,7 @@ namespace Tests
         [Theory]
         [InlineData("P016.M030.F001", "BLT_ReceiveSheet", "BLT_ReceiveDetail", 34, 33)]
         [InlineData("P016.M030.F002", "BLT_PaySheet", "BLT_PayDetail", 54, 53)]
-        public void ReceiptOrPaymentRefusesALineWithNoAmount(string sheetClass, string sheetTable, string lineTable, int locID, int bankAccID)
+        public void ReceiptOrPaymentRefusesAnIncompleteLineAndRefreshShowsTheNewSheetsLines(string sheetClass, string sheetTable, string lineTable, int locID, int bankAccID)
         {
             da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(" + locID + ",'0" + locID + "',N'零店',1) " +
                 "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(" + bankAccID + ",'B" + bankAccID + "',N'银行')");
@@ -266,6 +266,15 @@ namespace Tests
 
             Assert.Equal(0, ds.Tables[sheetTable].Rows[0]["StatusID"]);
             Assert.Equal(0L, Convert.ToInt64(da.GetFieldValue(User.HostName, "select count(*) from " + sheetTable + " where LocID=" + locID)));
+
+            // posted once complete; after 刷新 the new sheet's lines show
+            lines.Rows[1]["Amount"] = 50m;
+            Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
+            Assert.Equal(4, ds.Tables[sheetTable].Rows[0]["StatusID"]);
+            form.GetType().GetMethod("Refresh").Invoke(form, null);
+            form.GetType().GetMethod("Add").Invoke(form, null);
+            Assert.Equal(lines.Select("SheetID=-1").Length, Field<BindingSource>(form, "bsDetail").Count);
+            Assert.NotEqual(0, Field<BindingSource>(form, "bsDetail").Count);
             form.Dispose();
         }
 

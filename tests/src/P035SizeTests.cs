@@ -150,6 +150,17 @@ namespace Tests
         }
 
         [Fact]
+        public void ANewSheetIsNotSavedWithoutItsRequiredHeaderFields()
+        {
+            FormBillEdit form = Open("35120");
+            object saved = da.GetFieldValue(User.HostName, "select count(*) from BDT_SaleSendSizeSheet");
+            // 刷新 → 数据已经修改，是否保存？ 是 → 请先选择仓库！
+            Assert.Equal(2, Session.Answering(DialogResult.Yes, () => form.Refresh()).Count);
+            Assert.Equal(saved, da.GetFieldValue(User.HostName, "select count(*) from BDT_SaleSendSizeSheet"));
+            form.Dispose();
+        }
+
+        [Fact]
         public void PaymentMethodsBecomeThePaymentsOfTheSheet()
         {
             FormBillEdit form = Open("35120");

@@ -379,7 +379,6 @@ order by AccDate desc ) H order by AccDate desc", drdetail["GoodsGroupID"], drde
             string stocode = (string)drmain["StoCode"];
             string stoname = (string)drmain["StoName"];
             base.Refresh();
-            if (bsMain.Current == null) return;
             drmain = (DataRowView)bsMain.Current;
             drmain["StoID"] = stoid;
             drmain["StoCode"] = stocode;
