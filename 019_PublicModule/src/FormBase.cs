@@ -803,10 +803,8 @@ namespace HX.PublicModule
             FieldInfo key = typeof(BindingSource).GetField("PositionChangedEvent", BindingFlags.NonPublic | BindingFlags.Static);
             PropertyInfo eventsProperty = typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance);
             if (key == null || eventsProperty == null) return;
-            foreach (FieldInfo field in GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+            foreach (BindingSource bs in OwnBindingSources())
             {
-                BindingSource bs = field.GetValue(this) as BindingSource;
-                if (bs == null) continue;
                 EventHandlerList events = (EventHandlerList)eventsProperty.GetValue(bs, null);
                 EventHandler handlers = events[key.GetValue(null)] as EventHandler;
                 if (handlers == null) continue;
@@ -819,6 +817,13 @@ namespace HX.PublicModule
             }
         }
 
+        /// <summary>The binding sources the form's own fields hold.</summary>
+        private IEnumerable<BindingSource> OwnBindingSources()
+        {
+            foreach (FieldInfo field in GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+                if (field.GetValue(this) is BindingSource bs) yield return bs;
+        }
+
         /// <summary>
         /// Mono tells no CurrentChanged when a list that a Clear emptied gets its row again (the new
         /// sheet of 刷新), so the lines chained to it, the pick edits and the form's handlers stay on
@@ -826,10 +831,9 @@ namespace HX.PublicModule
         /// </summary>
         private void TellNewCurrentRow()
         {
-            foreach (FieldInfo field in GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance))
+            foreach (BindingSource bs in OwnBindingSources())
             {
-                BindingSource bs = field.GetValue(this) as BindingSource;
-                if (bs == null || bs.DataSource is BindingSource) continue;
+                if (bs.DataSource is BindingSource) continue;
                 object told = bs.Position >= 0 && bs.Position < bs.Count ? bs.Current : null;
                 bs.CurrentChanged += delegate { told = bs.Position >= 0 && bs.Position < bs.Count ? bs.Current : null; };
                 bs.ListChanged += (sender, e) =>

@@ -98,8 +98,8 @@ namespace DevExpress.XtraEditors
             }
         }
         /// <summary>
-        /// The tables and managers behind the EditValue and Text bindings: a value the code sets on the bound row (also
-        /// while the row is in edit, which Mono's bindings do not show) or a new current row is shown at once.
+        /// The tables behind the EditValue and Text bindings: a value the code sets on the bound row (also while the
+        /// row is in edit, which Mono's bindings do not show) is shown at once. A list reset binds them anew.
         /// </summary>
         readonly System.Collections.Generic.List<object> hooked = new System.Collections.Generic.List<object>();
         protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); HookBindings(); }
@@ -108,7 +108,7 @@ namespace DevExpress.XtraEditors
             foreach (object o in hooked)
             {
                 if (o is System.Data.DataTable t) t.ColumnChanged -= BoundTable_ColumnChanged;
-                else { var m = (CurrencyManager)o; m.CurrentChanged -= BoundManager_Changed; m.ListChanged -= BoundManager_ListChanged; }
+                else ((CurrencyManager)o).ListChanged -= BoundManager_ListChanged;
             }
             hooked.Clear();
             foreach (Binding b in DataBindings)
@@ -116,7 +116,6 @@ namespace DevExpress.XtraEditors
                 CurrencyManager m = Manager(b);
                 if (m == null || hooked.Contains(m)) continue;
                 hooked.Add(m);
-                m.CurrentChanged += BoundManager_Changed;
                 m.ListChanged += BoundManager_ListChanged;
                 object list = m.List is BindingSource bs ? bs.List : m.List;
                 var table = (list as System.Data.DataView)?.Table;
@@ -142,11 +141,6 @@ namespace DevExpress.XtraEditors
         void BoundManager_ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.Reset) HookBindings();
-            BoundManager_Changed(sender, e);
-        }
-        void BoundManager_Changed(object sender, EventArgs e)
-        {
-            foreach (Binding b in DataBindings) if (Manager(b) == sender) ReadBinding(b);
         }
         void ReadBinding(Binding b)
         {
