@@ -161,6 +161,19 @@ namespace Tests
         }
 
         [Fact]
+        public void TheSheetClosesAfterACustomerWithoutABalanceIsChosen()
+        {
+            da.ExecuteSQL(User.HostName, "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID,UnitTypeID,LocID) values(35122,'KH002',N'新客户',1,1,1)");
+            FormBillEdit form = Open("35120");
+            // 往来单位 KH002 + Enter: it has no receivables, so its balance box is emptied
+            Assert.True((bool)Call(Field(form, "txt_RelID"), "Lookup", "KH002", true, false));
+            Assert.Equal(DBNull.Value, form.ds.Tables["BDT_SaleSendSizeSheet"].Rows[0]["BeforRecAmount"]);
+            // 退出 → 数据已经修改，是否保存？ 否
+            Assert.Single(Session.Answering(DialogResult.No, () => form.Close()));
+            Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
         public void PaymentMethodsBecomeThePaymentsOfTheSheet()
         {
             FormBillEdit form = Open("35120");

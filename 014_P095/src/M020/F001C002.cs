@@ -310,6 +310,7 @@ namespace P095.M020
                         {
                             //刷新界面时过滤
                             this.bs.Filter = "LogisticsStatusID<>" + status3pl;
+                            foreach (DataRow row in rows) row["IsSelected"] = false;
                         }
                     }
                     this.ds.AcceptChanges();

@@ -268,6 +268,7 @@ namespace P095.M020
                         {
                             //修改成功 删除现有数据
                             bs.Filter="LogisticsStatusID<>"+status3pl;
+                            foreach (DataRow dr in drs) dr["IsSelected"] = false;
                         }
                     }
                 }

@@ -400,6 +400,7 @@ namespace P095.M020
 							if (dataAccess.ExecuteSQL(hostName, string.Concat(commands)))
 							{
 								this.bs.Filter = "LogisticsStatusID<>" + status3pl;
+								foreach (DataRow row in selectedRows) row["IsSelected"] = false;
 							}
 						}
 					}

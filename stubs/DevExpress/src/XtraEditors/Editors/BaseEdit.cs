@@ -113,6 +113,8 @@ namespace DevExpress.XtraEditors
             hooked.Clear();
             foreach (Binding b in DataBindings)
             {
+                b.Parse -= EmptyTextToNull;
+                b.Parse += EmptyTextToNull;
                 CurrencyManager m = Manager(b);
                 if (m == null || hooked.Contains(m)) continue;
                 hooked.Add(m);
@@ -121,6 +123,14 @@ namespace DevExpress.XtraEditors
                 var table = (list as System.Data.DataView)?.Table;
                 if (table != null && !hooked.Contains(table)) { hooked.Add(table); table.ColumnChanged += BoundTable_ColumnChanged; }
             }
+        }
+        /// <summary>
+        /// An empty text bound to a number or date column gives the column null (as .NET's bindings do; Mono's
+        /// fail to convert it, which cancels the box's validation and so the closing of its form).
+        /// </summary>
+        static void EmptyTextToNull(object sender, ConvertEventArgs e)
+        {
+            if (e.Value as string == "" && e.DesiredType != null && e.DesiredType.IsValueType) e.Value = DBNull.Value;
         }
         CurrencyManager Manager(Binding b)
         {
