@@ -125,8 +125,8 @@ namespace DevExpress.XtraEditors
             }
         }
         /// <summary>
-        /// An empty text bound to a number or date column gives the column null (as .NET's bindings do; Mono's
-        /// fail to convert it, which cancels the box's validation and so the closing of its form).
+        /// An empty text bound to a number or date column gives the column null, so the box passes validation
+        /// (Mono's bindings fail to convert it, which cancels the validation and so the closing of its form).
         /// </summary>
         static void EmptyTextToNull(object sender, ConvertEventArgs e)
         {
