@@ -215,22 +215,36 @@ namespace Tests
             form.Dispose();
         }
     
-        [Theory]
-        [InlineData("P016.M030.F001", "BLT_ReceiveSheet", "BLT_ReceiveDetail", 32, 31)]
-        [InlineData("P016.M030.F002", "BLT_PaySheet", "BLT_PayDetail", 52, 51)]
-        public void ReceiptOrPaymentTotalsItsLinesAndPostingSendsIt(string sheetClass, string sheetTable, string lineTable, int locID, int bankAccID)
+        /// <summary>
+        /// A new receipt (F001) or payment (F002) of branch locID, shown, with a line to account bankAccID for
+        /// each amount (added through the form's Add).
+        /// </summary>
+        private Form NewReceiptOrPayment(string sheetClass, string sheetTable, string lineTable, int locID, int bankAccID, out DataSet ds, params decimal[] amounts)
         {
             da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(" + locID + ",'0" + locID + "',N'收付店',1) " +
                 "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(" + bankAccID + ",'B" + bankAccID + "',N'银行')");
             Form form = SheetManage.CreateInstance("P016.dll", sheetClass);
             form.Show();
-            DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
+            ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
             ds.Tables[sheetTable].Rows[0]["LocID"] = locID;
             DataTable lines = ds.Tables[lineTable];
             lines.Rows.Clear();
-            form.GetType().GetMethod("Add").Invoke(form, null);
-            lines.Rows[0]["BankAccID"] = bankAccID;
-            lines.Rows[0]["Amount"] = 300m;
+            foreach (decimal amount in amounts) form.GetType().GetMethod("Add").Invoke(form, null);
+            for (int i = 0; i < amounts.Length; i++)
+            {
+                lines.Rows[i]["BankAccID"] = bankAccID;
+                lines.Rows[i]["Amount"] = amounts[i];
+            }
+            return form;
+        }
+
+        [Theory]
+        [InlineData("P016.M030.F001", "BLT_ReceiveSheet", "BLT_ReceiveDetail", 32, 31)]
+        [InlineData("P016.M030.F002", "BLT_PaySheet", "BLT_PayDetail", 52, 51)]
+        public void ReceiptOrPaymentTotalsItsLinesAndPostingSendsIt(string sheetClass, string sheetTable, string lineTable, int locID, int bankAccID)
+        {
+            DataSet ds;
+            Form form = NewReceiptOrPayment(sheetClass, sheetTable, lineTable, locID, bankAccID, out ds, 300m);
 
             Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click"));
 
@@ -247,20 +261,9 @@ namespace Tests
         [InlineData("P016.M030.F002", "BLT_PaySheet", "BLT_PayDetail", 54, 53)]
         public void ReceiptOrPaymentRefusesAnIncompleteLineAndRefreshShowsTheNewSheetsLines(string sheetClass, string sheetTable, string lineTable, int locID, int bankAccID)
         {
-            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(" + locID + ",'0" + locID + "',N'零店',1) " +
-                "insert into FAT_BankAccount(BankAccID,BankAccCode,BankAccName) values(" + bankAccID + ",'B" + bankAccID + "',N'银行')");
-            Form form = SheetManage.CreateInstance("P016.dll", sheetClass);
-            form.Show();
-            DataSet ds = (DataSet)form.GetType().GetField("ds").GetValue(form);
-            ds.Tables[sheetTable].Rows[0]["LocID"] = locID;
+            DataSet ds;
+            Form form = NewReceiptOrPayment(sheetClass, sheetTable, lineTable, locID, bankAccID, out ds, 300m, 0m);
             DataTable lines = ds.Tables[lineTable];
-            lines.Rows.Clear();
-            form.GetType().GetMethod("Add").Invoke(form, null);
-            form.GetType().GetMethod("Add").Invoke(form, null);
-            lines.Rows[0]["BankAccID"] = bankAccID;
-            lines.Rows[0]["Amount"] = 300m;
-            lines.Rows[1]["BankAccID"] = bankAccID;
-            lines.Rows[1]["Amount"] = 0m;
 
             Assert.Equal(2, Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click")).Count);
 
