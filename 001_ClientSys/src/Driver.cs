@@ -605,6 +605,7 @@ left join View_JF on View_JF.CardID=FCT_Card.CardID where FCT_Card.CardID='{0}'"
                         string start = s.Substring(0, i);
                         string end = s.Substring(j + 1, s.Length - j - 1);
                         s = start + end;
+                        j = start.Length;
                     }
                 }
 

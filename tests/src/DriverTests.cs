@@ -61,7 +61,7 @@ namespace Tests
         {
             Driver.Init();
             da.ExecuteSQL(User.HostName,
-                "insert into BD_SMSTemplate(SheetCode,IsSMSUse,IsWxUse,SMSContent) values('100201',1,1,N'{VIPName}您好，卡{CardCode}充值{PaymentAmount}元[，积分{Point}]。') " +
+                "insert into BD_SMSTemplate(SheetCode,IsSMSUse,IsWxUse,SMSContent) values('100201',1,1,N'{VIPName}您好{Title}{Shop}，卡{CardCode}充值{PaymentAmount}元[，积分{Point}]。') " +
                 "insert into FCT_VIP(VIPID,VIPName,Mobile,WXOpenId,interfaceID) values(701,N'王五','13900000007','wx701','if1') " +
                 "insert into FCT_Card(CardID,CardCode,CardNum,VIPID) values(701,'C701','N701',701)");
             DataTable sheet = new DataTable("VC_RechargeSheet");
