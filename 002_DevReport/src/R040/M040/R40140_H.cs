@@ -196,7 +196,7 @@ namespace DevReport.R040.M040
 		/// </summary>
 		private void InitData()
 		{
-			// Any exception in this method is caught and dropped. Detail_H then keeps whatever
+			// Any exception in this method is caught and its message shown. Detail_H then keeps whatever
 			// rows were added before the failure, and the report still prints.
 			try
 			{
@@ -410,7 +410,10 @@ namespace DevReport.R040.M040
 					#endregion
 				}
 			}
-			catch { }
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
 		}
 
 		/// <summary>
