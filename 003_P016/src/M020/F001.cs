@@ -125,7 +125,10 @@ namespace P016.M020
                 // other rows in the dataset.
                 ds.AcceptChanges();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
         }
 
@@ -1221,16 +1224,16 @@ namespace P016.M020
         }
         private void GetRel(string relCode)
         {
-            string strSql = "select RelID,RelName,RelCode from FOT_RelatedUnit  where IsDeleted = 0 and relCode='"+(relCode ?? "").Replace("'", "''")+"'";
+            string strSql = "select LocID,LocName,LocCode from FOT_Location where IsDeleted = 0 and LocCode='"+(relCode ?? "").Replace("'", "''")+"'";
                  
-            var dRel = da.DataSetLoad(User.HostName, "FOT_RelatedUnit", strSql);
-            foreach (DataRow drel in dRel.Tables["FOT_RelatedUnit"].Rows)
+            var dRel = da.DataSetLoad(User.HostName, "FOT_Location", strSql);
+            foreach (DataRow drel in dRel.Tables["FOT_Location"].Rows)
             {
                 // htRel lives for the form's lifetime, so a code found in an earlier import is
                 // reused, and a later change to that unit's row is not picked up.
-                if (!htRel.ContainsKey(drel["RelCode"]))
+                if (!htRel.ContainsKey(drel["LocCode"]))
                 {
-                    htRel.Add(drel["RelCode"], new string[] { drel["RelID"].ToString(), drel["RelCode"].ToString(), drel["RelName"].ToString() });
+                    htRel.Add(drel["LocCode"], new string[] { drel["LocID"].ToString(), drel["LocCode"].ToString(), drel["LocName"].ToString() });
                 }
             }
         }
