@@ -363,6 +363,7 @@ namespace P016.M040
             this.colSheetAmount.ColumnEdit = this.rite_Amount;
             this.colSheetAmount.FieldName = "SheetAmount";
             this.colSheetAmount.Name = "colSheetAmount";
+            this.colSheetAmount.OptionsColumn.ReadOnly = true;
             this.colSheetAmount.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
             this.colSheetAmount.Visible = true;
             this.colSheetAmount.VisibleIndex = 5;
