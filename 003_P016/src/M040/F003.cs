@@ -242,9 +242,9 @@ namespace P016.M040
                     new string[] { "BLT_RecPayCancelSourceDetail", "BLT_RecPayCancelTargetDetail" }, new string[] { sql1, sql2 }));
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -296,11 +296,11 @@ namespace P016.M040
                         if (de_EndDateP.EditValue != null)
                         {
                             // One day is added to the end date so rows timed later on the end day
-                            // are still included. For example, an end date of 2 gives the bound <=
+                            // are still included. For example, an end date of 2 gives the bound <
                             // 3 00:00.
                             DateTime all = de_EndDateP.DateTime;
                             DateTime end = all.AddDays(1);
-                            sql1 += " and BLT_ReceiveSheet.AccDate < ='" + end.ToShortDateString() + "'";
+                            sql1 += " and BLT_ReceiveSheet.AccDate < '" + end.ToShortDateString() + "'";
                         }
                         sql2 = @"Select 
                                         BLT_PaySheet.SheetID,
@@ -325,7 +325,7 @@ namespace P016.M040
                         {
                             DateTime all = de_EndDateP.DateTime;
                             DateTime end = all.AddDays(1);
-                            sql2 += " and BLT_PaySheet.AccDate < ='" + end.ToShortDateString() + "'";
+                            sql2 += " and BLT_PaySheet.AccDate < '" + end.ToShortDateString() + "'";
                         }
                         ins = sql1 + " union all " + sql2;
                         ds.Tables[MainTableName].Clear();
@@ -359,7 +359,7 @@ namespace P016.M040
                             {
                                 DateTime all = de_EndDateP.DateTime;
                                 DateTime end = all.AddDays(1);
-                                sql1 += " and BLT_ReceiveSheet.AccDate < ='" + end.ToShortDateString() + "'";
+                                sql1 += " and BLT_ReceiveSheet.AccDate < '" + end.ToShortDateString() + "'";
                             }
                             ds.Tables[MainTableName].Clear();
                             ds.Merge(da.DataSetLoad(User.HostName, MainTableName, sql1));
@@ -388,7 +388,7 @@ namespace P016.M040
                             {
                                 DateTime all = de_EndDateP.DateTime;
                                 DateTime end = all.AddDays(1);
-                                sql2 += " and BLT_PaySheet.AccDate < ='" + end.ToShortDateString() + "'";
+                                sql2 += " and BLT_PaySheet.AccDate < '" + end.ToShortDateString() + "'";
                             }
                             ds.Tables[MainTableName].Clear();
                             ds.Merge(da.DataSetLoad(User.HostName, MainTableName, sql2));
@@ -400,9 +400,9 @@ namespace P016.M040
                     MessageBox.Show("请先选择机构!");
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -480,9 +480,9 @@ namespace P016.M040
                         DateTime all = de_EndDate.DateTime;
                         DateTime end = all.AddDays(1);
 
-                        sql1 += " and BLT_PayBeginSheet.AccDate < ='" + end.ToShortDateString() + "'";
-                        sql2 += " and BLT_PayAdjustSheet.AccDate < ='" + end.ToShortDateString() + "'";
-                        sql3 += " and BDT_SaleSendSizeSheet.AccDate < ='" + end.ToShortDateString() + "'";
+                        sql1 += " and BLT_PayBeginSheet.AccDate < '" + end.ToShortDateString() + "'";
+                        sql2 += " and BLT_PayAdjustSheet.AccDate < '" + end.ToShortDateString() + "'";
+                        sql3 += " and BDT_SaleSendSizeSheet.AccDate < '" + end.ToShortDateString() + "'";
                     }
 
                     // 16010, 16020 and 35120 each pick a single query. Any other value, including
@@ -515,9 +515,9 @@ namespace P016.M040
                     MessageBox.Show("机构不能为空！");
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
