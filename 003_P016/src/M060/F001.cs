@@ -165,8 +165,10 @@ namespace P016.M060
                 //此方法可以任意构建DataSet
                 this.ds.Merge(this.da.LoadDS(User.HostName, "Search_16060", list1, list2));
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, this.SheetName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void 导出CsvToolStripMenuItem_Click(object sender, EventArgs e)
