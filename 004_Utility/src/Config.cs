@@ -107,7 +107,7 @@ namespace Utility
                     break;
             }
 
-            // Only an open probe; a FileLoadException sends the file down the same path as a
+            // Only an open probe; a file that cannot be opened goes down the same path as a
             // missing one, so it may be restored from its backup.
             if (File.Exists(sCurrentLoad + "\\" + sFileName))
             {
@@ -128,7 +128,7 @@ namespace Utility
                         return false;
                     }
                 }
-                catch (FileLoadException)
+                catch (Exception)
                 {
                     //备份文件判断
                     if (FileBakExist(sCurrentLoad, sFileLoad, sFileName, false, sFileType))
@@ -201,7 +201,7 @@ namespace Utility
                     bCurrenet = false;
                 }
             }
-            catch (FileLoadException)
+            catch (Exception)
             {
                 bBakOpened = false;
             }

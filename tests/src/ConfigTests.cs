@@ -25,6 +25,10 @@ namespace Tests
                 Assert.True(config.FileMainExist(name, "m"));
                 Assert.Equal("<Sheets/>", File.ReadAllText(main));
 
+                // a main file another holder keeps locked takes the backup path and is answered
+                using (new FileStream(main, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    Assert.False(config.FileMainExist(name, "m"));
+
                 File.Delete(main);
                 File.Delete(bak);
                 Assert.False(config.FileMainExist(name, "m"));
