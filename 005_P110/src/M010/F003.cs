@@ -138,8 +138,8 @@ namespace P110.M010
             foreach(DataRow dr in ds.Tables["FAT_CertificateDetailAssistAccount"].Rows)
             {
                 // Rows are matched by ID. A row added in F003_Load has no match in dsOld and is
-                // copied whole. For a row that already exists, only AssistAccountItemID is copied
-                // back.
+                // copied whole. For a row that already exists, AssistAccountItemID, Code and Name
+                // are copied back.
                 DataRow[] drs = dsOld.Tables["FAT_CertificateDetailAssistAccount"].Select("ID=" + dr["ID"]);
                 if(drs.Length==0)
                 {
@@ -155,6 +155,8 @@ namespace P110.M010
                 else
                 {
                     drs[0]["AssistAccountItemID"] = dr["AssistAccountItemID"];
+                    drs[0]["Code"] = dr["Code"];
+                    drs[0]["Name"] = dr["Name"];
                 }
             }
         }
