@@ -60,6 +60,7 @@ namespace P110.M030
         //装载数据
         public override void LoadForm()
         {
+            ds.Tables["FAD_AccountingCourse"].ColumnChanged -= new DataColumnChangeEventHandler(GridColumnChanged);
             ds.Tables["FAD_AccountingCourse"].ColumnChanged += new DataColumnChangeEventHandler(GridColumnChanged);
 
             #region 装载数据
@@ -115,8 +116,10 @@ namespace P110.M030
             // value set in the designer.
             riteBalance.DecimalType = "1002";
 
+            tl_AC.KeyDown -= new KeyEventHandler(tl_AC_KeyDown);
             tl_AC.KeyDown += new KeyEventHandler(tl_AC_KeyDown);
             // The editor gets the same handler so Enter also works while a cell is being edited.
+            riteBalance.KeyDown -= new KeyEventHandler(tl_AC_KeyDown);
             riteBalance.KeyDown += new KeyEventHandler(tl_AC_KeyDown);
 
             tl_AC.ExpandAll();
@@ -346,8 +349,8 @@ namespace P110.M030
                 da.ExecuteSP(User.HostName, "FAT_AssistAccountBalance_Build", "");
                 //重新装载数据
                 ds.Clear();
-                // LoadForm attaches the ColumnChanged and KeyDown handlers again each time it
-                // runs, so each reload adds another copy of them.
+                // LoadForm detaches the ColumnChanged and KeyDown handlers before attaching them,
+                // so each reload keeps a single copy of them.
                 LoadForm();
             }
             catch (Exception ex)
