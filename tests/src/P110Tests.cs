@@ -52,6 +52,13 @@ namespace Tests
             Assert.Equal(new[] { 501, 502 }, ((DataTable)accounts).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["BankAccID"])).Where(id => id > 500 && id < 510));
             Assert.Equal(0, form.ds.Tables["FAT_IncomeExpensesSheet"].Rows[0]["SheetTypeID"]);
             form.Dispose();
+
+            // a general-expense sheet opened by its ID shows its unit
+            da.ExecuteSQL(User.HostName, "insert into FOT_RelatedUnit(RelID,RelCode,RelName) values(509,'C509',N'费用单位') " +
+                "insert into FAT_IncomeExpensesSheet(SheetID,SheetCode,SheetDate,SheetTypeID,MakerID,SheetLocID,RelID) values(509,'F509',now(),2,1,1,509)");
+            form = (FormBase)SheetManage.CreateInstance("P110.dll", "P110.M040.F001", "509");
+            Assert.Equal("费用单位", form.ds.Tables["FAT_IncomeExpensesSheet"].Rows[0]["RelName"]);
+            form.Dispose();
         }
 
         [Theory]

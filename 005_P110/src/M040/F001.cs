@@ -198,12 +198,18 @@ namespace P110.M040
                     InitData();
                     break;
                 default:        //在管理员界面直接双击，用于查看
+                    DataSet dsType = ClientSys.User.RemotingFactory.CreatePDataAccess().DataSetLoad(ClientSys.User.HostName, "FAT_IncomeExpensesSheet",
+                        "select SheetTypeID from FAT_IncomeExpensesSheet where SheetID = '" + EscapeSql(SheetID) + "'");
+                    if (dsType != null && dsType.Tables.Count > 0 && dsType.Tables[0].Rows.Count > 0)
+                    {
+                        this.SheetTypeID = Convert.ToInt32(dsType.Tables[0].Rows[0]["SheetTypeID"]);
+                    }
                     InitData();
                     ReadHeader(SheetID);
                 if (ds.Tables[MainTableName].Rows.Count > 0)
                 {
-                    // The type is taken from the loaded header row, so it is only known after
-                    // ReadHeader has run. Until then it keeps its default of 0.
+                    // The type is read again from the loaded header row, after it was fetched
+                    // before InitData so that InitData and ReadHeader use the right type.
                     this.SheetTypeID = (int)ds.Tables[MainTableName].Rows[0]["SheetTypeID"];
                 }
                     break;
