@@ -300,9 +300,9 @@ namespace ImageUtil
                     p.Visible = false;
                     DevExpress.XtraEditors.PictureEdit pict = new DevExpress.XtraEditors.PictureEdit();
                     pict.Dock = DockStyle.Fill;
-                    pict.Image = Image.FromFile(files[i]);
                     pict.Properties.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Zoom;
                     InitPict(pict);
+                    pict.Image = Image.FromFile(files[i]);
                     p.Controls.Add(pict);
                     groupBox1.Controls.Add(p);
                 }
@@ -436,7 +436,7 @@ namespace ImageUtil
                 req.Write(endbytes, 0, endbytes.Length);
                 req.Close();
                 System.Net.HttpWebResponse response;
-                // An HTTP error status still carries a response, and the flow continues with it.
+                // An HTTP error status still carries a response, which is read and then reported.
                 // If none came back, ex.Response is null and the outer catch reports the failure.
                 try
                 {
@@ -449,6 +449,10 @@ namespace ImageUtil
                 var stream1 = response.GetResponseStream();
                 var sr = new StreamReader(stream1, Encoding.UTF8);
                 string persons = sr.ReadToEnd();
+                if ((int)response.StatusCode >= 400)
+                {
+                    throw new Exception("图片上传失败:" + (int)response.StatusCode + " " + persons);
+                }
                 // The group's row is replaced outright. It holds the group id, then a name and
                 // hash for slots one to five in the current tile order.
                 var sql = string.Format(@"
@@ -515,6 +519,7 @@ imgnames[4], md5s[4]);
         public void DelImgsInfo(string goodsgroupid)
         {
             string sql = "select top 1 * from GoodsMsgDetail where GoodsGroupID='" + SqlQuote(goodsgroupid) + "'";
+            System.Data.DataRow row = null;
             try
             {
                 DataSet ds = da.DataSetLoad(ClientSys.User.HostName, "GoodsMsgDetail", sql);
@@ -618,8 +623,8 @@ imgnames[4], md5s[4]);
                 for (int i = 1; i <6; i++)
                 {
                     var name = row["MsgName" + i].ToString();
-                    // A slot saved as the text null passes this test and goes on to LoadImgCache.
-                    if (string.IsNullOrWhiteSpace(name))
+                    // A blank slot or one saved as the text null ends the list, as in DelImgsInfo.
+                    if (string.IsNullOrWhiteSpace(name) || name == "null")
                     {
                         break;
                     }
@@ -720,10 +725,11 @@ imgnames[4], md5s[4]);
 
                 return new Tuple<string, Image>(GetFix(path), Image.FromStream(new MemoryStream(b)));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Any failure, from the cache or the network, yields null, which LoadImg treats as
                 // the end of the list.
+                MessageBox.Show("图片加载失败:" + name + " " + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.ServiceNotification);
                 return null;
             }
         }
