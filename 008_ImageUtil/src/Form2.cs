@@ -212,11 +212,14 @@ namespace ImageUtil
                 string strnames = downloadImg + name;
                 HttpWebRequest wq = (HttpWebRequest)WebRequest.Create(strnames);
                 wq.Method = "GET";
-                var response = wq.GetResponse() as HttpWebResponse;
-                Stream stream = response.GetResponseStream();
-                var imgstream = System.Drawing.Image.FromStream(stream);
-                imgstream.Save(filename);
-                imgstream.Dispose();
+                System.Drawing.Image imgstream;
+                using (var response = wq.GetResponse() as HttpWebResponse)
+                using (Stream stream = response.GetResponseStream())
+                {
+                    imgstream = System.Drawing.Image.FromStream(stream);
+                    imgstream.Save(filename);
+                    imgstream.Dispose();
+                }
                 fileStream = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 size = (int)fileStream.Length;
                 buffer = new byte[size];
