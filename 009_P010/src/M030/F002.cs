@@ -261,8 +261,9 @@ namespace P010.M030
 				ds.Clear();
 				ds.Merge(da.LoadDS(  ClientSys.User.HostName,"Search_10031", pList, vList ));
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, this.SheetName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			//设置明细表只读表格行
 			foreach ( GridColumn col in c.Columns )
