@@ -206,13 +206,15 @@ namespace Tests
         {
             da.ExecuteSQL(User.HostName,
                 "insert into FOT_RelatedUnit(RelID,RelCode,RelName,CSTypeID,UnitTypeID) values(1061,'C1061',N'商场店',1,1) " +
-                "insert into BVT_ReceiveSheet(SheetID,SheetCode,SheetDate,AccDate,RelID,Amount,CancelAmount,SheetLocID,StatusID) values(1061,'R1061',now(),now(),1061,100,0,1,1) " +
+                "insert into BVT_ReceiveSheet(SheetID,SheetCode,SheetDate,AccDate,RelID,Amount,CancelAmount,SheetLocID,StatusID) values(1061,'R1061',now(),now(),1061,100,0,1,1),(1063,'R1063',now(),date_add(curdate(),interval 1 day),1061,50,0,1,1) " +
                 "insert into BDT_SaleSendSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StatusID,Amount,CancelAmount) values" +
                 "(1061,'S1061',now(),now(),1,1061,1,100,0),(1062,'S1062',now(),now(),1,1061,1,70,70) " +
                 "insert into BDT_SaleReturnSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StatusID,Amount,CancelAmount) values(1061,'T1061',now(),now(),1,1061,3,20,0)");
             HX.PublicModule.FormCopy picker = (HX.PublicModule.FormCopy)SheetManage.CreateInstance("P010.dll", "P010.M040.F003", "1061", "商场店");
             DataSet handed = null;
             picker.SheetCopyEvent = chosen => handed = chosen;
+            // ending today: the receipt dated tomorrow is not offered
+            Field<DevExpress.XtraEditors.DateEdit>(picker, "de_EndDateP").EditValue = DateTime.Today;
             Click(picker, "btn_Search1_Click");
             Click(picker, "btn_Search2_Click");
             DataTable open = picker.ds.Tables["DTOUT"];

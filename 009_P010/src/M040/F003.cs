@@ -264,7 +264,7 @@ namespace P010.M040
                     {
                         DateTime d = de_EndDateP.DateTime;
                         DateTime t = d.AddDays(1);
-                        sql += " and BVT_ReceiveSheet.AccDate < ='" + t.ToShortDateString() + "'";
+                        sql += " and BVT_ReceiveSheet.AccDate <'" + t.ToShortDateString() + "'";
                     }
 
                     ds.Tables[MainTableName].Clear();
