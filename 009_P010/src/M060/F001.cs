@@ -159,8 +159,10 @@ namespace P010.M060
                 ds.Merge(da.LoadDS(User.HostName, "Search_10060", ls, lsValue));
 
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, this.SheetName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
         }
 
