@@ -199,6 +199,19 @@ namespace Tests
             Assert.Equal(2L, Convert.ToInt64(da.GetFieldValue(User.HostName, "select count(*) from BDT_SaleOrderSheet where SheetID in (1051,1052) and IsConfirm=1")));
             Assert.Equal(new object[] { 1053 }, orders.Rows.Cast<DataRow>().Select(r => r["SheetID"]).ToArray());
             form.Dispose();
+
+            // a user without 10080001 cannot confirm
+            User.IsSys = false;
+            try
+            {
+                form = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P010.dll", "P010.M080.F001");
+                Assert.False(Field<Control>(form, "btn_OK").Enabled);
+                form.Dispose();
+            }
+            finally
+            {
+                User.IsSys = true;
+            }
         }
 
         [Fact]

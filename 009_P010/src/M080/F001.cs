@@ -70,6 +70,7 @@ namespace P010.M080
             pecb_AccName.PopupTypeStyle = (PopupType.BasicInfo | PopupType.Customer);
             btn_OK.Click += btn_OK_Click;
             btn_Cancel.Click += btn_Cancel_Click;
+            SetPermission();
         }
 
         /// <summary>
@@ -91,7 +92,7 @@ namespace P010.M080
             try
             {
                 // Throws when no customer is picked or RelID cannot be converted; the catch then
-                // resets customerid to -1 and leaves the grid and credit as they were.
+                // resets customerid to -1 and the credit to zero, and leaves the grid as it was.
                 customerid = Convert.ToInt32(pecb_AccName.ValueList["RelID"]);
                 string sql = "Select BDT_SaleOrderSheet.*,Maker.UserName AS MakerName,Auditor.UserName AS AuditorName,BD_SaleType.Name AS SaleTypeName,BD_SaleType.Code AS SaleTypeCode,BCT_ContractMonth.MonthName,BCT_ContractMonth.MonthCode,FOT_RelatedUnit.RelName,FOT_RelatedUnit.RelCode from BDT_SaleOrderSheet  left join FOT_User AS Maker on BDT_SaleOrderSheet.MakerID = Maker.UserID  left join FOT_User AS Auditor on BDT_SaleOrderSheet.AuditorID = Auditor.UserID  left join BD_SaleType on BDT_SaleOrderSheet.SaleTypeID = BD_SaleType.ID  left join BCT_ContractMonth on BDT_SaleOrderSheet.MonthID = BCT_ContractMonth.MonthID  left join FOT_RelatedUnit on BDT_SaleOrderSheet.RelID = FOT_RelatedUnit.RelID  where BDT_SaleOrderSheet.StatusID = 1 and BDT_SaleOrderSheet.IsConfirm = 0 and BDT_SaleOrderSheet.SheetLocID = " + User.LocationID + " and BDT_SaleOrderSheet.RelID = " + customerid;
                 // Clearing before Merge keeps rows of the previously searched customer out of the
@@ -127,6 +128,8 @@ namespace P010.M080
             catch
             {
                 this.customerid = -1;
+                amount = 0;
+                txt_Amounts.Text = amount.ToString();
                 return;
             }
         }
