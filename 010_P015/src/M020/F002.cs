@@ -189,8 +189,9 @@ namespace P015.M020
                 this.ds.Merge(da.LoadDS(ClientSys.User.HostName, "Search_15021", HParameterList, HValueList));
 
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
         #endregion
