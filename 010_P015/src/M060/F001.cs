@@ -257,8 +257,10 @@ namespace P015.M060
                 ds.Tables["BPT_PayCurtAccDetail"].Clear();
                 ds.Merge(da.LoadDS(User.HostName, "Search_15060", pname, pvalue));
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         #endregion
 
