@@ -189,8 +189,10 @@ namespace P026.M010
                 ds.Merge(da.LoadDS(ClientSys.User.HostName, "Search_26011", paramNames, paramValues));
                 this.gc.DataSource = bsMain;
             }
-            catch
+            catch (Exception ex)
             {
+                this.gc.DataSource = bsMain;
+                MessageBox.Show(ex.Message);
             }
         }
         private void btn_OK_Click(object sender, EventArgs e)
