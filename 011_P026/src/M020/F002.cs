@@ -245,8 +245,10 @@ namespace P026.M020
                 ds.Merge(da.LoadDS(User.HostName, "Search_26021", paramNameList, paramValueList));
                 gc.DataSource = bsMain;
 			}
-			catch
+			catch (Exception ex)
 			{
+				gc.DataSource = bsMain;
+				MessageBox.Show(ex.Message);
 			}
 		}
 
