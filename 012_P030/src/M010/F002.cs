@@ -143,8 +143,8 @@ namespace P030.M010
         #region Search()
         public override void Search()
         {
-            // Any failure while building the filters or loading is swallowed, so the grid may be
-            // left detached or empty with no message shown.
+            // Any failure while building the filters or loading reattaches the grid to bsMain and
+            // shows the error message.
             try
             {
                 // Key and Value are parallel lists: each parameter name is added together with its
@@ -242,8 +242,10 @@ namespace P030.M010
                 ds.Merge(da.LoadDS(User.HostName, "Search_30011", Key, Value));
                 gc.DataSource = bsMain;
             }
-            catch
+            catch (Exception ex)
             {
+                gc.DataSource = bsMain;
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
