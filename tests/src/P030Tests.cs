@@ -134,6 +134,13 @@ namespace Tests
             Press(lists, "<");
             Assert.True(form.Save());
             Assert.Equal(new[] { "C30301" }, Granted(30300));
+
+            // a grant made on one book is kept when another book is chosen before 保存
+            left.Select("RelCode='C30300'")[0]["IsSelected"] = true;
+            Press(lists, ">");
+            Set(tab, "lue_Book", 30301);
+            Assert.True(form.Save());
+            Assert.Equal(new[] { "C30300", "C30301" }, Granted(30300));
             form.Dispose();
         }
 

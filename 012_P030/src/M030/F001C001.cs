@@ -64,11 +64,10 @@ namespace P030.M030
             {
                 // -1 means no book is selected. The grids keep whatever they last showed.
                 if (currBookID == -1) return;
-                DataRow[] drResult = ds.Tables["BKR_DisBookRelUnit"].Select("SheetID = '" + currBookID + "'");
+                DataRow[] drResult = ds.Tables["BKR_DisBookRelUnit"].Select("SheetID = '" + currBookID + "'", "", DataViewRowState.CurrentRows | DataViewRowState.Deleted);
 
-                // Clearing drops every in-memory grant row, so edits for another book are lost
-                // unless Save ran first.
-                ds.Tables["BKR_DisBookRelUnit"].Clear();
+                // Grant rows already held for any book, pending edits included, are kept; this
+                // book's rows are read from the server only when none are held yet.
                 string strBookWhere = @"select BKR_DisBookRelUnit.SheetID,BKR_DisBookRelUnit.LocID,
                     BKR_DisBookRelUnit.RelID,FOT_RelatedUnit.RelCode,FOT_RelatedUnit.RelName,
                     BKT_DiscountBookSheet.SheetCode,BKT_DiscountBookSheet.BookName
@@ -76,7 +75,8 @@ namespace P030.M030
                     left join FOT_RelatedUnit on FOT_RelatedUnit.RelID=BKR_DisBookRelUnit.RelID
                     left join BKT_DiscountBookSheet on BKT_DiscountBookSheet.SheetID=BKR_DisBookRelUnit.SheetID
                     where BKR_DisBookRelUnit.SheetID='" + currBookID + "'";
-                ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "BKR_DisBookRelUnit", strBookWhere));
+                if (drResult.Length == 0)
+                    ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "BKR_DisBookRelUnit", strBookWhere));
                 // Customers load once per dataset, split the same way into shared and private.
                 // Rows with CSTypeID 2 are excluded.
                 if (ds.Tables["FOT_RelatedUnit"].Rows.Count == 0)
