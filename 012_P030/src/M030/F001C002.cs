@@ -104,9 +104,13 @@ namespace P030.M030
         {
             try
             {
-                // Nothing is loaded until a customer is picked.
-                if (lue_Book.EditValue == null)
+                // Nothing is loaded until a customer is picked; with no customer both lists are emptied.
+                if (lue_Book.EditValue == null || relID == -1)
+                {
+                    ds.Tables["BKR_DisBookRelUnit"].Clear();
+                    ds.Tables["BookLeft"].Clear();
                     return;
+                }
                 // The bindings are set up once; later calls only reload the tables behind them.
                 if (bsLeft.DataSource == null)
                 {
