@@ -38,7 +38,11 @@ namespace Tests
             line["GCodeID"] = 35001;
             line["Price"] = 120m;
             line["Discount"] = 50m;
+            line["Quantity"] = 2m;
+            Session.Answering(DialogResult.OK, () => form.Save());
+            // an edit made before 刷新可用量 is still posted
             line["Quantity"] = 3m;
+            Click(form, "btnRefUseQuantity_Click");
 
             // 您确定要单据过帐吗?
             Assert.Equal(new[] { "系统提示" }, Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click")));
@@ -47,6 +51,7 @@ namespace Tests
             Assert.Equal(4, saved["StatusID"]);
             Assert.Equal(180m, saved["Amount"]);
             Assert.Equal(60m, da.GetFieldValue(User.HostName, "select DiscPrice from BDT_SaleOrderDetail where SheetID=" + saved["SheetID"]));
+            Assert.Equal(3m, da.GetFieldValue(User.HostName, "select Quantity from BDT_SaleOrderDetail where SheetID=" + saved["SheetID"]));
             Assert.Equal(1L, Convert.ToInt64(da.GetFieldValue(User.HostName,
                 "select count(*) from BP_SheetEvent where SheetTypeID='35010' and EventType=2 and SheetID=" + saved["SheetID"])));
             form.Dispose();

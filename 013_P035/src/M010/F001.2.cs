@@ -348,9 +348,11 @@ namespace P035.M010
                         if (dt.Rows.Count != 0)
                         {
                             DataRow[] rows = ds.Tables[DetailTableName].Select("SheetID=" + rowView["SheetID"]);
+                            bool headerUnchanged = rowView.Row.RowState == DataRowState.Unchanged;
                             for (int i = 0; i < rows.Length; i++)
                             {
                                 DataRow row = rows[i];
+                                bool rowUnchanged = row.RowState == DataRowState.Unchanged;
                                 // Lines are matched on GCodeID only. The first BalQuantity found
                                 // is used even when rows differ by store, and lines with no match
                                 // keep their old value.
@@ -358,13 +360,15 @@ namespace P035.M010
                                 if (rowtemp.Length != 0)
                                 {
                                     row["UseQuantity"] = rowtemp[0]["BalQuantity"];
+                                    if (rowUnchanged)
+                                        row.AcceptChanges();
                                 }
                             }
-                            // Accepting changes keeps the refreshed stock figures from marking
-                            // lines or headers as edited, so a later save does not treat them as
-                            // changes.
-                            ds.Tables[DetailTableName].AcceptChanges();
-                            ds.Tables[MainTableName].AcceptChanges();
+                            // Accepting changes on rows that had no pending edits keeps the
+                            // refreshed stock figures from marking them as edited, so a later save
+                            // does not treat them as changes.
+                            if (headerUnchanged && rowView.Row.RowState != DataRowState.Unchanged)
+                                rowView.Row.AcceptChanges();
                         }
                     }
                 }
