@@ -275,8 +275,10 @@ namespace P035.M010
 				gc.DataSource = this.bsMain;
 
 			}
-			catch
+			catch(Exception ex)
 			{
+				gc.DataSource = this.bsMain;
+				MessageBox.Show(ex.Message);
 			}
 		}
 		/// <summary>
