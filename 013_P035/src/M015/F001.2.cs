@@ -102,7 +102,7 @@ namespace P035.M015
 
         /// <summary>
         /// This runs when the size grid saves. It merges the grid rows and then saves without
-        /// prompting; any exception is swallowed, so a failed save is silent.
+        /// prompting; any exception is reported and the detail grid and handler are restored.
         /// </summary>
         private void SaveDateDetail(DataTable dt)
         {
@@ -111,8 +111,12 @@ namespace P035.M015
                 this.SetTable(dt);
                 this.Save(false);
             }
-            catch
+            catch (Exception ex)
             {
+                ds.Tables[DetailTableName].ColumnChanged -= new DataColumnChangeEventHandler(this.F001_ColumnChanged);
+                ds.Tables[DetailTableName].ColumnChanged += new DataColumnChangeEventHandler(this.F001_ColumnChanged);
+                this.gc_Detail.DataSource = bsDetail;
+                MessageBox.Show(ex.Message);
             }
         }
         private Hashtable GetHeader()
@@ -424,6 +428,7 @@ namespace P035.M015
                 // so the grid and the PositionChanged handler are always restored.
                 this.gc_Detail.DataSource = bsDetail;
                 //恢复当前单据
+                bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
                 bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }
@@ -477,6 +482,7 @@ namespace P035.M015
                     {
                         if (dtBalQuantity.Rows.Count != 0)
                         {
+                            bool hadChanges = ds.HasChanges();
                             DataRow[] dr = ds.Tables[DetailTableName].Select("SheetID=" + drvMain["SheetID"]);
                             for (int i = 0; i < dr.Length; i++)
                             {
@@ -486,14 +492,22 @@ namespace P035.M015
                                 {
                                     // Only the first balance row for each GCodeID is used. Lines
                                     // with no balance row keep their old UseQuantity.
+                                    bool wasUnchanged = de.RowState == DataRowState.Unchanged;
                                     de["UseQuantity"] = drBalQuan[0]["BalQuantity"];
+                                    if (wasUnchanged)
+                                    {
+                                        de.AcceptChanges();
+                                    }
                                 }
                             }
                             // AcceptChanges stops the refreshed available quantities from being
-                            // treated as user edits. It also commits any pending changes in both
-                            // tables as unchanged.
-                            ds.Tables[DetailTableName].AcceptChanges();
-                            ds.Tables[MainTableName].AcceptChanges();
+                            // treated as user edits. Tables are committed only when no edits were
+                            // pending before the refresh.
+                            if (!hadChanges)
+                            {
+                                ds.Tables[DetailTableName].AcceptChanges();
+                                ds.Tables[MainTableName].AcceptChanges();
+                            }
                         }
                     }
                 }
