@@ -284,7 +284,11 @@ namespace P035.M015
                 this.ds.Merge(da.LoadDS(ClientSys.User.HostName, "Search_35016", ParaList, ValueList));
                 this.gc.DataSource = bsMain;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                this.gc.DataSource = bsMain;
+                MessageBox.Show(ex.Message);
+            }
 
         }
         #endregion
