@@ -283,7 +283,11 @@ namespace P035.M020
                 gc.DataSource = bsMain;
 
             }
-            catch { }
+            catch (Exception ex)
+            {
+                gc.DataSource = bsMain;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
