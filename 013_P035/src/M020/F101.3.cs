@@ -136,7 +136,7 @@ namespace P035.M020
                 if (v == null || int.Parse(v.ToString()) <= 0)
                 {
                     string strHistorySQL = string.Format(@"select top 5 * from (
-select TOP(5) '销售单' SheetType,BDT_SaleSendSizeDetail.GoodsGroupID,BDT_SaleSendSizeDetail.ColorID,BDT_SaleSendSizeDetail.Quantity,
+select * from (select TOP(5) '销售单' SheetType,BDT_SaleSendSizeDetail.GoodsGroupID,BDT_SaleSendSizeDetail.ColorID,BDT_SaleSendSizeDetail.Quantity,
 BDT_SaleSendSizeDetail.Price,BDT_SaleSendSizeDetail.Discount,BDT_SaleSendSizeSheet.SheetID,BDT_SaleSendSizeSheet.SheetCode,BDT_SaleSendSizeSheet.SheetDate,BDT_SaleSendSizeSheet.AccDate,
 BDT_SaleSendSizeSheet.RelID,FOT_RelatedUnit.RelName,BDT_SaleSendSizeSheet.StoID,FOT_Storage.StoName 
 from BDT_SaleSendSizeDetail
@@ -145,9 +145,9 @@ left join FOT_RelatedUnit on FOT_RelatedUnit.RelID = BDT_SaleSendSizeSheet.RelID
 left join FOT_Storage on FOT_Storage.StoID = BDT_SaleSendSizeSheet.StoID
 where BDT_SaleSendSizeSheet.StatusID = 1 and BDT_SaleSendSizeDetail.GoodsGroupID={0} and BDT_SaleSendSizeDetail.ColorID={1} 
 and FOT_RelatedUnit.RelID = {2} 
-order by AccDate desc
+order by AccDate desc) S1
 union
-select TOP(5) '销售差价单' SheetType,BDT_SalePriceDiffDetail.GoodsGroupID,BDT_SalePriceDiffDetail.ColorID,BDT_SalePriceDiffDetail.Quantity,
+select * from (select TOP(5) '销售差价单' SheetType,BDT_SalePriceDiffDetail.GoodsGroupID,BDT_SalePriceDiffDetail.ColorID,BDT_SalePriceDiffDetail.Quantity,
 BDT_SalePriceDiffDetail.NewPrice Price,BDT_SalePriceDiffDetail.NewDiscount Discount,BDT_SalePriceDiffSheet.SheetID,BDT_SalePriceDiffSheet.SheetCode,BDT_SalePriceDiffSheet.SheetDate,BDT_SalePriceDiffSheet.AccDate,
 BDT_SalePriceDiffSheet.RelID,FOT_RelatedUnit.RelName,BDT_SalePriceDiffSheet.StoID,FOT_Storage.StoName 
 from BDT_SalePriceDiffDetail
@@ -156,7 +156,7 @@ left join FOT_RelatedUnit on FOT_RelatedUnit.RelID = BDT_SalePriceDiffSheet.RelI
 left join FOT_Storage on FOT_Storage.StoID = BDT_SalePriceDiffSheet.StoID
 where BDT_SalePriceDiffSheet.StatusID = 1 and BDT_SalePriceDiffDetail.GoodsGroupID={0} and BDT_SalePriceDiffDetail.ColorID={1} 
 and FOT_RelatedUnit.RelID = {2}
-order by AccDate desc ) H order by AccDate desc", drdetail["GoodsGroupID"], drdetail["ColorID"], drMain["RelID"]);
+order by AccDate desc ) S2) H order by AccDate desc", drdetail["GoodsGroupID"], drdetail["ColorID"], drMain["RelID"]);
                     ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "BDT_SaleSendSizeDetail_History", strHistorySQL));
                 }
             }
@@ -375,9 +375,9 @@ order by AccDate desc ) H order by AccDate desc", drdetail["GoodsGroupID"], drde
             if (bsMain.Current == null) return;
             DataRowView drmain = (DataRowView)bsMain.Current;
 
-            int stoid = (int)drmain["StoID"];
-            string stocode = (string)drmain["StoCode"];
-            string stoname = (string)drmain["StoName"];
+            object stoid = drmain["StoID"];
+            object stocode = drmain["StoCode"];
+            object stoname = drmain["StoName"];
             base.Refresh();
             drmain = (DataRowView)bsMain.Current;
             drmain["StoID"] = stoid;
