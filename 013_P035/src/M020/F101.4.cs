@@ -121,9 +121,8 @@ namespace P035.M020
                 // no rows LastIndexOf returns -1 and Remove throws.
                 selectSQL1 = valueCode.Remove(valueCode.LastIndexOf(","), 1);
             }
-            // The l subquery takes one row across all the imported barcodes together. Every
-            // returned row therefore carries the same latest history price and discount, while the
-            // outer join returns one row per matching barcode in this store.
+            // The l subquery takes the latest history row for each returned row's own goods group
+            // and colour, while the outer join returns one row per matching barcode in this store.
             string selectSQL = string.Format(@"SELECT vgci.StoID, vgci.GoodsGroupID, vgci.ColorID, vgci.GoodsID, 
                                              vgci.BalQuantity, vgci.AdjBalQuantity, vgci.BalPrice, 
                                              vgci.BuyPrice, vgci.BuyDiscount, 
@@ -134,23 +133,23 @@ namespace P035.M020
                                              vgci.VIPPrice, vgci.SpecialPrice,ISNULL(l.Discount,100) Discount ,
                                              ISNULL(l.Price, vgci.PresetPrice1) AS Price, FGT_GoodsCode.BarCode
                                             FROM View_GoodsColorInfo AS vgci LEFT OUTER JOIN
-		                                     (      select top 1 * from
+		                                     (      select * from (select p.*, ROW_NUMBER() over (partition by p.GoodsGroupID, p.ColorID order by p.AccDate desc) RowNo from
                                                             (
-                                                                select d.Price,d.Discount,d.BalPrice,s.RelID,s.AccDate from BDT_SaleSendSizeDetail d 
+                                                                select d.GoodsGroupID,d.ColorID,d.Price,d.Discount,d.BalPrice,s.RelID,s.AccDate from BDT_SaleSendSizeDetail d 
                                                                 left join BDT_SaleSendSizeSheet s on s.SheetID=d.SheetID 
                                                                 left join FOT_RelatedUnit u on u.RelID = s.RelID  
                                                                 left join FGT_Goods g on d.GoodsGroupID=g.GoodsGroupID and d.ColorID=g.ColorID
                                                                 left join FGT_GoodsCode gc on g.GoodsID=gc.GoodsID 
                                                                 where s.StoID ={2} and s.RelID ={1} and gc.BarCode in ({0}) and s.StatusID=1 
                                                                 union
-                                                                select d.NewPrice Price,d.NewDiscount Discount,d.BalPrice,s.RelID,s.AccDate from BDT_SalePriceDiffDetail d 
+                                                                select d.GoodsGroupID,d.ColorID,d.NewPrice Price,d.NewDiscount Discount,d.BalPrice,s.RelID,s.AccDate from BDT_SalePriceDiffDetail d 
                                                                 left join BDT_SalePriceDiffSheet s on s.SheetID=d.SheetID 
                                                                 left join FOT_RelatedUnit u on u.RelID = s.RelID  
                                                                 left join FGT_Goods g on d.GoodsGroupID=g.GoodsGroupID and d.ColorID=g.ColorID
                                                                 left join FGT_GoodsCode gc on g.GoodsID=gc.GoodsID 
                                                                 where s.StoID ={2} and s.RelID ={1} and gc.BarCode in ({0}) and s.StatusID=1 
-                                                            ) p order by AccDate desc
-	                                        ) l	ON 1=1
+                                                            ) p ) r where RowNo = 1
+	                                        ) l ON l.GoodsGroupID=vgci.GoodsGroupID and l.ColorID=vgci.ColorID
 			                                            LEFT OUTER JOIN FGT_GoodsCode ON FGT_GoodsCode.GoodsID = vgci.GoodsID
                                             WHERE     (vgci.StoID = {2}) AND (FGT_GoodsCode.BarCode IN ({0}))", selectSQL1, dataSource["RelID"], dataSource["StoID"]);
             DataSet dataset = da.DataSetLoad(ClientSys.User.HostName, "GetSalePrice", selectSQL);
