@@ -41,7 +41,7 @@ namespace P035.M020
                             rr = rrs[0];
                         }
                     }
-                    else if ((decimal)sr3["TQuantity"] != 0)
+                    else if (!sr3.IsNull("TQuantity") && System.Convert.ToDecimal(sr3["TQuantity"]) != 0)
                     {
 
                         // Reuses the first blank line, where item and color are 0, before adding a
@@ -75,7 +75,7 @@ namespace P035.M020
                  ) l on 1=1
                  left join FGT_GoodsGroup on vgci.GoodsGroupID=FGT_GoodsGroup.GoodsGroupID
                  where vgci.StoID ={0} and vgci.GoodsGroupID={2} and vgci.ColorID={3}";
-                        string cmdText = string.Format(sql, row["StoID"], row["RelID"], sr3["GoodsGroupID"], sr3["ColorID"]);
+                        string cmdText = string.Format(sql, row["StoID"], row["RelID"], System.Convert.ToInt64(sr3["GoodsGroupID"]), System.Convert.ToInt64(sr3["ColorID"]));
                         DataSet ds1 = da.DataSetLoad(ClientSys.User.HostName, "Goods", cmdText);
                         if (ds1.Tables["Goods"].Rows.Count > 0)
                         {
@@ -105,7 +105,7 @@ namespace P035.M020
                 }
                 Save(false);
             }
-            catch { }
+            catch (System.Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 // Runs even when saving fails, so the grid shows the lines from the database
