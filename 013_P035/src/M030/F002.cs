@@ -303,8 +303,10 @@ namespace P035.M030
                 this.ds.Merge(this.da.LoadDS(ClientSys.User.HostName, "Search_35031", paraNames, paraValues));
                 this.gc.DataSource = bsMain;
             }
-            catch
+            catch (Exception ex)
             {
+                this.gc.DataSource = bsMain;
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
