@@ -270,6 +270,12 @@ namespace Tests
             Session.Answering(DialogResult.Cancel, () => Click(form, "btn_PrintBarCode_Click"));
             DataTable labels = form.ds.Tables["R5080"];
             Assert.Equal(new[] { "6935120012", "6935120012", "6935120022" }, labels.Rows.Cast<DataRow>().Select(r => r["BarCode"].ToString()).OrderBy(b => b).ToArray());
+
+            // 撤消过帐 once the server has posted it revokes the notice in the outbox
+            da.ExecuteSQL(User.HostName, "update BDT_SaleReturnSizeSheet set StatusID=1 where SheetID=" + id);
+            form.Search();
+            Session.Answering(DialogResult.OK, () => Press(form, "btn_UndoOK"));
+            Assert.Equal("已撤销", da.GetFieldValue(User.HostName, "select MessageState from BDT_MessageBox_Out where MessageType='退货通知' and SheetID=" + id));
             DBHelper.CloseIDbs(franchisee);
             form.Dispose();
         }

@@ -437,7 +437,7 @@ namespace P035.M030
                 if (string.IsNullOrWhiteSpace(relDbconn))
                     return;
 
-                string fromPartTriggerMsgId = dbAccess.GetFirstColumnString("select FromPartTriggerMsgID from BDT_SaleReturnSizeSheet where SheetID='" + QuoteSqlText(sheetId) + "'");
+                string fromPartTriggerMsgId = dbAccess.GetFirstColumnString("select ID from BDT_MessageBox_Out where SheetID='" + QuoteSqlText(sheetId) + "' order by ID desc");
 
                 //将消息发件箱的状态变为已撤销
                 dbAccess.ExecuteSql("update BDT_MessageBox_Out set MessageStateTime='"
@@ -494,8 +494,8 @@ namespace P035.M030
 
                 //销售端查最新的一个发件箱状态
                 dtTmp = dbAccess.GetDataTable("select top 1 * from BDT_MessageBox_Out where SheetID='" + QuoteSqlText(sheetId) + "' order by ID desc");
-                // Rows[0] assumes an outbox row exists for the sheet; with none, this line throws.
-                if (!string.IsNullOrWhiteSpace(dtTmp.Rows[0]["FinishTime"].ToString()))
+                // Rows[0] is read only when an outbox row exists for the sheet.
+                if (dtTmp.Rows.Count > 0 && !string.IsNullOrWhiteSpace(dtTmp.Rows[0]["FinishTime"].ToString()))
                     return "加盟商已经完成过账,无法撤销!";
 
                 IDbAccess participateAccess = DBHelper.GetIDb(relDbconn);
@@ -559,7 +559,7 @@ namespace P035.M030
                     // together. It is filtered by customer only, not by warehouse, so the cache
                     // check above can miss for history from another warehouse.
                     string sql = string.Format(@"select top 5 * from (
-select TOP(5) '销售单' SheetType,BDT_SaleSendSizeDetail.GoodsGroupID,BDT_SaleSendSizeDetail.ColorID,BDT_SaleSendSizeDetail.Quantity,
+select * from (select TOP(5) '销售单' SheetType,BDT_SaleSendSizeDetail.GoodsGroupID,BDT_SaleSendSizeDetail.ColorID,BDT_SaleSendSizeDetail.Quantity,
 BDT_SaleSendSizeDetail.Price,BDT_SaleSendSizeDetail.Discount,BDT_SaleSendSizeSheet.SheetID,BDT_SaleSendSizeSheet.SheetCode,BDT_SaleSendSizeSheet.SheetDate,BDT_SaleSendSizeSheet.AccDate,
 BDT_SaleSendSizeSheet.RelID,FOT_RelatedUnit.RelName,BDT_SaleSendSizeSheet.StoID,FOT_Storage.StoName 
 from BDT_SaleSendSizeDetail
@@ -568,9 +568,9 @@ left join FOT_RelatedUnit on FOT_RelatedUnit.RelID = BDT_SaleSendSizeSheet.RelID
 left join FOT_Storage on FOT_Storage.StoID = BDT_SaleSendSizeSheet.StoID
 where BDT_SaleSendSizeSheet.StatusID = 1 and BDT_SaleSendSizeDetail.GoodsGroupID={0} and BDT_SaleSendSizeDetail.ColorID={1} 
 and FOT_RelatedUnit.RelID = {2} 
-order by AccDate desc
+order by AccDate desc) A
 union
-select TOP(5) '销售差价单' SheetType,BDT_SalePriceDiffDetail.GoodsGroupID,BDT_SalePriceDiffDetail.ColorID,BDT_SalePriceDiffDetail.Quantity,
+select * from (select TOP(5) '销售差价单' SheetType,BDT_SalePriceDiffDetail.GoodsGroupID,BDT_SalePriceDiffDetail.ColorID,BDT_SalePriceDiffDetail.Quantity,
 BDT_SalePriceDiffDetail.NewPrice Price,BDT_SalePriceDiffDetail.NewDiscount Discount,BDT_SalePriceDiffSheet.SheetID,BDT_SalePriceDiffSheet.SheetCode,BDT_SalePriceDiffSheet.SheetDate,BDT_SalePriceDiffSheet.AccDate,
 BDT_SalePriceDiffSheet.RelID,FOT_RelatedUnit.RelName,BDT_SalePriceDiffSheet.StoID,FOT_Storage.StoName 
 from BDT_SalePriceDiffDetail
@@ -579,7 +579,7 @@ left join FOT_RelatedUnit on FOT_RelatedUnit.RelID = BDT_SalePriceDiffSheet.RelI
 left join FOT_Storage on FOT_Storage.StoID = BDT_SalePriceDiffSheet.StoID
 where BDT_SalePriceDiffSheet.StatusID = 1 and BDT_SalePriceDiffDetail.GoodsGroupID={0} and BDT_SalePriceDiffDetail.ColorID={1} 
 and FOT_RelatedUnit.RelID = {2}
-order by AccDate desc ) H order by AccDate desc"
+order by AccDate desc) B ) H order by AccDate desc"
                         , dr["GoodsGroupID"], dr["ColorID"], drm["RelID"]);
                     ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "BDT_SaleReturnSizeDetail_History", sql));
                 }
@@ -745,7 +745,7 @@ where vgci.StoID ={3} and vgci.GoodsGroupID={0} and vgci.ColorID={1}";
 
 
             // Takes the latest posted sale or price-difference price for the customer and
-            // warehouse across all imported barcodes together, not for each barcode on its own.
+            // warehouse for each style and colour of the imported barcodes.
             // Price falls back to PresetPrice1 and then to 0, and Discount falls back to 100.
             string sqlString = string.Format(@"SELECT vgci.StoID, vgci.GoodsGroupID, vgci.ColorID, vgci.GoodsID, 
                                              vgci.BalQuantity, vgci.BalPrice, 
@@ -753,23 +753,23 @@ where vgci.StoID ={3} and vgci.GoodsGroupID={0} and vgci.ColorID={1}";
                                              vgci.VIPPrice, vgci.SpecialPrice, ISNULL(l.Discount,100) Discount,
                                              ISNULL(ISNULL(l.Price, vgci.PresetPrice1),0) AS Price, FGT_GoodsCode.BarCode
                                               FROM View_GoodsColorInfo AS vgci LEFT OUTER JOIN
-		                                                                  ( select top 1 * from
+		                                                                  ( select * from (select p.*, ROW_NUMBER() over (partition by p.GoodsGroupID, p.ColorID order by p.AccDate desc) RowNo from
                                                                                     (
-                                                                                        select d.Price,d.Discount,d.BalPrice,s.RelID,s.AccDate from BDT_SaleSendSizeDetail d 
+                                                                                        select d.GoodsGroupID,d.ColorID,d.Price,d.Discount,d.BalPrice,s.RelID,s.AccDate from BDT_SaleSendSizeDetail d 
                                                                                         left join BDT_SaleSendSizeSheet s on s.SheetID=d.SheetID 
                                                                                         left join FOT_RelatedUnit u on u.RelID = s.RelID  
                                                                                         left join FGT_Goods g on d.GoodsGroupID=g.GoodsGroupID and d.ColorID=g.ColorID
                                                                                         left join FGT_GoodsCode gc on g.GoodsID=gc.GoodsID 
                                                                                         where s.StoID ={2} and s.RelID ={1} and gc.BarCode in ({0}) and s.StatusID=1 
                                                                                         union
-                                                                                        select d.NewPrice Price,d.NewDiscount Discount,d.BalPrice,s.RelID,s.AccDate from BDT_SalePriceDiffDetail d 
+                                                                                        select d.GoodsGroupID,d.ColorID,d.NewPrice Price,d.NewDiscount Discount,d.BalPrice,s.RelID,s.AccDate from BDT_SalePriceDiffDetail d 
                                                                                         left join BDT_SalePriceDiffSheet s on s.SheetID=d.SheetID 
                                                                                         left join FOT_RelatedUnit u on u.RelID = s.RelID  
                                                                                         left join FGT_Goods g on d.GoodsGroupID=g.GoodsGroupID and d.ColorID=g.ColorID
                                                                                         left join FGT_GoodsCode gc on g.GoodsID=gc.GoodsID 
                                                                                         where s.StoID ={2} and s.RelID ={1} and gc.BarCode in ({0}) and s.StatusID=1 
-                                                                                    ) p order by AccDate desc
-	                                                                ) l	ON 1=1
+                                                                                    ) p ) r where RowNo = 1
+	                                                                ) l ON l.GoodsGroupID=vgci.GoodsGroupID and l.ColorID=vgci.ColorID
 			                                            LEFT OUTER JOIN FGT_GoodsCode ON FGT_GoodsCode.GoodsID = vgci.GoodsID
                                             WHERE     (vgci.StoID = {2}) AND (FGT_GoodsCode.BarCode IN ({0}))", returnString,drm["RelID"],drm["StoID"]);
             DataSet ds = da.DataSetLoad(User.HostName, "GetSalePrice", sqlString);
@@ -779,9 +779,9 @@ where vgci.StoID ={3} and vgci.GoodsGroupID={0} and vgci.ColorID={1}";
                 {
                     foreach (DataRow dre in ds.Tables["GetSalePrice"].Rows)
                     {
-                        dr["Discount"] = dre["Discount"];
                         if(dre["BarCode"].ToString() == dr["GCodeCode"].ToString())
                         {
+                            dr["Discount"] = dre["Discount"];
                             dr["Price"] = dre["Price"];
                         }
                     }
