@@ -69,12 +69,12 @@ namespace P035
                 string brand = "-1", btype = "-1", mtype = "-1", stype = "-1", sizeid = "-1";
                 string sizecode = "";
 
-                // count tallies detail rows processed across all discount rows; once it equals the
-                // number of detail lines, later discount rows skip every line, so lines are
-                // matched only on the first pass of the outer loop.
+                // count tallies detail rows processed for the current discount row; it is reset
+                // for each discount row so every pattern is checked against every line.
                 int count = 0; //折扣单用数小计，有货品则比较
                 foreach (DataRow dr1 in discTable.Rows)
                 {
+                    count = 0;
                     DataRow[] saleDetail = ds.Tables["BDT_SaleOrderDetail"].Select("SheetID=" + drv["SheetID"]);
                     foreach (DataRow dr in saleDetail)
                     {
