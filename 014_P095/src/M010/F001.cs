@@ -317,8 +317,9 @@ namespace P095.M010
                 ds.Tables["BP_SheetlTrans"].Clear();
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "BP_SheetlTrans", str + Query_sql));
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
