@@ -148,9 +148,10 @@ namespace P095.M010
                 this.gc.DataSource = this.bsSheetlTrans;
                 bsSheetlTrans.DataMember = "BP_SheetlTrans";
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-
+                this.gc.DataSource = this.bsSheetlTrans;
+                MessageBox.Show(ex.Message);
             }
 
         }
