@@ -61,8 +61,9 @@ namespace P095.M025
                     ds.Merge(da.DataSetLoad(User.HostName, "FOT_Storage", Sql));
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
