@@ -169,6 +169,7 @@ namespace P095.M025
         {
             try
             {
+                ds.Tables["FOD_3PLXMLDetail"].Clear();
                 ds.Tables["FOD_3PLXMLSheet"].Clear();
                 string mainSql = @"select FOD_3PLXMLSheet.*,
                 FOT_RelatedUnit.RelCode,FOT_RelatedUnit.RelName,
@@ -219,7 +220,7 @@ namespace P095.M025
                     mainSql=mainSql+" and SheetTypeID="+icbeSheetTypeID.EditValue;
                 }
                 // The header table was cleared first, so each search replaces the headers instead
-                // of adding to them. The detail table is not cleared here.
+                // of adding to them. The detail table was cleared before the headers.
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "FOD_3PLXMLSheet", mainSql));
                 string idlist = "";
                 foreach (System.Data.DataRow dr in ds.Tables["FOD_3PLXMLSheet"].Rows)
@@ -244,8 +245,9 @@ namespace P095.M025
                     ClientUtility.DataManage.DataExport(ds, "[Search_95025002]", keys, values);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "系统提示");
             }
             finally
             {
