@@ -237,6 +237,8 @@ namespace P095.M025
                 {
                     // Commits any open cell edit, so the IsSelected filter sees the current
                     // values.
+                    gvMain.CloseEditor();
+                    gvMain.UpdateCurrentRow();
                     gvDetail.CloseEditor();
                     DataRow[] drs = ds.Tables["FOD_3PLXMLSheet"].Select("IsSelected = true");
                     DataRow[] drd = ds.Tables["FOD_3PLXMLDetail"].Select("IsSelected = true");
@@ -265,6 +267,10 @@ namespace P095.M025
                         if (da.ExecuteSQL(User.HostName, sql))
                         {
                             MessageBox.Show("导出成功", "系统提示");
+                        }
+                        else
+                        {
+                            MessageBox.Show("导出失败", "系统提示");
                         }
 
                     }
