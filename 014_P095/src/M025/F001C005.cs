@@ -94,7 +94,11 @@ namespace P095.M025
                     }
                 }
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                beFilePath.Text = ClientSys.User.XML3PLFile;
+                MessageBox.Show(ex.Message);
+            }
         }
         #endregion 控件事件
     }
