@@ -138,9 +138,9 @@ namespace P095.M070
                 mydn.TotalRows = Convert.ToInt32(da.GetFieldValue(ClientSys.User.HostName, GetSql(false)));
                 mydn.DispalyText(1);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "系统提示");
             }
         }
         #endregion
