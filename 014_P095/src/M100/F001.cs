@@ -194,9 +194,9 @@ namespace P095.M100
                 ds.Clear();
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "ITF_OnlineOrderSheet", strSQL));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                MessageBox.Show(ex.Message);
             }
         }
 
