@@ -71,6 +71,8 @@ namespace PortMonitor
                 {
                     socket.Listen(5);
                     Socket clientSocket = socket.Accept();
+                    try
+                    {
                     string strOrder = ssr.Receive(clientSocket);//receive order
                     string returnStr = "";
                     byte[] byteMsg;
@@ -91,6 +93,8 @@ namespace PortMonitor
                         byteMsg = Encoding.Default.GetBytes(returnStr);//send 
                         ssr.Send(clientSocket, byteMsg);
                     }
+                    }
+                    catch { }
                     clientSocket.Close();
                 }
             }
