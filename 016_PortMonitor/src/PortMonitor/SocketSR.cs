@@ -45,26 +45,36 @@ namespace PortMonitor
         {
             try
             {
-                byte[] bytemsg = new byte[1024];
                 byte[] intbytes = new byte[4];
                 byte[] retByteMessage = null;
-                int received = socket.Receive(bytemsg, SocketFlags.None);
-                for (int i = 0; i < 4; i++)
+                int received = 0;
+                while (received < 4)
                 {
-                    intbytes[i] = bytemsg[i];
+                    int n = socket.Receive(intbytes, received, 4 - received, SocketFlags.None);
+                    if (n <= 0)
+                    {
+                        return "";
+                    }
+                    received += n;
                 }
                 int retByteMessageLength = 0;
                 retByteMessageLength = BitConverter.ToInt32(intbytes, 0);
-                if (retByteMessageLength <= 0 || retByteMessageLength > received - 4)
+                if (retByteMessageLength <= 0)
                 {
                     return "";
                 }
                 else
                 {
                     retByteMessage = new byte[retByteMessageLength];
-                    for (int i = 0; i < retByteMessageLength; i++)
+                    received = 0;
+                    while (received < retByteMessageLength)
                     {
-                        retByteMessage[i] = bytemsg[i + 4];
+                        int n = socket.Receive(retByteMessage, received, retByteMessageLength - received, SocketFlags.None);
+                        if (n <= 0)
+                        {
+                            return "";
+                        }
+                        received += n;
                     }
                 }
                 return Encoding.Default.GetString(retByteMessage);
