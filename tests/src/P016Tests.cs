@@ -334,7 +334,7 @@ namespace Tests
         [Fact]
         public void ImportedLinesJoinTheSheet()
         {
-            da.ExecuteSQL(User.HostName, "insert into FOT_RelatedUnit(RelID,RelCode,RelName) values(82,'R82',N'导入店')");
+            da.ExecuteSQL(User.HostName, "insert into FOT_Location(LocID,LocCode,LocName,OrgID) values(82,'R82',N'导入店',1)");
             string file = System.IO.Path.Combine(Application.StartupPath, "import16010.csv");
             System.IO.File.WriteAllText(file, "机构编号,期初日期,借方金额,贷方金额,备注\r\nR82,2026-12-01,88,0,导入\r\n", new System.Text.UTF8Encoding(true));
             Form form = SheetManage.CreateInstance("P016.dll", "P016.M010.F001");

@@ -1205,16 +1205,16 @@ namespace P016.M010
         private void GetRel(string relCode)
         {
 
-            string sql = "select RelID,RelName,RelCode from " + "FOT_RelatedUnit" + "  where IsDeleted = 0 and relcode='" + EscapeSql(relCode) + "'";
+            string sql = "select LocID,LocName,LocCode from " + "FOT_Location" + "  where IsDeleted = 0 and LocCode='" + EscapeSql(relCode) + "'";
 
-            DataSet loadDs = da.DataSetLoad(User.HostName, "FOT_RelatedUnit", sql);
+            DataSet loadDs = da.DataSetLoad(User.HostName, "FOT_Location", sql);
 
-            foreach (DataRow loadedRow in loadDs.Tables["FOT_RelatedUnit"].Rows)
+            foreach (DataRow loadedRow in loadDs.Tables["FOT_Location"].Rows)
             {
 
-                if (!htRel.ContainsKey(loadedRow["RelCode"]))
+                if (!htRel.ContainsKey(loadedRow["LocCode"]))
                 {
-                    htRel.Add(loadedRow["RelCode"], new string[3] { loadedRow["RelID"].ToString(), loadedRow["RelCode"].ToString(), loadedRow["RelName"].ToString() });
+                    htRel.Add(loadedRow["LocCode"], new string[3] { loadedRow["LocID"].ToString(), loadedRow["LocCode"].ToString(), loadedRow["LocName"].ToString() });
                 }
 
             }
