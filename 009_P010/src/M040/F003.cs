@@ -369,10 +369,10 @@ namespace P010.M040
                     {
                         DateTime d = de_EndDate.DateTime;
                         DateTime t = d.AddDays(1);
-                        sqlP1 += " and BVT_RecBeginSheet.AccDate < ='" + t.ToShortDateString() + "'";
-                        sqlP2 += " and BVT_RecAdjustSheet.AccDate < ='" + t.ToShortDateString() + "'";
-                        sqlP3 += " and BDT_SaleSendSheet.AccDate < ='" + t.ToShortDateString() + "'";
-                        sqlP4 += " and BDT_SaleReturnSheet.AccDate < ='" + t.ToShortDateString() + "'";
+                        sqlP1 += " and BVT_RecBeginSheet.AccDate <'" + t.ToShortDateString() + "'";
+                        sqlP2 += " and BVT_RecAdjustSheet.AccDate <'" + t.ToShortDateString() + "'";
+                        sqlP3 += " and BDT_SaleSendSheet.AccDate <'" + t.ToShortDateString() + "'";
+                        sqlP4 += " and BDT_SaleReturnSheet.AccDate <'" + t.ToShortDateString() + "'";
                     }
 
                     // The type combo holds the SheetTypeID values 10010, 10020, 35020 and 35030.

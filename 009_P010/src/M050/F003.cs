@@ -453,10 +453,10 @@ namespace P010.M050
                 if (de_EndDate.EditValue != null)
                 {
                     string endDate = Convert.ToDateTime(de_EndDate.EditValue).AddDays(1).ToString("yyyy-MM-dd");
-                    SheetSendSql += " and BDT_SaleSendSheet.SheetDate < ='" + endDate + "'";
-                    DetailSendSql += " and BDT_SaleSendSheet.SheetDate < ='" + endDate + "'";
-                    SheetReturnSql += " and BDT_SaleReturnSheet.SheetDate < ='" + endDate + "'";
-                    DetailReturnSql += " and BDT_SaleReturnSheet.SheetDate < ='" + endDate + "'";
+                    SheetSendSql += " and BDT_SaleSendSheet.SheetDate < '" + endDate + "'";
+                    DetailSendSql += " and BDT_SaleSendSheet.SheetDate < '" + endDate + "'";
+                    SheetReturnSql += " and BDT_SaleReturnSheet.SheetDate < '" + endDate + "'";
+                    DetailReturnSql += " and BDT_SaleReturnSheet.SheetDate < '" + endDate + "'";
                 }
 
 

@@ -279,7 +279,7 @@ where isnull(BPT_PaySheet.CancelAmount, 0)<BPT_PaySheet.Amount and (BPT_PaySheet
                         // One day is added to the end date so that sheets on the chosen end day
                         // are included in the upper bound.
                         date = date.AddDays(1);
-                        sql = sql + " and BPT_PaySheet.AccDate < ='" + date.ToShortDateString() + "'";
+                        sql = sql + " and BPT_PaySheet.AccDate < '" + date.ToShortDateString() + "'";
                     }
                     // The table is cleared first because Merge would otherwise add to or overwrite
                     // the rows left from an earlier search.
@@ -385,10 +385,10 @@ where isnull(BBT_BuyReturnSheet.CancelAmount, 0)<BBT_BuyReturnSheet.Amount and (
                     {
                         DateTime date = this.de_EndDate.DateTime;
                         date = date.AddDays(1);
-                        sql1 = sql1 + " and BPT_PayBeginSheet.AccDate < ='" + date.ToShortDateString() + "'";
-                        sql2 = sql2 + " and BPT_PayAdjustSheet.AccDate < ='" + date.ToShortDateString() + "'";
-                        sql3 = sql3 + " and BBT_BuyReceiveSheet.AccDate < ='" + date.ToShortDateString() + "'";
-                        sql4 = sql4 + " and BBT_BuyReturnSheet.AccDate < ='" + date.ToShortDateString() + "'";
+                        sql1 = sql1 + " and BPT_PayBeginSheet.AccDate < '" + date.ToShortDateString() + "'";
+                        sql2 = sql2 + " and BPT_PayAdjustSheet.AccDate < '" + date.ToShortDateString() + "'";
+                        sql3 = sql3 + " and BBT_BuyReceiveSheet.AccDate < '" + date.ToShortDateString() + "'";
+                        sql4 = sql4 + " and BBT_BuyReturnSheet.AccDate < '" + date.ToShortDateString() + "'";
                     }
                     if (Convert.ToInt32(this.icbe_SheetTypeOut.EditValue) == 15010)
                     {

@@ -447,10 +447,10 @@ namespace P015.M050
                 if (de_EndDate.EditValue != null)
                 {
                     string endDate = FormatSqlDate(Convert.ToDateTime(de_EndDate.EditValue).AddDays(1));
-                    strWhereMain += " and BBT_BuyReceiveSheet.SheetDate < ='" + endDate + "'";
-                    strWhereDetail += " and BBT_BuyReceiveSheet.SheetDate < ='" + endDate + "'";
-                    strWhereMain1 += " and BBT_BuyReturnSheet.SheetDate < ='" + endDate + "'";
-                    strWhereDetail1 += " and BBT_BuyReturnSheet.SheetDate < ='" + endDate + "'";
+                    strWhereMain += " and BBT_BuyReceiveSheet.SheetDate < '" + endDate + "'";
+                    strWhereDetail += " and BBT_BuyReceiveSheet.SheetDate < '" + endDate + "'";
+                    strWhereMain1 += " and BBT_BuyReturnSheet.SheetDate < '" + endDate + "'";
+                    strWhereDetail1 += " and BBT_BuyReturnSheet.SheetDate < '" + endDate + "'";
                 }
                 string[] vTableName = null;
                 string[] vstrWhere = null;

@@ -203,8 +203,8 @@ namespace P095.M010
             if (List[3] != null)
             {
                 // The end date is moved one day on so the whole last day is kept; 2024-03-05 gives
-                // SouDate <= 2024-03-06 00:00.
-                whereString += " and SouDate<='" + DateTime.Parse(List[3].ToString()).AddDays(1).ToString() + "'";
+                // SouDate < 2024-03-06 00:00.
+                whereString += " and SouDate<'" + DateTime.Parse(List[3].ToString()).AddDays(1).ToString() + "'";
             }
 
             // A flag of "0" keeps only rows not yet accepted (PurSheetID "-1") and "1" only

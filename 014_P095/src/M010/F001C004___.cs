@@ -222,8 +222,8 @@ namespace P095.M010
             if (conn[3] != null)
             {
                 // One day is added to the end date so the whole last day is included. For example,
-                // an end of the 5th gives the filter SouDate <= the 6th at midnight.
-                strWhere += " and SouDate<='" + DateTime.Parse(conn[3].ToString()).AddDays(1).ToString() + "'";
+                // an end of the 5th gives the filter SouDate < the 6th at midnight.
+                strWhere += " and SouDate<'" + DateTime.Parse(conn[3].ToString()).AddDays(1).ToString() + "'";
             }
             // "0" keeps only rows not yet received (PurSheetID '-1'), "1" keeps only received
             // ones, and any other value applies no filter.

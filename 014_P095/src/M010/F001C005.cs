@@ -130,7 +130,7 @@ namespace P095.M010
 
                 if (alParameter[3] != null)
                 {
-                    strCondition = strCondition + " and SouDate<='" + DateTime.Parse(alParameter[3].ToString()).AddDays(1) + "'";
+                    strCondition = strCondition + " and SouDate<'" + DateTime.Parse(alParameter[3].ToString()).AddDays(1) + "'";
                 }
 
                 if (alParameter[4].ToString() == "0")

@@ -100,7 +100,7 @@ namespace P095.M010
             }
             if (conn[3] != null)
             {
-                strWhere += " and SouDate<='" + DateTime.Parse(conn[3].ToString()).AddDays(1).ToString() + "'";
+                strWhere += " and SouDate<'" + DateTime.Parse(conn[3].ToString()).AddDays(1).ToString() + "'";
             }
             if (conn[4].ToString() == "0")
             {

@@ -181,10 +181,9 @@ namespace P095.M010
             if (_arr[3] != null)
             {
                 // The upper bound is one day past the selected end date, so slips dated any time
-                // on the end date are still included. It is compared with <=, so a slip stamped
-                // exactly at midnight of the next day also passes; the value is not quoted-escaped
-                // like the other terms.
-                filter = filter + " and SouDate<='" + (DateTime.Parse(_arr[3].ToString())).AddDays(1) + "'";
+                // on the end date are still included; the value is not quoted-escaped like the
+                // other terms.
+                filter = filter + " and SouDate<'" + (DateTime.Parse(_arr[3].ToString())).AddDays(1) + "'";
             }
 
 

@@ -209,7 +209,7 @@ namespace P095.M025
                     // 2024-03-05 gives an upper bound of 2024-03-06 00:00. The value is formatted
                     // by the current culture, not as yyyy-MM-dd.
                     if (data == "CreateDate")
-                        mainSql = mainSql + " and " + data + "<='" + DateTime.Parse(de_EndDate.Text).AddDays(1) + "'";
+                        mainSql = mainSql + " and " + data + "<'" + DateTime.Parse(de_EndDate.Text).AddDays(1) + "'";
                     else
                         mainSql = mainSql + " and " + data + "<='" + DateTime.Parse(de_EndDate.Text).ToString("yyyy-MM-dd") + "'"; ;
                 }

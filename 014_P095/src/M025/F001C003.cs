@@ -159,7 +159,7 @@ namespace P095.M025
                         // CreateDate holds a time, so the end bound moves to the next day. An end
                         // date D then includes everything created during D. SheetDate is compared
                         // as a plain date.
-                        sql = sql + " and " + tag + "<='" + DateTime.Parse(de_EndDate.Text).AddDays(1) + "'";
+                        sql = sql + " and " + tag + "<'" + DateTime.Parse(de_EndDate.Text).AddDays(1) + "'";
                     }
                     else {
                         sql = sql + " and " + tag + "<='" + DateTime.Parse(de_EndDate.Text).ToString("yyyy-MM-dd") + "'";
