@@ -626,13 +626,15 @@ namespace P035.M020
                                 DataRow[] drs = dt.Select("GCodeID=" + dr["GCodeID"]);
                                 if (drs.Length != 0)
                                 {
+                                    // A line without pending edits is accepted at once, so the
+                                    // refreshed reserved quantity does not mark the sheet dirty
+                                    // and is never saved back; other edits stay pending.
+                                    bool unchanged = dr.RowState == DataRowState.Unchanged;
                                     dr["UseQuantity"] = drs[0]["BalQuantity"];
+                                    if (unchanged)
+                                        dr.AcceptChanges();
                                 }
                             }
-                            // Changes are accepted at once, so refreshed reserved quantities do
-                            // not mark the sheet dirty and are never saved back.
-                            ds.Tables[DetailTableName].AcceptChanges();
-                            ds.Tables[MainTableName].AcceptChanges();
                         }
                     }
                 }

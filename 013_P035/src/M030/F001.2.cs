@@ -542,15 +542,15 @@ namespace P035.M030
                                 {
                                     // UseQuantity is refreshed from BalQuantity, using the first
                                     // match on GCodeID. The store returned in the result is not
-                                    // part of the match.
+                                    // part of the match. A line without pending edits is
+                                    // accepted at once, so the refreshed quantity is never
+                                    // written back by a later save; other edits stay pending.
+                                    bool unchanged = drMain.RowState == DataRowState.Unchanged;
                                     drMain["UseQuantity"] = drs[0]["BalQuantity"];
+                                    if (unchanged)
+                                        drMain.AcceptChanges();
                                 }
                             }
-                            // AcceptChanges marks the refreshed quantities as unchanged, so they
-                            // are never written back by a later save. The main table's pending
-                            // changes are accepted as well.
-                            this.ds.Tables[DetailTableName].AcceptChanges();
-                            this.ds.Tables[MainTableName].AcceptChanges();
                         }
                     }
                 }
