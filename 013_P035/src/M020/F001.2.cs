@@ -114,7 +114,13 @@ namespace P035.M020
                 SetTable(dt);
                 Save(false);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                ds.Tables[DetailTableName].ColumnChanged -= new DataColumnChangeEventHandler(F001_ColumnChanged);
+                ds.Tables[DetailTableName].ColumnChanged += new DataColumnChangeEventHandler(F001_ColumnChanged);
+                gc_Detail.DataSource = bsDetail;
+                MessageBox.Show(ex.Message);
+            }
         }
         /// <summary>
         /// 获取表头数据
@@ -553,6 +559,7 @@ namespace P035.M020
                 gc_Detail.DataSource = bsDetail;
                 // The finally block always rebinds the grid and reattaches the position handler,
                 // even after a failure.
+                bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
                 bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }
@@ -732,6 +739,7 @@ namespace P035.M020
             finally
             {
                 gc_Detail.DataSource = bsDetail;
+                bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
                 bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }

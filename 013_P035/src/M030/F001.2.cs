@@ -41,14 +41,20 @@ namespace P035.M030
         /// <param name="dt"></param>
         private void SaveDateDetail(DataTable dt)
         {
-            // Any error from merging or saving is swallowed here, so the size view gets no failure
-            // signal.
+            // Any error from merging or saving is reported, and the detail grid and handler are
+            // restored.
             try
             {
                 SetTable(dt);
                 Save(false);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                ds.Tables[DetailTableName].ColumnChanged -= new DataColumnChangeEventHandler(F001_ColumnChanged);
+                ds.Tables[DetailTableName].ColumnChanged += new DataColumnChangeEventHandler(F001_ColumnChanged);
+                gc_Detail.DataSource = bsDetail;
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -469,6 +475,7 @@ namespace P035.M030
             finally
             {
                 gc_Detail.DataSource = bsDetail;
+                bsMain.PositionChanged -= new EventHandler(bsMain_PositionChanged);
                 bsMain.PositionChanged += new EventHandler(bsMain_PositionChanged);
             }
         }
