@@ -413,8 +413,9 @@ namespace DevReport.R025.M040
                        
                 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }

@@ -375,8 +375,9 @@ namespace DevReport.R025.M050
                 #endregion
             }
 
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         public void ReadPrintHorizontal()

@@ -380,7 +380,10 @@ namespace DevReport.R035.M020
 					ds.Tables["Detail_H"].Rows.Add(TotalDr);
 				}
 			}
-			catch { }
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
 		}
 
         //读取打印格式票面排序和列宽设置

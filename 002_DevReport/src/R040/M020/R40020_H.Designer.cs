@@ -372,7 +372,8 @@ namespace DevReport.R040.M020 {
 
                 }
             }
-            catch {
+            catch (Exception ex) {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
