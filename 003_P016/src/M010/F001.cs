@@ -107,8 +107,10 @@ namespace P016.M010
                 // pending edits or saved back.
                 ds.AcceptChanges();
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         #endregion
         #region 自定义函数

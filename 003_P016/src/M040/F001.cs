@@ -194,7 +194,10 @@ namespace P016.M040
                                         , new string[] { "BLT_RecPayCancelSourceDetail", "BLT_RecPayCancelTargetDetail" }
                                         , new string[] { SqlText1, SqlText2 }));
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>

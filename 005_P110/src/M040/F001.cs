@@ -322,7 +322,10 @@ namespace P110.M040
                 ds.Tables[DetailTableName].AcceptChanges();
                 ds.Tables[MainTableName].AcceptChanges();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             {
                 gc_Detail.DataSource = bsDetail;

@@ -201,8 +201,9 @@ where SheetID='{0}'", SqlEscape(SheetID));
                 ds.Tables[DetailTableName].AcceptChanges();
                 ds.Tables[MainTableName].AcceptChanges();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {

@@ -275,7 +275,10 @@ namespace P010.M040
                     MessageBox.Show("请先选择客户!");
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
@@ -406,7 +409,10 @@ namespace P010.M040
                     MessageBox.Show("客户不能为空！");
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>

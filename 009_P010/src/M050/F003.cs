@@ -512,9 +512,9 @@ namespace P010.M050
                 ds.Clear();
                 ds.Merge(da.DataSetLoad(User.HostName, strTableName, strSQL));
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
         private void AddEvents()

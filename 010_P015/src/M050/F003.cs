@@ -479,8 +479,9 @@ namespace P015.M050
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, vTableName, vstrWhere));
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

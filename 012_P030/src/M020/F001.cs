@@ -253,8 +253,10 @@ namespace P030.M020
 
 				ds.Merge(da.LoadDS(ClientSys.User.HostName,"Search_30020_1",key ,val));
 			}
-			catch
-			{}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
+			}
 		}
 
 

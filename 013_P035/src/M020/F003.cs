@@ -230,7 +230,10 @@ namespace P035.M020
                 ds.Clear();
                 ds.Merge(da.DataSetLoad(User.HostName, MainTableName, spName));
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>

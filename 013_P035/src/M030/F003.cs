@@ -308,9 +308,9 @@ namespace P035.M030
                 this.ds.Clear();
                 this.ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "BDT_SaleSendSheet", Sql));
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -208,9 +208,9 @@ namespace P095.M020
                 this.bs.Filter = "";
                 this.ds.Tables["Sale"].Merge(ds.Tables["temp_table"]);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 

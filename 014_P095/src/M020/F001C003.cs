@@ -168,7 +168,10 @@ namespace P095.M020
             bs.Filter = "";
             ds.Tables["Order"].Merge(ds.Tables["temp_table_order"]);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void cb_ALL_EditValueChanged(object sender, EventArgs e)

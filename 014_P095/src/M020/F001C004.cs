@@ -265,8 +265,9 @@ namespace P095.M020
 				this.bs.Filter = "";
 				this.ds.Tables["Out/In"].Merge(this.ds.Tables["temp_table_Out/In"]);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 

@@ -197,7 +197,10 @@ namespace P095.M025
                     DataManage.DataExport(ds, "[Search_95025002]", parameters, values);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
             finally
             {
                 gcDetail.DataSource = bsDetail;

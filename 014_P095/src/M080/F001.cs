@@ -182,8 +182,9 @@ namespace P095.M080
         gc_Goods.DataSource = da.LoadSP(ClientSys.User.HostName, "RefreshRealTime_JXC_Diff",
           "RefreshRealTime_JXC_Diff", ss, vv);
       }
-      catch
+      catch (Exception ex)
       {
+          MessageBox.Show(ex.Message);
       }
     }
 
