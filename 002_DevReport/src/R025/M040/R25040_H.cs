@@ -476,7 +476,7 @@ namespace DevReport.R025.M040
             // this subreport holds.
             subReport.PassParameters(this.ds.Tables["Detail_H"].DefaultView.ToTable());
 
-            e.Cancel=!subReport.IsEmptyData;
+            e.Cancel=!subReport.HasData;
             
             
         }

@@ -25,7 +25,7 @@ namespace DevReport.R025.M040 {
         /// This returns true only when the data source is a DataSet whose Detail_H table has at
         /// least one row.
         /// </summary>
-        public bool IsEmptyData {
+        public bool HasData {
             get {
                 DataSet ds = this.DataSource as DataSet;
                 return ds != null && ds.Tables["Detail_H"] != null && ds.Tables["Detail_H"].Rows.Count > 0;

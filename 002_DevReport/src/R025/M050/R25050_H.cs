@@ -454,7 +454,7 @@ namespace DevReport.R025.M050
             report.ReportSource = subReport;
 
             subReport.PassParameters(ds.Tables["Detail_H"].DefaultView.ToTable());
-            e.Cancel = subReport.IsEmptyData == false;
+            e.Cancel = subReport.HasData == false;
             #endregion
         }
         /// <summary>

@@ -20,7 +20,7 @@ namespace DevReport.R025.M050
         #endregion
 
         #region 属性
-        public bool IsEmptyData
+        public bool HasData
         {
             get
             {

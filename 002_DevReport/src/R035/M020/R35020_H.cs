@@ -460,7 +460,7 @@ namespace DevReport.R035.M020
             // ToTable copies the filtered rows. The subreport keeps this group's data even after
             // the next band changes the filter.
             rep.PassParameters(ds.Tables["Detail_H"].DefaultView.ToTable());
-            e.Cancel = !rep.IsEmptyData;
+            e.Cancel = !rep.HasData;
         }
 
         private void CreateTableRow(DataRow dr)

@@ -14,7 +14,7 @@ namespace DevReport.R035.M020
 		private DetailBand Detail;
 		private PageHeaderBand PageHeader;
 		private D35020_H ds;
-		public bool IsEmptyData
+		public bool HasData
 		{
 			get
 			{

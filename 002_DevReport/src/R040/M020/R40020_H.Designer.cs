@@ -436,7 +436,7 @@ namespace DevReport.R040.M020 {
             R40020_H_Detail report = new R40020_H_Detail();
             subReport.ReportSource = report;
             report.PassParameters(ds.Tables["Detail_H"].DefaultView.ToTable());
-            e.Cancel = !report.IsEmptyData;
+            e.Cancel = !report.HasData;
         }
 
         private void CreateTableRow(DataRow dr) {

@@ -16,7 +16,7 @@ namespace DevReport.R040.M020
         /// column keeps its default width.
         /// </summary>
         DataTable dtSet = null;
-        public bool IsEmptyData
+        public bool HasData
         {
             get
             {

@@ -509,7 +509,7 @@ namespace DevReport.R040.M040
             subreport.ReportSource = showRep;
             showRep.PassParameters(ds.Tables["Detail_H"].DefaultView.ToTable());
 
-            e.Cancel = !showRep.IsEmptyData;
+            e.Cancel = !showRep.HasData;
             
 		}
 

@@ -15,7 +15,7 @@ namespace DevReport.R040.M040 {
         private DevExpress.XtraReports.UI.PageHeaderBand PageHeader;
         private D40140_H ds;
 
-        public bool IsEmptyData {
+        public bool HasData {
             get {
                 DataSet source = this.DataSource as DataSet;
                 if(source != null && source.Tables["Detail_H"] != null &&
