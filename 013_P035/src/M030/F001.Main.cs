@@ -11,7 +11,7 @@ namespace P035.M030
     /// <summary>
     /// 35030 销售退货单 (sales return): the sheet, its goods lines (one a goods code and storage),
     /// the bindings and lookups, numbering, status-driven editing, posting and printing. The
-    /// actions of the function panels are in F001.cs and F001.2.cs, the layout in F001.3.cs.
+    /// actions of the function panels are in F001.cs and F001.Commands.cs, the layout in F001.Designer.cs.
     /// </summary>
     public partial class F001 : FormBase
     {
