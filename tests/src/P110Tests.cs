@@ -139,6 +139,61 @@ namespace Tests
             form.Dispose();
         }
 
+        [Fact]
+        public void FundTransferIsPostedByItsOwnLinesWhileAnotherSheetIsLoaded()
+        {
+            // two saved transfers as a browser hands them on: 511 has a zero line, 512 is complete
+            da.ExecuteSQL(User.HostName,
+                "insert into FAT_FundTransferSheet(SheetID,SheetCode,SheetDate,MakerID,SheetLocID,StatusID,OutLocID,OutBankAccID,InLocID,InBankAccID) values" +
+                "(511,'T511',now(),1,1,0,1,501,502,501),(512,'T512',now(),1,1,0,1,501,502,501) " +
+                "insert into FAT_FundTransferDetail(SheetID,DetailID,AccCourseID,Amount,ShowOrder) values(511,1,503,0,1),(512,1,503,60,1)");
+            P110.M040.DSF002 sheets = new P110.M040.DSF002();
+            sheets.Merge(da.DataSetLoad(User.HostName, "FAT_FundTransferSheet", "select * from FAT_FundTransferSheet where SheetID in (511,512) order by SheetID"));
+            BindingSource position = new BindingSource(sheets, "FAT_FundTransferSheet");
+            FormBase form = (FormBase)SheetManage.CreateInstance("P110.dll", "P110.M040.F002", sheets, position);
+            form.Show();
+            form.Next();
+
+            Assert.Single(Session.Answering(DialogResult.OK, () => Click(form, "btn_OK_Click")));
+            Assert.Equal(4, da.GetFieldValue(User.HostName, "select StatusID from FAT_FundTransferSheet where SheetID=512"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void UndoPostAndTheTransferLocationsFollowTheRights()
+        {
+            da.ExecuteSQL(User.HostName,
+                "insert into FAT_IncomeExpensesSheet(SheetID,SheetCode,SheetDate,SheetTypeID,MakerID,SheetLocID,StatusID,BankAccID) values(513,'F513',now(),0,1,1,1,501) " +
+                "insert into FAT_FundTransferSheet(SheetID,SheetCode,SheetDate,MakerID,SheetLocID,StatusID,OutLocID,OutBankAccID,InLocID,InBankAccID) values(513,'T513',now(),1,1,1,1,501,502,502) " +
+                "insert into FOT_UserPermission(UserID,PermissionCode) values(" + User.UserID + ",'110045999')");
+            User.IsSys = false;
+            try
+            {
+                // a user without 110040002 / 110045002 cannot undo a posting
+                FormBase form = (FormBase)SheetManage.CreateInstance("P110.dll", "P110.M040.F001", "513");
+                form.Show();
+                Assert.False(Field<Control>(form, "btn_UndoOK").Enabled);
+                form.Dispose();
+                form = (FormBase)SheetManage.CreateInstance("P110.dll", "P110.M040.F002", "513");
+                form.Show();
+                Assert.False(Field<Control>(form, "btn_UndoOK").Enabled);
+                form.Dispose();
+
+                // one who may edit transfers but not choose their locations (110045012/013) keeps them as given
+                form = (FormBase)SheetManage.CreateInstance("P110.dll", "P110.M040.F002");
+                form.Show();
+                Assert.True(Field<DevExpress.XtraEditors.LookUpEdit>(form, "lue_OutLoc").Properties.ReadOnly);
+                Assert.True(Field<DevExpress.XtraEditors.LookUpEdit>(form, "lue_InLoc").Properties.ReadOnly);
+                Assert.False(Field<DevExpress.XtraEditors.LookUpEdit>(form, "lue_Depart").Properties.ReadOnly);
+                form.Dispose();
+            }
+            finally
+            {
+                User.IsSys = true;
+                da.ExecuteSQL(User.HostName, "delete from FOT_UserPermission where UserID=" + User.UserID);
+            }
+        }
+
         [Theory]
         [InlineData("P110.M040.F001", "FAT_IncomeExpensesSheet", "FAT_IncomeExpensesDetail", 501, "R100040")]
         [InlineData("P110.M040.F002", "FAT_FundTransferSheet", "FAT_FundTransferDetail", 503, "R110045")]

@@ -317,10 +317,10 @@ namespace P110.M040
                 // block, even when the load throws.
                 gc_Detail.DataSource = null;
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, "FAT_IncomeExpensesDetail", condition));
-                // Both tables are accepted so freshly loaded rows are not reported as changes by
-                // DataSetChange.
-                ds.Tables[DetailTableName].AcceptChanges();
-                ds.Tables[MainTableName].AcceptChanges();
+                // This sheet's rows in both tables are accepted so freshly loaded rows are not
+                // reported as changes by DataSetChange; edits pending on other sheets stay pending.
+                foreach (DataRow row in ds.Tables[DetailTableName].Select("SheetID='" + EscapeSql(SheetID) + "'")) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables[MainTableName].Select("SheetID='" + EscapeSql(SheetID) + "'")) row.AcceptChanges();
             }
             catch (Exception ex)
             {
@@ -619,11 +619,15 @@ namespace P110.M040
 
         private void SetPermission()
         {
-            // The suffixes map to actions: 001 post, 003 cancel, 004 undo cancel, 005 print, 006
-            // print preview, 007 Word export, 010 renumber and 011 clear.
+            // The suffixes map to actions: 001 post, 002 undo post, 003 cancel, 004 undo cancel,
+            // 005 print, 006 print preview, 007 Word export, 010 renumber and 011 clear.
             if (!ClientUtility.PermissionManage.Permission(this.SheetCode + "001", false))
             {
                 this.btn_OK.Enabled = false;
+            }
+            if (!ClientUtility.PermissionManage.Permission(this.SheetCode + "002", false))
+            {
+                this.btn_UndoOK.Enabled = false;
             }
             if (!ClientUtility.PermissionManage.Permission(this.SheetCode + "003", false))
             {
@@ -1082,15 +1086,15 @@ namespace P110.M040
                 return false;
             }
 
-            // These checks run over every row of the detail table, and the first offending line's
+            // These checks run over the lines of this sheet, and the first offending line's
             // display order is named in the message, for example "序号为3的科目未设置！".
-            DataRow[] drs = ds.Tables[DetailTableName].Select("AccCourseID is null or AccCourseID<=0");
+            DataRow[] drs = ds.Tables[DetailTableName].Select("SheetID='" + drv["SheetID"] + "' and (AccCourseID is null or AccCourseID<=0)");
             if (drs.Length > 0)
             {
                 MessageBox.Show("序号为" + drs[0]["ShowOrder"].ToString() + "的科目未设置！", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
-            drs = ds.Tables[DetailTableName].Select("Amount=0");
+            drs = ds.Tables[DetailTableName].Select("SheetID='" + drv["SheetID"] + "' and Amount=0");
             if (drs.Length > 0)
             {
                 MessageBox.Show("序号为" + drs[0]["ShowOrder"].ToString() + "的金额为零！", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);

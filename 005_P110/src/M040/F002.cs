@@ -196,10 +196,10 @@ where SheetID='{0}'", SqlEscape(SheetID));
                 gc_Detail.DataSource = null;
                 ds.Merge(da.DataSetLoad(User.HostName, DetailTableName, SQLCmd));
 
-                // Loaded detail and header rows count as unchanged. Any edits already pending on
-                // the header are accepted too.
-                ds.Tables[DetailTableName].AcceptChanges();
-                ds.Tables[MainTableName].AcceptChanges();
+                // This sheet's loaded detail rows and its header count as unchanged. Edits pending
+                // on other sheets stay pending.
+                foreach (DataRow row in ds.Tables[DetailTableName].Select("SheetID='" + SqlEscape(SheetID) + "'")) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables[MainTableName].Select("SheetID='" + SqlEscape(SheetID) + "'")) row.AcceptChanges();
             }
             catch (Exception ex)
             {
@@ -467,9 +467,9 @@ where FOT_User.LocID='{0}' and FOT_User.IsDeleted=0",
             bool isEdit = GetEdit(status, "110045999");
 
             this.de_SheetDate.Properties.Enabled = isEdit && PermissionManage.Permission("110045014", false);
-            this.lue_OutLoc.Properties.ReadOnly = !(isEdit);
+            this.lue_OutLoc.Properties.ReadOnly = !(isEdit && PermissionManage.Permission("110045013", false));
             this.lue_OutBankAcc.Properties.ReadOnly = !(isEdit);
-            this.lue_InLoc.Properties.ReadOnly = !(isEdit);
+            this.lue_InLoc.Properties.ReadOnly = !(isEdit && PermissionManage.Permission("110045012", false));
             this.lue_InBankAcc.Properties.ReadOnly = !(isEdit);
             this.lue_Depart.Properties.ReadOnly = !(isEdit);
             this.lue_Salesman.Properties.ReadOnly = !(isEdit);
@@ -529,6 +529,11 @@ where FOT_User.LocID='{0}' and FOT_User.IsDeleted=0",
             if (!PermissionManage.Permission("110045001", false))
             {
                 this.btn_OK.Enabled = false;
+            }
+
+            if (!PermissionManage.Permission("110045002", false))
+            {
+                this.btn_UndoOK.Enabled = false;
             }
 
             if (!PermissionManage.Permission("110045003", false))
@@ -1007,16 +1012,16 @@ where FOT_User.LocID='{0}' and FOT_User.IsDeleted=0",
                 return false;
             }
 
-            // Searches every row in the detail table, and reports only the first offending line by
-            // its order number.
-            DataRow[] drNullAccCourse = ds.Tables[DetailTableName].Select("AccCourseID is null or AccCourseID<=0");
+            // Searches the lines of this sheet, and reports only the first offending line by its
+            // order number.
+            DataRow[] drNullAccCourse = ds.Tables[DetailTableName].Select("SheetID='" + drMain["SheetID"] + "' and (AccCourseID is null or AccCourseID<=0)");
             if (drNullAccCourse.Length > 0)
             {
                 MessageBox.Show("序号为" + drNullAccCourse[0]["ShowOrder"].ToString() + "的科目未设置！", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
             // Only exactly zero is refused. Negative amounts pass this check.
-            drNullAccCourse = ds.Tables[DetailTableName].Select("Amount=0");
+            drNullAccCourse = ds.Tables[DetailTableName].Select("SheetID='" + drMain["SheetID"] + "' and Amount=0");
             if (drNullAccCourse.Length > 0)
             {
                 MessageBox.Show("序号为" + drNullAccCourse[0]["ShowOrder"].ToString() + "的金额为零！", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
