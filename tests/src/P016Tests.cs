@@ -310,7 +310,10 @@ namespace Tests
                 "insert into BLT_ReceiveSheet(SheetID,SheetCode,SheetDate,AccDate,MakerID,SheetLocID,StatusID,LocID,Amount,CancelAmount) values(701,'R701',now(),now(),1,1,1,72,50,0) " +
                 "insert into BLT_ReceiveDetail(SheetID,DetailID,BankAccID,Amount,ShowOrder) values(701,1,1,50,1) " +
                 "insert into BLT_PayBeginSheet(SheetID,SheetCode,SheetDate,AccDate,MakerID,SheetLocID,StatusID,DebitAmount,CreditAmount) values(702,'B702',now(),now(),1,1,1,50,0) " +
-                "insert into BLT_PayBeginDetail(SheetID,DetailID,LocID,DebitAmount,CreditAmount,CancelAmount,ShowOrder) values(702,1,72,50,0,0,1)");
+                "insert into BLT_PayBeginDetail(SheetID,DetailID,LocID,DebitAmount,CreditAmount,CancelAmount,ShowOrder) values(702,1,72,50,0,0,1) " +
+                // the lines of an earlier write-off
+                "insert into BLT_RecPayCancelSourceDetail(SheetID,DetailID,SourceSheetTypeID,TargetSheetTypeID,ShowOrder) values(703,1,16030,16020,1) " +
+                "insert into BLT_RecPayCancelTargetDetail(SheetID,DetailID,TargetSheetTypeID,SourceSheetTypeID,ShowOrder) values(703,1,16020,10030,1)");
             HX.PublicModule.FormBase sheet = (HX.PublicModule.FormBase)SheetManage.CreateInstance("P016.dll", "P016.M040.F001");
             sheet.Show();
             DataRow header = sheet.ds.Tables["BLT_RecPayCancelSheet"].Rows[0];
@@ -328,6 +331,10 @@ namespace Tests
             object sheetID = header["SheetID"];
             Assert.Equal(701, da.GetFieldValue(User.HostName, "select SourceSheetID from BLT_RecPayCancelSourceDetail where SheetID=" + sheetID));
             Assert.Equal(50m, da.GetFieldValue(User.HostName, "select Amount from BLT_RecPayCancelTargetDetail where SheetID=" + sheetID));
+            // each side's lines are told the other side's type; the earlier write-off keeps its own
+            Assert.Equal(16010, da.GetFieldValue(User.HostName, "select TargetSheetTypeID from BLT_RecPayCancelSourceDetail where SheetID=" + sheetID));
+            Assert.Equal(16020, da.GetFieldValue(User.HostName, "select TargetSheetTypeID from BLT_RecPayCancelSourceDetail where SheetID=703"));
+            Assert.Equal(10030, da.GetFieldValue(User.HostName, "select SourceSheetTypeID from BLT_RecPayCancelTargetDetail where SheetID=703"));
             sheet.Dispose();
         }
 

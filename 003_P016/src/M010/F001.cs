@@ -103,9 +103,10 @@ namespace P016.M010
                 string sql = "SELECT BLT_PayBeginDetail.*,FOT_Location.LocCode,FOT_Location.LocName AS LocName " + "FROM BLT_PayBeginDetail " +
                     " left join FOT_Location on FOT_Location.LocID=BLT_PayBeginDetail.LocID " + " where BLT_PayBeginDetail.SheetID ='" + EscapeSql(SheetID) + "'";
                 ds.Merge(da.DataSetLoad(User.HostName, this.DetailTableName, sql));
-                // Marks the merged rows as unchanged, so freshly loaded data is not reported as
-                // pending edits or saved back.
-                ds.AcceptChanges();
+                // Marks this sheet's merged rows as unchanged, so freshly loaded data is not reported
+                // as pending edits or saved back; edits pending on other sheets stay pending.
+                foreach (DataRow row in ds.Tables[this.DetailTableName].Select("SheetID='" + EscapeSql(SheetID) + "'")) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables[this.MainTableName].Select("SheetID='" + EscapeSql(SheetID) + "'")) row.AcceptChanges();
             }
             catch (Exception ex)
             {

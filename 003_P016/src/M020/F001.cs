@@ -120,10 +120,11 @@ namespace P016.M020
 
                 ds.Merge(da.DataSetLoad(User.HostName, DetailTableName, strSql));
 
-                // AcceptChanges marks the merged rows as unchanged, so loading is not treated as
-                // an edit by DataSetChange or HasChanges. It also accepts any pending edits on
-                // other rows in the dataset.
-                ds.AcceptChanges();
+                // AcceptChanges marks this sheet's merged rows as unchanged, so loading is not
+                // treated as an edit by DataSetChange or HasChanges; edits pending on other sheets
+                // stay pending.
+                foreach (DataRow row in ds.Tables[DetailTableName].Select("SheetID='" + (SheetID ?? "").Replace("'", "''") + "'")) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables[MainTableName].Select("SheetID='" + (SheetID ?? "").Replace("'", "''") + "'")) row.AcceptChanges();
             }
             catch (Exception ex)
             {

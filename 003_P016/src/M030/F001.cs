@@ -103,9 +103,10 @@ namespace P016.M030
                 strSQL = strSQL + "BLT_ReceiveDetail.BankAccID where BLT_ReceiveDetail.SheetID = '" + ("" + SheetID).Replace("'", "''") + "'";
 
                 ds.Merge(da.DataSetLoad(ClientSys.User.HostName, DetailTableName, strSQL));
-                // AcceptChanges marks the loaded rows as unchanged, so that ds.HasChanges reports
-                // only user edits. It applies to the whole dataset, not just the merged table.
-                ds.AcceptChanges();
+                // AcceptChanges marks this sheet's loaded rows as unchanged, so that ds.HasChanges
+                // reports only user edits; edits pending on other sheets stay pending.
+                foreach (DataRow row in ds.Tables[DetailTableName].Select("SheetID='" + ("" + SheetID).Replace("'", "''") + "'")) row.AcceptChanges();
+                foreach (DataRow row in ds.Tables[MainTableName].Select("SheetID='" + ("" + SheetID).Replace("'", "''") + "'")) row.AcceptChanges();
             }
             catch (Exception errMsg)
             {

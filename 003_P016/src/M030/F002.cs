@@ -167,8 +167,10 @@ namespace P016.M030
 				textCommand=textCommand+"BLT_PayDetail.BankAccID where BLT_PayDetail.SheetID = '"+(SheetID==null?"":SheetID.Replace("'","''"))+"'";
 				ds.Merge(da.DataSetLoad(ClientSys.User.HostName,DetailTableName,textCommand));
 				// The merged rows would otherwise show as pending changes and be sent back on the
-				// next save; this marks the whole dataset as unchanged.
-				ds.AcceptChanges();
+				// next save; this marks this sheet's rows as unchanged, and edits pending on other
+				// sheets stay pending.
+				foreach (DataRow row in ds.Tables[DetailTableName].Select("SheetID='"+(SheetID==null?"":SheetID.Replace("'","''"))+"'")) row.AcceptChanges();
+				foreach (DataRow row in ds.Tables[MainTableName].Select("SheetID='"+(SheetID==null?"":SheetID.Replace("'","''"))+"'")) row.AcceptChanges();
 			
 			}
 			catch(System.Exception e)

@@ -229,14 +229,18 @@ namespace P016.M040
                     this.Close();
                 }
                 #region 生成核销记录
-                // Rows[0] is the first row of each table, whether or not it is selected.
-                string SourceSheetTypeID = ds.Tables["DTIN"].Rows[0]["SheetTypeID"].ToString();
-                string SourceSheetTypeName = ds.Tables["DTIN"].Rows[0]["SheetTypeName"].ToString();
-                string TargetSheetTypeID = ds.Tables["DTOUT"].Rows[0]["SheetTypeID"].ToString();
-                string TargetSheetTypeName = ds.Tables["DTOUT"].Rows[0]["SheetTypeName"].ToString();
+                // The first selected row of each table gives the type; with no selected DTIN row,
+                // the first row of DTIN does.
+                DataRow source = IN.Length > 0 ? IN[0] : ds.Tables["DTIN"].Rows[0];
+                string SourceSheetTypeID = source["SheetTypeID"].ToString();
+                string SourceSheetTypeName = source["SheetTypeName"].ToString();
+                string TargetSheetTypeID = OUT[0]["SheetTypeID"].ToString();
+                string TargetSheetTypeName = OUT[0]["SheetTypeName"].ToString();
 
-                string sql1 = string.Format("UPDATE BLT_RecPayCancelSourceDetail SET TargetSheetTypeID='{0}', TargetSheetTypeName='{1}'", SqlText(TargetSheetTypeID), SqlText(TargetSheetTypeName));
-                string sql2 = string.Format("UPDATE BLT_RecPayCancelTargetDetail SET SourceSheetTypeID='{0}', SourceSheetTypeName='{1}'", SqlText(SourceSheetTypeID), SqlText(SourceSheetTypeName));
+                // Only the lines not yet given the other side's type, that is the lines the
+                // caller has just saved from this selection, are updated.
+                string sql1 = string.Format("UPDATE BLT_RecPayCancelSourceDetail SET TargetSheetTypeID='{0}', TargetSheetTypeName='{1}' WHERE TargetSheetTypeID IS NULL", SqlText(TargetSheetTypeID), SqlText(TargetSheetTypeName));
+                string sql2 = string.Format("UPDATE BLT_RecPayCancelTargetDetail SET SourceSheetTypeID='{0}', SourceSheetTypeName='{1}' WHERE SourceSheetTypeID IS NULL", SqlText(SourceSheetTypeID), SqlText(SourceSheetTypeName));
 
                 ds.Merge(da.DataSetLoad(User.HostName,
                     new string[] { "BLT_RecPayCancelSourceDetail", "BLT_RecPayCancelTargetDetail" }, new string[] { sql1, sql2 }));
