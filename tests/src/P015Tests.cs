@@ -175,6 +175,16 @@ namespace Tests
             payments[0]["IsSelected"] = true;
             payments[1]["IsSelected"] = true;
             Assert.Equal(new object[] { false, true }, payments.Select(r => r["IsSelected"]).ToArray());
+
+            // 自动核销 of open payables 150 - 20 takes both payments and is handed on
+            da.ExecuteSQL(User.HostName, "insert into BBT_BuyReceiveSheet(SheetID,SheetCode,SheetDate,AccDate,SheetLocID,RelID,StatusID,Amount,CancelAmount) values(1563,'R1563',now(),now(),1,1561,1,50,0)");
+            Click(picker, "btn_Search2_Click");
+            Click(picker, "btn_Auto_Click");
+            Assert.Equal(new object[] { true, true }, payments.Select(r => r["IsSelected"]).ToArray());
+            DataSet handed = null;
+            picker.SheetCopyEvent = chosen => handed = chosen;
+            Assert.Empty(Session.Answering(DialogResult.OK, () => Click(picker, "btn_OK_Click")));
+            Assert.Equal(130m, handed.Tables["DTIN"].Rows.Cast<DataRow>().Sum(r => (decimal)r["Amount"]));
             picker.Dispose();
         }
 

@@ -478,7 +478,11 @@ where isnull(BBT_BuyReturnSheet.CancelAmount, 0)<BBT_BuyReturnSheet.Amount and (
                 // that table untouched.
                 if (tmpjKu > 0)
                 {
+                    // The split may tick several payments: the one-payment rule of
+                    // DTINColumnChanged is held off while it fills them.
+                    flag = true;
                     Set1(tmpjKu);
+                    flag = false;
                 }
                 if (tmpjie > 0)
                 {
@@ -491,6 +495,7 @@ where isnull(BBT_BuyReturnSheet.CancelAmount, 0)<BBT_BuyReturnSheet.Amount and (
             }
             catch
             {
+                flag = false;
             }
         }
 
@@ -498,8 +503,8 @@ where isnull(BBT_BuyReturnSheet.CancelAmount, 0)<BBT_BuyReturnSheet.Amount and (
         /// Fills DTIN rows in table order. Each row takes its whole unsettled amount until the
         /// remainder is smaller than the row's amount. That row gets the remainder and the loop
         /// stops. For example, with 250 over rows of 100, 100 and 100, the amounts are 100, 100 and
-        /// 50. Each true written to IsSelected also fires DTINColumnChanged, which clears
-        /// IsSelected on the other DTIN rows.
+        /// 50, all three ticked: btn_Auto_Click holds off DTINColumnChanged's one-payment rule
+        /// while this runs.
         /// </summary>
         private void Set1(decimal amount)
         {
