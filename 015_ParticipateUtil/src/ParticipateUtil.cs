@@ -75,6 +75,7 @@ namespace ParticipateUtil
 
                 //在消息服务器读取未完成的消息及完成时间
                 var dt = iDb.GetDataTable("select ID from BDT_MessageBox where FinishTime is null and FetchTime is null order by id desc");
+                DBHelper.CloseIDbs(iDb);
                 
                 // The badge callback receives the count of unfetched, unfinished messages on every
                 // tick.

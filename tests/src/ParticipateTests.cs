@@ -156,6 +156,12 @@ namespace Tests
             Call(timer, "OnTick", EventArgs.Empty);
             foreach (Form pop in Application.OpenForms.OfType<ParticipateUtil.PopMessageForm>().ToList()) pop.Dispose();
             Assert.Equal(new[] { Convert.ToInt32(da.GetFieldValue(User.HostName, "select count(*) from BDT_MessageBox where FinishTime is null and FetchTime is null")) }, counts);
+
+            // ticks leave no connection open behind them
+            Func<int> connected = () => Convert.ToInt32(da.GetFieldValue(User.HostName, "select VARIABLE_VALUE from information_schema.GLOBAL_STATUS where VARIABLE_NAME='THREADS_CONNECTED'"));
+            int before = connected();
+            for (int i = 0; i < 5; i++) Call(timer, "OnTick", EventArgs.Empty);
+            Assert.True(connected() < before + 5);
         }
     }
 }
