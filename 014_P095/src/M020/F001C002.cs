@@ -312,6 +312,12 @@ namespace P095.M020
                             this.bs.Filter = "LogisticsStatusID<>" + status3pl;
                             foreach (DataRow row in rows) row["IsSelected"] = false;
                         }
+                        else
+                        {
+                            // the update was not made: the rows show the status they still have
+                            this.ds.Tables["Sale"].RejectChanges();
+                            MessageBox.Show("修改失败", "系统提示");
+                        }
                     }
                     this.ds.AcceptChanges();
 

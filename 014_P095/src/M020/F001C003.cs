@@ -273,6 +273,12 @@ namespace P095.M020
                             bs.Filter="LogisticsStatusID<>"+status3pl;
                             foreach (DataRow dr in drs) dr["IsSelected"] = false;
                         }
+                        else
+                        {
+                            // the update was not made: the rows show the status they still have
+                            ds.Tables["Order"].RejectChanges();
+                            MessageBox.Show("修改失败", "系统提示");
+                        }
                     }
                 }
 

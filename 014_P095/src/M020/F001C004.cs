@@ -403,6 +403,12 @@ namespace P095.M020
 								this.bs.Filter = "LogisticsStatusID<>" + status3pl;
 								foreach (DataRow row in selectedRows) row["IsSelected"] = false;
 							}
+							else
+							{
+								// the update was not made: the rows show the status they still have
+								this.ds.Tables["Out/In"].RejectChanges();
+								System.Windows.Forms.MessageBox.Show("修改失败", "系统提示");
+							}
 						}
 					}
 					this.ds.AcceptChanges();
