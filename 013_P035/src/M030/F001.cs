@@ -492,7 +492,7 @@ namespace P035.M030
 		   try{	
 				if (dt.Rows.Count > 0 && dt.Columns.Count > 0)
 				{
-					// PositionChanged is detached during the import and always reattached in
+					// PositionChanged is detached during the import and reattached exactly once in
 					// finally, so the header reload it triggers does not run midway.
 					bsMain.PositionChanged-=new EventHandler(bsMain_PositionChanged);
 					DataRowView oCurrent = (DataRowView)bsMain.Current;
@@ -602,6 +602,7 @@ namespace P035.M030
 			}
 			finally{
 				gc_Detail.DataSource = bsDetail;
+				bsMain.PositionChanged-=new EventHandler(bsMain_PositionChanged);
 				bsMain.PositionChanged+=new EventHandler(bsMain_PositionChanged);
 			}
 		}
