@@ -39,9 +39,9 @@ namespace DevReport.R040.M020
             string _strPath = Application.StartupPath + @"\PrintHorizontal.xml";
             DataSet _ds = new DataSet();
             _ds.ReadXml(_strPath);
-            // Keeps only the width rows for report '35020', so GetColWidth never picks up another
+            // Keeps only the width rows for report '40020', so GetColWidth never picks up another
             // report's widths.
-            _ds.Tables[0].DefaultView.RowFilter = "ReportName = '35020'";
+            _ds.Tables[0].DefaultView.RowFilter = "ReportName = '40020'";
             dtSet = _ds.Tables[0].DefaultView.ToTable();
         }
 

@@ -45,9 +45,9 @@ namespace DevReport.R040.M040 {
             string filename = System.Windows.Forms.Application.StartupPath + "\\PrintHorizontal.xml";
             DataSet ds = new DataSet();
             ds.ReadXml(filename);
-            // Keeps only the width settings for report 35020. ToTable copies the filtered rows, so
-            // dtSet no longer depends on the DataSet that was read.
-            ds.Tables[0].DefaultView.RowFilter = "ReportName = '35020'";
+            // Keeps only the width settings for report 40020, as the header report R40140_H does.
+            // ToTable copies the filtered rows, so dtSet no longer depends on the DataSet that was read.
+            ds.Tables[0].DefaultView.RowFilter = "ReportName = '40020'";
             dtSet = ds.Tables[0].DefaultView.ToTable();
         }
         #endregion
