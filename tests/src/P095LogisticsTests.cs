@@ -69,8 +69,9 @@ namespace Tests
             Assert.Equal(6, Convert.ToInt32(Value("select LogisticsStatusID from BDT_SaleReturnSheet where SheetID=95201")));
             Assert.Equal(3, Convert.ToInt32(Value("select LogisticsStatusID from BDT_SaleSendSheet where SheetID=95202")));
             Assert.Equal(new[] { "XS95202" }, Field<BindingSource>(sales, "bs").Cast<DataRowView>().Select(r => r["SheetCode"].ToString()));
-            // a later action (物流发货差异调整) changes only the row ticked for it, not the hidden ones handled before
-            rows.Select("SheetCode='XS95202'").Single()["IsSelected"] = true;
+            // a later action (物流发货差异调整) changes only the row ticked for it, not the hidden ones handled before,
+            // even when 选择所有 ticks the rows
+            Set(sales, "cb_ALL", true);
             Assert.Single(Session.Answering(DialogResult.OK, () => Click(sales, "btn_5_Click")));
             Assert.Equal(5, Convert.ToInt32(Value("select LogisticsStatusID from BDT_SaleSendSheet where SheetID=95202")));
             Assert.Equal(6, Convert.ToInt32(Value("select LogisticsStatusID from BDT_SaleSendSheet where SheetID=95201")));

@@ -217,9 +217,9 @@ namespace P095.M020
         private void cb_ALL_EditValueChanged(object sender, EventArgs e)
         {
             bool flag = Convert.ToBoolean(cb_ALL.EditValue);
-            for (int i = 0; i < this.ds.Tables["Sale"].Rows.Count; i++)
+            for (int i = 0; i < this.bs.Count; i++)
             {
-                this.ds.Tables["Sale"].Rows[i]["IsSelected"] = flag;
+                ((DataRowView)this.bs[i]).Row["IsSelected"] = flag;
             }
         }
 
@@ -329,6 +329,7 @@ namespace P095.M020
             {
                 // the database refused the update: the rows show the status they still have
                 this.ds.Tables["Sale"].RejectChanges();
+                MessageBox.Show("修改失败", "系统提示");
             }
 
         }

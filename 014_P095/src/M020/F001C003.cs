@@ -177,11 +177,10 @@ namespace P095.M020
         private void cb_ALL_EditValueChanged(object sender, EventArgs e)
         {
             bool cur = Convert.ToBoolean(cb_ALL.EditValue);
-            // This goes over every row in the table, including rows hidden by the binding filter,
-            // so they are selected or cleared too.
-            for (int i = 0; i < ds.Tables["Order"].Rows.Count; i++)
+            // This goes over the rows the grid shows; rows hidden by the binding filter keep their tick.
+            for (int i = 0; i < bs.Count; i++)
             {
-                ds.Tables["Order"].Rows[i]["IsSelected"] = cur;
+                ((DataRowView)bs[i]).Row["IsSelected"] = cur;
             }
         }
 
@@ -286,7 +285,7 @@ namespace P095.M020
                 // was none to run); a refused update throws and they are rejected.
                 ds.AcceptChanges();
             }
-            catch { ds.Tables["Order"].RejectChanges(); }
+            catch { ds.Tables["Order"].RejectChanges(); MessageBox.Show("修改失败", "系统提示"); }
         }
 
         private void btnModifyRemark_Click(object sender, EventArgs e)

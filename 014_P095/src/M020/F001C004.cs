@@ -274,9 +274,9 @@ namespace P095.M020
 		private void cb_ALL_EditValueChanged(object sender, EventArgs e)
 		{
 			bool isChecked = System.Convert.ToBoolean(this.cb_ALL.EditValue);
-			for (int i = 0; i < this.ds.Tables["Out/In"].Rows.Count; i++)
+			for (int i = 0; i < this.bs.Count; i++)
 			{
-				this.ds.Tables["Out/In"].Rows[i]["IsSelected"] = isChecked;
+				((DataRowView)this.bs[i]).Row["IsSelected"] = isChecked;
 			}
 		}
 
@@ -418,6 +418,7 @@ namespace P095.M020
 			{
 				// the database refused the update: the rows show the status they still have
 				this.ds.Tables["Out/In"].RejectChanges();
+				System.Windows.Forms.MessageBox.Show("修改失败", "系统提示");
 			}
 		}
 
