@@ -367,12 +367,13 @@ namespace P035.M020
 
 
                 }
-            catch
+            catch (Exception ex)
             {
                 // On any failure all unsaved changes are rolled back and the local data set is
-                // emptied, so a half-copied sheet is never left on screen.
+                // emptied, so a half-copied sheet is never left on screen, and the user is told why.
                 ds.RejectChanges();
                 ds.Clear();
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

@@ -282,12 +282,13 @@ namespace P035.M030
                     MessageBox.Show("单据复制成功");
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 // On any failure, every pending change in the form's data is rejected and the data
-                // is cleared, not only the sheets copied so far.
+                // is cleared, not only the sheets copied so far, and the user is told why.
                 ds.RejectChanges();
                 ds.Clear();
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
